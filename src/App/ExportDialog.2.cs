@@ -1,0 +1,227 @@
+using System;
+using System.Windows.Forms;
+
+namespace App {
+	public partial class ExportDialog : System.Windows.Forms.Form {
+
+		void OnResolutionChanged(object sender, System.EventArgs e) {
+			if( isLoading) return;
+			object selected = colorModeCombo.SelectedItem;if( selected == null) return;
+			string text = selected.ToString();
+			text = text.Replace( StringTable.Get( 22859), "");
+			try{
+				dpi = System.Convert.ToUInt32( text);
+			} catch( System.Exception) {
+			}
+			formatCombo.SelectedItem = StringTable.Get( 20825);
+			UpdatePreview();
+		}
+
+		void OnWidthChanged(object sender, System.EventArgs e) {
+			if( isLoading) return;
+			fourthValue = DecimalToUInt.Convert( rightMarginUpDown.Value);
+			formatCombo.SelectedItem = StringTable.Get( 20825);
+			UpdatePreview();
+		}
+
+		void OnHeightChanged(object sender, System.EventArgs e) {
+			if( isLoading) return;
+			heightPixels = DecimalToUInt.Convert( heightBox.Value);
+			formatCombo.SelectedItem = StringTable.Get( 20825);
+			UpdatePreview();
+		}
+
+		void OnInchesToggled(object sender, System.EventArgs e) {
+			if( isLoading) return;
+			if( embedFontsCheck.Checked) pageCount = ( uint) ConstantTable.GetInt( 10612);
+			else pageCount = ( uint) ConstantTable.GetInt( 10616);
+		}
+
+		void OnCancelClick(object sender, System.EventArgs e) {
+			DialogResult = ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10620);
+			Close();
+		}
+
+		void OnFormLoad(object sender, System.EventArgs e) {
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
+			UpdatePreview();
+			AppStartup.WriteIntSetting( StringTable.Get( 20560), (int)formatIndex);
+			AppStartup.WriteIntSetting( StringTable.Get( 20583), (int)( uint)compressionLevel);
+			AppStartup.WriteIntSetting( StringTable.Get( 20608), (int)marginBottom);
+			AppStartup.WriteIntSetting( StringTable.Get( 20631), (int)firstValue);
+			AppStartup.WriteIntSetting( StringTable.Get( 20650), (int)marginRight);
+			AppStartup.WriteIntSetting( StringTable.Get( 20679), System.Convert.ToInt32( ratio * ConstantTable.GetFloat( 10624)));
+			AppStartup.WriteIntSetting( StringTable.Get( 20706), (int)dpi);
+			AppStartup.WriteIntSetting( StringTable.Get( 20735), (int)( uint)category);
+			AppStartup.WriteIntSetting( StringTable.Get( 20764), (int)fourthValue);
+			AppStartup.WriteIntSetting( StringTable.Get( 20783), (int)heightPixels);
+			AppStartup.WriteIntSetting( StringTable.Get( 20802), (int)pageCount);
+			float min_mrd = ConstantTable.GetFloat( 10628); float max_mrd = ConstantTable.GetFloat( 10632);
+			if( currentPageRadio.Checked)
+			{
+				if( includeHeadersCheck.Checked) min_mrd = NativeSettings.TimeConvertApi.TimeStringToSeconds( headerText.Text);
+				if( bottomMarginCheck.Checked) max_mrd = NativeSettings.TimeConvertApi.TimeStringToSeconds( bottomMarginBox.Text);
+				if( min_mrd < ConstantTable.GetFloat( 10636)) min_mrd = ConstantTable.GetFloat( 10640);
+				if( max_mrd < ConstantTable.GetFloat( 10644)) max_mrd = ConstantTable.GetFloat( 10648);
+				if( min_mrd >= NativeSettings.ProjectApi.ProjectGetLength( ( uint) ConstantTable.GetInt( 10652)))
+				{
+					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+					System.Windows.Forms.MessageBox.Show( StringTable.Get( 22918), System.Windows.Forms.Application.ProductName, ( System.Windows.Forms.MessageBoxButtons) ConstantTable.GetInt( 10656), ( System.Windows.Forms.MessageBoxIcon) ConstantTable.GetInt( 10660));
+					return;
+				}
+				if( min_mrd >= max_mrd)
+				{
+					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+					System.Windows.Forms.DialogResult dres = System.Windows.Forms.MessageBox.Show( StringTable.Get( 23190),
+										System.Windows.Forms.Application.ProductName, ( System.Windows.Forms.MessageBoxButtons) ConstantTable.GetInt( 10664), ( System.Windows.Forms.MessageBoxIcon) ConstantTable.GetInt( 10668));
+					return;
+				}
+			}
+			if( NativeSettings.HeaderValueB != ( NativeSettings.HeaderValueA & ConstantTable.GetInt( 10672)))
+				if( max_mrd > ConstantTable.GetFloat( 10676)) max_mrd = ConstantTable.GetFloat( 10680);
+			saveDialog.Title = StringTable.Get( 23460);  saveDialog.FilterIndex = ConstantTable.GetInt( 10684);
+			string ext;
+			if( formatIndex == ConstantTable.GetInt( 10688)) {
+				saveDialog.Filter = StringTable.Get( 23493);
+				ext = StringTable.Get( 23578);
+			} else if( formatIndex == ConstantTable.GetInt( 10692)) {
+				saveDialog.Filter = StringTable.Get( 23587);
+				ext = StringTable.Get( 23664);
+			} else {
+				saveDialog.Filter = StringTable.Get( 23673);
+				ext = StringTable.Get( 23752);
+			}
+			saveDialog.DefaultExt = ext;
+			saveDialog.InitialDirectory = AppStartup.FindExistingFolder( StringTable.Get( 3544));
+			saveDialog.FileName = StringConcat.Concat( document.BaseFileName, ext);
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+			if( saveDialog.ShowDialog() == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10696) || saveDialog.FileName.Length == 0) return;
+			AppStartup.SaveSetting( StringTable.Get( 3544), System.IO.Path.GetDirectoryName( saveDialog.FileName));
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor; this.Enabled = ConstantTable.GetInt( 10700) != 0;
+			float drc_pres = ( float) marginRight / ConstantTable.GetFloat( 10704);
+			if( marginRight == ( uint) ConstantTable.GetInt( 10708)) drc_pres = ConstantTable.GetFloat( 10712); else
+				if( marginRight == ( uint) ConstantTable.GetInt( 10716)) drc_pres = ConstantTable.GetFloat( 10720); else
+				if( marginRight == ( uint) ConstantTable.GetInt( 10724)) drc_pres = ConstantTable.GetFloat( 10728);
+			int ret = NativeSettings.OutputHandlerApi.OutputHandlerCreate( saveDialog.FileName,
+				formatIndex,
+				marginLeft,
+				firstValue,
+				drc_pres, ratio,
+				( uint) category,
+				dpi, fourthValue * pageWidthLimit,
+				heightPixels, (uint)compressionLevel,
+				min_mrd, max_mrd );
+			this.Enabled = ConstantTable.GetInt( 10732) != 0; if( ret != 0) NativeSettings.MessageApi.MessageDisplayLast();
+			if( ret >= ConstantTable.GetInt( 10736)) {
+				string ecolog_preset0 = "";
+				string ecolog_prog_pname = "";
+				string ecolog_prog_args = "";
+				string ecolog_prog_wd = "";
+				bool ecolog_n_hide = ( ConstantTable.GetInt( 10740) != 0);
+				{
+					if( pageCount > ( uint) ConstantTable.GetInt( 10744)) {
+						OptionsDialog useditform = new OptionsDialog( saveDialog.FileName, ConstantTable.GetInt( 10748) != 0);
+						this.AddOwnedForm( useditform);
+						if( useditform.ShowDialog() == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10752)) {
+							ecolog_preset0 = useditform.Preset;
+							ecolog_prog_pname = useditform.ProgramPath; ecolog_prog_args = useditform.ProgramArguments;
+							ecolog_prog_wd = useditform.WorkingDirectory;
+							ecolog_n_hide = useditform.NoHide;
+						}
+						else pageCount = ( uint) ConstantTable.GetInt( 10756);
+						this.RemoveOwnedForm( useditform);
+						useditform.Dispose();
+					}
+				}
+				ProgressForm foundDialog = new ProgressForm( document);
+				this.AddOwnedForm( foundDialog);
+					foundDialog.SetProgress( min_mrd, max_mrd);
+					if( pageCount > ( uint) ConstantTable.GetInt( 10760)) foundDialog.SetConfirmClose( ConstantTable.GetInt( 10764) != 0); else
+						foundDialog.SetConfirmClose( ConstantTable.GetInt( 10768) != 0);
+					System.Windows.Forms.DialogResult gotOpenResult = foundDialog.ShowDialog();
+				this.RemoveOwnedForm( foundDialog);
+				foundDialog.Dispose();
+				NativeSettings.RenderEnd();
+				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+				if( gotOpenResult == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10772)) return;
+				if( pageCount > ( uint) ConstantTable.GetInt( 10776)) {
+					OptionsDialog useditform = new OptionsDialog( saveDialog.FileName, ConstantTable.GetInt( 10780) != 0);
+					this.AddOwnedForm( useditform);
+					useditform.Preset = ecolog_preset0;
+					useditform.ProgramPath = ecolog_prog_pname; useditform.ProgramArguments = ecolog_prog_args;
+					useditform.WorkingDirectory = ecolog_prog_wd;
+					useditform.NoHide = ecolog_n_hide;
+					useditform.ApplySettings();
+					useditform.ShowDialog();
+					this.RemoveOwnedForm( useditform);
+					useditform.Dispose();
+				}
+				DialogResult = ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10784);
+				Close();
+			}
+			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+		}
+
+		void OnUnitChanged(object sender, System.EventArgs e) {
+			UpdatePreview();
+		}
+
+		void OnScaleChanged(object sender, System.EventArgs e) {
+			UpdatePreview();
+		}
+
+		void OnColorModeChanged(object sender, System.EventArgs e) {
+			UpdatePreview();
+		}
+
+		void OnMarginsChecked(object sender, System.EventArgs e) {
+			if( isLoading) return;
+			currentPageRadio.Checked = ( ConstantTable.GetInt( 10788) != 0);UpdatePreview();
+		}
+
+		void OnMarginsPainted(object sender, System.EventArgs e) {
+		}
+
+		void OnMarginsUnchecked(object sender, System.EventArgs e) {
+			if( isLoading) return;
+			currentPageRadio.Checked = ( ConstantTable.GetInt( 10792) != 0);UpdatePreview();
+		}
+
+		void OnMarginsShown(object sender, System.EventArgs e) {
+		}
+
+		void OnLeftMarginChanged(object sender, System.EventArgs e) {
+			UpdatePreview();
+		}
+
+		void OnBottomMarginChanged(object sender, System.EventArgs e) {
+			UpdatePreview();
+		}
+
+		void OnQualityScroll(object sender, System.EventArgs e) {
+			if( qualityTrack.Value == 0) compressionLevel = ( NativeSettings.ProjectFlag)( uint)ConstantTable.GetInt( 10796); else
+				compressionLevel = ( NativeSettings.ProjectFlag)( uint)( qualityTrack.Value - ConstantTable.GetInt( 10800));
+			UpdatePreview();
+		}
+
+		void OnTopMarginChanged(object sender, System.EventArgs e) {
+			UpdatePreview();
+		}
+
+		void OnPreviewChanged(object sender, System.EventArgs e) {
+			UpdatePreview();
+		}
+
+		void OnPreviewPainted(object sender, System.EventArgs e) {
+		}
+
+		protected override void Dispose( bool disposing) {
+			if( disposing) {
+				if( components != null) {
+					components.Dispose();
+				}
+			}
+			base.Dispose( disposing);
+		}
+	}
+}//App

@@ -1,0 +1,286 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace App
+{
+	public partial class ExportDialog : Form
+	{
+		private void PresetChanged(object sender, EventArgs e)
+		{
+			object selectedItem = this.formatCombo.SelectedItem;
+			if (selectedItem == null)
+			{
+				return;
+			}
+			string text = selectedItem.ToString();
+			if (StringEquality.AreEqual(text, StringTable.GetString(20825)))
+			{
+				return;
+			}
+			this.firstValue = (uint)ConstantTable.GetInt32(10196);
+			this.marginBottom = (uint)ConstantTable.GetInt32(10200);
+			this.marginRight = (uint)ConstantTable.GetInt32(10204);
+			this.fourthValue = (uint)ConstantTable.GetInt32(10208);
+			this.dpi = (uint)ConstantTable.GetInt32(10212);
+			this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10216);
+			this.heightPixels = (uint)ConstantTable.GetInt32(10220);
+			this.ratio = ConstantTable.GetSingle(10224);
+			if (text != null)
+			{
+				if (NameIndex.Indexes == null)
+				{
+					Dictionary<string, int> dictionary = new Dictionary<string, int>(ConstantTable.GetInt32(10228));
+					dictionary.Add(StringTable.GetString(20838), ConstantTable.GetInt32(10232));
+					dictionary.Add(StringTable.GetString(20885), ConstantTable.GetInt32(10236));
+					dictionary.Add(StringTable.GetString(20934), ConstantTable.GetInt32(10240));
+					dictionary.Add(StringTable.GetString(20987), ConstantTable.GetInt32(10244));
+					dictionary.Add(StringTable.GetString(21040), ConstantTable.GetInt32(10248));
+					dictionary.Add(StringTable.GetString(21093), ConstantTable.GetInt32(10252));
+					dictionary.Add(StringTable.GetString(21148), ConstantTable.GetInt32(10256));
+					dictionary.Add(StringTable.GetString(21225), ConstantTable.GetInt32(10260));
+					dictionary.Add(StringTable.GetString(21286), ConstantTable.GetInt32(10264));
+					dictionary.Add(StringTable.GetString(21349), ConstantTable.GetInt32(10268));
+					dictionary.Add(StringTable.GetString(21416), ConstantTable.GetInt32(10272));
+					dictionary.Add(StringTable.GetString(21483), ConstantTable.GetInt32(10276));
+					dictionary.Add(StringTable.GetString(21550), ConstantTable.GetInt32(10280));
+					dictionary.Add(StringTable.GetString(21619), ConstantTable.GetInt32(10284));
+					dictionary.Add(StringTable.GetString(21696), ConstantTable.GetInt32(10288));
+					dictionary.Add(StringTable.GetString(21773), ConstantTable.GetInt32(10292));
+					dictionary.Add(StringTable.GetString(21852), ConstantTable.GetInt32(10296));
+					NameIndex.Indexes = dictionary;
+				}
+				int num;
+				if (NameIndex.Indexes.TryGetValue(text, out num))
+				{
+					switch (num)
+					{
+					case 0:
+						this.firstValue = (uint)ConstantTable.GetInt32(10300);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10304);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10308);
+						break;
+					case 1:
+						this.firstValue = (uint)ConstantTable.GetInt32(10312);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10316);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10320);
+						break;
+					case 2:
+						this.firstValue = (uint)ConstantTable.GetInt32(10324);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10328);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10332);
+						break;
+					case 3:
+						this.firstValue = (uint)ConstantTable.GetInt32(10336);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10340);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10344);
+						break;
+					case 4:
+						this.firstValue = (uint)ConstantTable.GetInt32(10348);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10352);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10356);
+						break;
+					case 5:
+						this.firstValue = (uint)ConstantTable.GetInt32(10360);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10364);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10368);
+						break;
+					case 6:
+						this.firstValue = (uint)ConstantTable.GetInt32(10372);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10376);
+						this.marginRight = (uint)ConstantTable.GetInt32(10380);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10384);
+						this.dpi = (uint)ConstantTable.GetInt32(10388);
+						this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10392);
+						this.heightPixels = (uint)ConstantTable.GetInt32(10396);
+						break;
+					case 7:
+						this.firstValue = (uint)ConstantTable.GetInt32(10400);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10404);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10408);
+						this.dpi = (uint)ConstantTable.GetInt32(10412);
+						this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10416);
+						this.heightPixels = (uint)ConstantTable.GetInt32(10420);
+						break;
+					case 8:
+						this.firstValue = (uint)ConstantTable.GetInt32(10424);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10428);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10432);
+						this.dpi = (uint)ConstantTable.GetInt32(10436);
+						this.heightPixels = (uint)ConstantTable.GetInt32(10440);
+						break;
+					case 9:
+						this.firstValue = (uint)ConstantTable.GetInt32(10444);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10448);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10452);
+						this.dpi = (uint)ConstantTable.GetInt32(10456);
+						this.heightPixels = (uint)ConstantTable.GetInt32(10460);
+						break;
+					case 10:
+						this.firstValue = (uint)ConstantTable.GetInt32(10464);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10468);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10472);
+						this.heightPixels = (uint)ConstantTable.GetInt32(10476);
+						break;
+					case 11:
+						this.firstValue = (uint)ConstantTable.GetInt32(10480);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10484);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10488);
+						this.heightPixels = (uint)ConstantTable.GetInt32(10492);
+						break;
+					case 12:
+						this.firstValue = (uint)ConstantTable.GetInt32(10496);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10500);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10504);
+						this.heightPixels = (uint)ConstantTable.GetInt32(10508);
+						break;
+					case 13:
+						this.firstValue = (uint)ConstantTable.GetInt32(10512);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10516);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10520);
+						this.ratio = ConstantTable.GetSingle(10524);
+						break;
+					case 14:
+						this.firstValue = (uint)ConstantTable.GetInt32(10528);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10532);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10536);
+						this.ratio = ConstantTable.GetSingle(10540);
+						break;
+					case 15:
+						this.firstValue = (uint)ConstantTable.GetInt32(10544);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10548);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10552);
+						this.ratio = ConstantTable.GetSingle(10556);
+						break;
+					case 16:
+						this.firstValue = (uint)ConstantTable.GetInt32(10560);
+						this.marginBottom = (uint)ConstantTable.GetInt32(10564);
+						this.fourthValue = (uint)ConstantTable.GetInt32(10568);
+						this.ratio = ConstantTable.GetSingle(10572);
+						break;
+					}
+				}
+			}
+			this.ApplySettings();
+		}
+
+		private void ModeChanged(object sender, EventArgs e)
+		{
+			if (this.isLoading)
+			{
+				return;
+			}
+			object selectedItem = this.modeCombo.SelectedItem;
+			if (selectedItem == null)
+			{
+				return;
+			}
+			string text = selectedItem.ToString();
+			if (StringEquality.AreEqual(text, StringTable.GetString(21919)))
+			{
+				this.marginBottom = (uint)ConstantTable.GetInt32(10576);
+			}
+			else if (StringEquality.AreEqual(text, StringTable.GetString(21969)))
+			{
+				this.marginBottom = (uint)ConstantTable.GetInt32(10580);
+			}
+			else
+			{
+				this.marginBottom = (uint)ConstantTable.GetInt32(10584);
+			}
+			this.formatCombo.SelectedItem = StringTable.GetString(20825);
+			this.ApplySettings();
+		}
+
+		private void LevelChanged(object sender, EventArgs e)
+		{
+			if (this.isLoading)
+			{
+				return;
+			}
+			object selectedItem = this.levelCombo.SelectedItem;
+			if (selectedItem == null)
+			{
+				return;
+			}
+			string text = selectedItem.ToString();
+			try
+			{
+				this.firstValue = Convert.ToUInt32(text);
+			}
+			catch (Exception)
+			{
+			}
+			this.formatCombo.SelectedItem = StringTable.GetString(20825);
+			this.ApplySettings();
+		}
+
+		private void UnitChanged(object sender, EventArgs e)
+		{
+			if (this.isLoading)
+			{
+				return;
+			}
+			object selectedItem = this.paperSizeCombo.SelectedItem;
+			if (selectedItem == null)
+			{
+				return;
+			}
+			string s = selectedItem.ToString().Replace(StringTable.GetString(22909), "");
+			float value = ConstantTable.GetSingle(10588);
+			try
+			{
+				value = Convert.ToSingle(s);
+			}
+			catch (Exception)
+			{
+			}
+			this.marginRight = Convert.ToUInt32(value * ConstantTable.GetSingle(10592));
+			this.formatCombo.SelectedItem = StringTable.GetString(20825);
+			this.ApplySettings();
+		}
+
+		private void RatioChanged(object sender, EventArgs e)
+		{
+			if (this.isLoading)
+			{
+				return;
+			}
+			this.ratio = (float)DecimalToFloat.Convert(this.copiesUpDown.Value);
+			this.formatCombo.SelectedItem = StringTable.GetString(20825);
+			this.ApplySettings();
+		}
+
+		private void CategoryChanged(object sender, EventArgs e)
+		{
+			if (this.isLoading)
+			{
+				return;
+			}
+			object selectedItem = this.categoryCombo.SelectedItem;
+			if (selectedItem == null)
+			{
+				return;
+			}
+			string text = selectedItem.ToString();
+			if (StringEquality.AreEqual(text, StringTable.GetString(22281)))
+			{
+				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10596);
+			}
+			else if (StringEquality.AreEqual(text, StringTable.GetString(22302)))
+			{
+				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10600);
+			}
+			else if (StringEquality.AreEqual(text, StringTable.GetString(22327)))
+			{
+				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10604);
+			}
+			else
+			{
+				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10608);
+			}
+			this.formatCombo.SelectedItem = StringTable.GetString(20825);
+			this.ApplySettings();
+		}
+	}
+}

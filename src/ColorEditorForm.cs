@@ -1,0 +1,177 @@
+using System.Windows.Forms;
+using System.Threading;
+using System.Security;
+using System.IO;
+using System.Runtime.CompilerServices;
+
+namespace App
+{
+	public partial class ColorEditorForm : Form
+	{
+		private MainForm context;
+		private int updateDepth;
+		private uint minWidth;
+		private NativeSettings.InputApi.InputInfo channelRange;
+		private NativeSettings.InputApi.InputAdjust imageHeader;
+		private bool isProfileLoaded;
+		private bool isDirty;
+		private bool useDefaults;
+		private double scaleX;
+		private double scaleY;
+		private TrimDialog exportForm;
+		private RegionSelectorForm previewForm;
+		private float opacity;
+		private uint lastSample;
+		private bool isDrawingEnabled;
+		private bool isGridVisible;
+		private uint fillColor;
+		private int dragStartX;
+		private int dragStartY;
+		private decimal minPrice;
+		private decimal maxPrice;
+		private decimal feeRate;
+		private decimal discountRate;
+		private bool isAutoSaveOn;
+		private bool isAdvancedMode;
+		private System.ComponentModel.IContainer components;
+		
+		private System.Windows.Forms.GroupBox colorGroupBox;
+		private System.Windows.Forms.GroupBox fontGroupBox;
+		private System.Windows.Forms.PictureBox previewPictureBox;
+		private System.Windows.Forms.Label titleLabel;
+		private System.Windows.Forms.CheckBox enableCheckBox;
+		private System.Windows.Forms.NumericUpDown minimumUpDown;
+		private System.Windows.Forms.Label sizeLabel;
+		private System.Windows.Forms.Label opacityLabel;
+		private System.Windows.Forms.HScrollBar hueScrollBar;
+		private System.Windows.Forms.Label fontLabel;
+		private System.Windows.Forms.RadioButton smallFontRadio;
+		private System.Windows.Forms.RadioButton mediumFontRadio;
+		private System.Windows.Forms.RadioButton largeFontRadio;
+		private System.Windows.Forms.RadioButton boldFontRadio;
+		private System.Windows.Forms.RadioButton italicFontRadio;
+		private System.Windows.Forms.Label fontPreviewLabel;
+		private System.Windows.Forms.Button okButton;
+		private System.Windows.Forms.Button cancelButton;
+		private System.Windows.Forms.Label marginLabel;
+		private System.Windows.Forms.Label spacingLabel;
+		private System.Windows.Forms.NumericUpDown marginLeftUpDown;
+		private System.Windows.Forms.NumericUpDown hueUpDown;
+		private System.Windows.Forms.NumericUpDown minYInput;
+		private System.Windows.Forms.NumericUpDown maxYInput;
+		private System.Windows.Forms.Label widthLabel;
+		private System.Windows.Forms.Label heightLabel;
+		private System.Windows.Forms.Label depthLabel;
+		private System.Windows.Forms.Label offsetLabel;
+		private System.Windows.Forms.Button applyButton;
+		private System.Windows.Forms.Button resetButton;
+		private System.Windows.Forms.Label presetLabel;
+		private System.Windows.Forms.ComboBox colorModeComboBox;
+		private System.Windows.Forms.RadioButton leftAlignRadio;
+		private System.Windows.Forms.Label alignLabel;
+		private System.Windows.Forms.RadioButton centerAlignRadio;
+		private System.Windows.Forms.RadioButton lockRadio;
+		private System.Windows.Forms.RadioButton topAlignRadio;
+		private System.Windows.Forms.RadioButton bottomAlignRadio;
+		private System.Windows.Forms.NumericUpDown blueUpDown;
+		private System.Windows.Forms.Button browseButton;
+		private System.Windows.Forms.Label pathLabel;
+		private System.Windows.Forms.HScrollBar redScrollBar;
+		private System.Windows.Forms.Label thicknessLabel;
+		private System.Windows.Forms.Label redValueLabel;
+		private System.Windows.Forms.Label greenValueLabel;
+		private System.Windows.Forms.HScrollBar greenScrollBar;
+		private System.Windows.Forms.Label paddingValueLabel;
+		private System.Windows.Forms.Label blueValueLabel;
+		private System.Windows.Forms.HScrollBar blueScrollBar;
+		private System.Windows.Forms.Label shadowValueLabel;
+		private System.Windows.Forms.Label alphaValueLabel;
+		private System.Windows.Forms.HScrollBar alphaScrollBar;
+		private System.Windows.Forms.Label borderValueLabel;
+		private System.Windows.Forms.CheckBox showGridCheckBox;
+		private System.Windows.Forms.Label gridLabel;
+		private System.Windows.Forms.PictureBox colorSwatch;
+		private System.Windows.Forms.Button helpButton;
+		private System.Windows.Forms.Label widthValueLabel;
+		private System.Windows.Forms.Label heightValueLabel;
+		private System.Windows.Forms.NumericUpDown alphaUpDown;
+		private System.Windows.Forms.NumericUpDown greenUpDown;
+		private System.Windows.Forms.Panel previewPanel;
+		private System.Windows.Forms.Panel headerPanel;
+		private System.Windows.Forms.Panel marginPanel;
+		private System.Windows.Forms.Panel spacingPanel;
+		private System.Windows.Forms.Panel footerPanel;
+		private System.Windows.Forms.ToolTip hintToolTip;
+		private System.Windows.Forms.Timer refreshTimer;
+		private System.Windows.Forms.Label depthValueLabel;
+		private System.Windows.Forms.HScrollBar blueScrollBar2;
+		private System.Windows.Forms.Label offsetValueLabel;
+		private System.Windows.Forms.Button exportButton;
+		private System.Windows.Forms.CheckBox autoRefreshCheckBox;
+		private System.Windows.Forms.Button importButton;
+		private System.Windows.Forms.ImageList iconImageList;
+		private System.Windows.Forms.OpenFileDialog openFileDialog;
+		private System.Windows.Forms.SaveFileDialog saveFileDialog;
+		private System.Windows.Forms.Button clearButton;
+		private System.Windows.Forms.Label nameLabel;
+		private System.Windows.Forms.Label versionLabel;
+		private System.Windows.Forms.Label authorLabel;
+		private System.Windows.Forms.Button testButton;
+		private System.Windows.Forms.TextBox titleTextBox;
+		private System.Windows.Forms.Label titleLabelCaption;
+		private System.Windows.Forms.GroupBox layoutGroupBox;
+		
+		public ColorEditorForm(MainForm mainForm)
+		{
+			minWidth = (uint)ConstantTable.Get(int.Parse("30300"));
+			lastSample = (uint)ConstantTable.Get(int.Parse("30304"));
+			fillColor = (uint)ConstantTable.Get(int.Parse("30308"));
+			isAdvancedMode = ConstantTable.Get(int.Parse("30312")) != 0;
+			context = mainForm;
+			InitializeComponent();
+			this.SetStyle((ControlStyles)ConstantTable.Get(int.Parse("30316")), ConstantTable.Get(int.Parse("30320")) != 0);
+			this.SetStyle((ControlStyles)ConstantTable.Get(int.Parse("30324")), ConstantTable.Get(int.Parse("30328")) != 0);
+		}
+	
+		private void UpdateControlStates()
+		{
+			bool isEnabled = ConstantTable.Get(int.Parse("26144")) != 0;
+			if ((uint)NativeSettings.AppInfo.GetAppEdition() < (uint)ConstantTable.Get(int.Parse("26148")))
+			{
+				isEnabled = ConstantTable.Get(int.Parse("26152")) != 0;
+			}
+			Control[] controls = ControlArrayFactory.Create(ConstantTable.Get(int.Parse("26156")));
+			controls[ConstantTable.Get(int.Parse("26160"))] = titleLabel;
+			controls[ConstantTable.Get(int.Parse("26164"))] = minimumUpDown;
+			controls[ConstantTable.Get(int.Parse("26168"))] = enableCheckBox;
+			controls[ConstantTable.Get(int.Parse("26172"))] = sizeLabel;
+			controls[ConstantTable.Get(int.Parse("26176"))] = hueScrollBar;
+			controls[ConstantTable.Get(int.Parse("26180"))] = opacityLabel;
+			controls[ConstantTable.Get(int.Parse("26184"))] = spacingPanel;
+			controls[ConstantTable.Get(int.Parse("26188"))] = marginPanel;
+			controls[ConstantTable.Get(int.Parse("26192"))] = thicknessLabel;
+			controls[ConstantTable.Get(int.Parse("26196"))] = redScrollBar;
+			controls[ConstantTable.Get(int.Parse("26200"))] = redValueLabel;
+			controls[ConstantTable.Get(int.Parse("26204"))] = shadowValueLabel;
+			controls[ConstantTable.Get(int.Parse("26208"))] = blueScrollBar;
+			controls[ConstantTable.Get(int.Parse("26212"))] = blueValueLabel;
+			controls[ConstantTable.Get(int.Parse("26216"))] = thicknessLabel;
+			controls[ConstantTable.Get(int.Parse("26220"))] = redScrollBar;
+			controls[ConstantTable.Get(int.Parse("26224"))] = redValueLabel;
+			controls[ConstantTable.Get(int.Parse("26228"))] = paddingValueLabel;
+			controls[ConstantTable.Get(int.Parse("26232"))] = greenScrollBar;
+			controls[ConstantTable.Get(int.Parse("26236"))] = greenValueLabel;
+			controls[ConstantTable.Get(int.Parse("26240"))] = offsetValueLabel;
+			controls[ConstantTable.Get(int.Parse("26244"))] = blueScrollBar2;
+			controls[ConstantTable.Get(int.Parse("26248"))] = depthValueLabel;
+			controls[ConstantTable.Get(int.Parse("26252"))] = borderValueLabel;
+			controls[ConstantTable.Get(int.Parse("26256"))] = alphaScrollBar;
+			controls[ConstantTable.Get(int.Parse("26260"))] = alphaValueLabel;
+			for (int i = ConstantTable.Get(int.Parse("26264")); i < (int)ControlArrayLength.GetLength(controls); i += ConstantTable.Get(int.Parse("26272")))
+			{
+				Control control = controls[i];
+				control.Enabled = ((isEnabled) ? (1) : (0)) == ConstantTable.Get(int.Parse("26268"));
+			}
+		}
+	}
+}

@@ -1,0 +1,304 @@
+namespace App
+{
+	public partial class ColorEditorForm : System.Windows.Forms.Form
+	{
+		private void SaveControlValues()
+		{
+			if (isProfileLoaded)
+			{
+				imageHeader.Minimum = DecimalToByte.Convert(minimumUpDown.Value);
+				imageHeader.Hue = (byte)hueScrollBar.Value;
+				if (italicFontRadio.Checked)
+				{
+					imageHeader.FontMode = (byte)ConstantTable.GetInt(26596);
+				}
+				else if (largeFontRadio.Checked)
+				{
+					imageHeader.FontMode = (byte)ConstantTable.GetInt(26600);
+				}
+				else if (mediumFontRadio.Checked)
+				{
+					imageHeader.FontMode = (byte)ConstantTable.GetInt(26604);
+				}
+				else if (smallFontRadio.Checked)
+				{
+					imageHeader.FontMode = (byte)ConstantTable.GetInt(26608);
+				}
+				else
+				{
+					imageHeader.FontMode = (byte)ConstantTable.GetInt(26612);
+				}
+			}
+			if (isDirty)
+			{
+				imageHeader.Red = (byte)redScrollBar.Value;
+				imageHeader.Blue = (byte)blueScrollBar.Value;
+				imageHeader.Green = (byte)greenScrollBar.Value;
+				imageHeader.Blue2 = (short)blueScrollBar2.Value;
+				imageHeader.Alpha = (byte)alphaScrollBar.Value;
+				if (showGridCheckBox.Checked)
+				{
+					imageHeader.ShowGrid = (byte)ConstantTable.GetInt(26616);
+				}
+				else
+				{
+					imageHeader.ShowGrid = (byte)ConstantTable.GetInt(26620);
+				}
+				imageHeader.GreenValue = DecimalToByte.Convert(greenUpDown.Value);
+				imageHeader.AlphaValue = DecimalToByte.Convert(alphaUpDown.Value);
+				imageHeader.SwatchRed = colorSwatch.BackColor.R;
+				imageHeader.SwatchGreen = colorSwatch.BackColor.G;
+				imageHeader.SwatchBlue = colorSwatch.BackColor.B;
+				updateDepth += ConstantTable.GetInt(26624);
+				if (DecimalGreaterOrEqual.IsGreaterOrEqual(DecimalAddition.Add(maxYInput.Value, minYInput.Value), UShortToDecimal.Convert(channelRange.PosY)))
+				{
+					int verticalLimit = channelRange.PosY / ConstantTable.GetInt(26628) - ConstantTable.GetInt(26632);
+					if (verticalLimit < ConstantTable.GetInt(26636))
+					{
+						verticalLimit = ConstantTable.GetInt(26640);
+					}
+					NativeSettings.ClampNumericValue(maxYInput, IntToDecimal.Convert(verticalLimit));
+					NativeSettings.ClampNumericValue(minYInput, IntToDecimal.Convert(verticalLimit));
+				}
+				if (DecimalGreaterOrEqual.IsGreaterOrEqual(DecimalAddition.Add(hueUpDown.Value, marginLeftUpDown.Value), UShortToDecimal.Convert(channelRange.PosX)))
+				{
+					int horizontalLimit = channelRange.PosX / ConstantTable.GetInt(26644) - ConstantTable.GetInt(26648);
+					if (horizontalLimit < ConstantTable.GetInt(26652))
+					{
+						horizontalLimit = ConstantTable.GetInt(26656);
+					}
+					NativeSettings.ClampNumericValue(hueUpDown, IntToDecimal.Convert(horizontalLimit));
+					NativeSettings.ClampNumericValue(marginLeftUpDown, IntToDecimal.Convert(horizontalLimit));
+				}
+				updateDepth -= ConstantTable.GetInt(26660);
+				imageHeader.Margins.MaxY = DecimalConverter.ToInt(maxYInput.Value);
+				imageHeader.Margins.MinY = DecimalConverter.ToInt(minYInput.Value);
+				imageHeader.Margins.HueValue = DecimalConverter.ToInt(hueUpDown.Value);
+				imageHeader.Margins.MarginLeft = DecimalConverter.ToInt(marginLeftUpDown.Value);
+				string selectedMode = "";
+				if (colorModeComboBox.SelectedItem != null)
+				{
+					selectedMode = colorModeComboBox.SelectedItem.ToString();
+				}
+				if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34764)))
+				{
+					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26664);
+				}
+				else if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34785)))
+				{
+					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26668);
+				}
+				else if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34802)))
+				{
+					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26672);
+				}
+				else
+				{
+					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26676);
+				}
+				if (lockRadio.Checked)
+				{
+					imageHeader.Ratio = (float)DecimalToFloat.Convert(blueUpDown.Value);
+				}
+				else if (centerAlignRadio.Checked)
+				{
+					imageHeader.Ratio = ConstantTable.GetFloat(26680);
+				}
+				else if (bottomAlignRadio.Checked)
+				{
+					imageHeader.Ratio = ConstantTable.GetFloat(26684);
+				}
+				else if (topAlignRadio.Checked)
+				{
+					imageHeader.Ratio = ConstantTable.GetFloat(26688);
+				}
+				else
+				{
+					imageHeader.Ratio = ConstantTable.GetFloat(26692);
+				}
+			}
+		}
+		
+		private void RefreshSettings()
+		{
+			SaveControlValues();
+			int mainResult = NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
+			int adjustResult = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
+			ApplyNativeParameters(minWidth, opacity);
+		}
+		
+		private void OnPollTick()
+		{
+			if (updateDepth > ConstantTable.GetInt(26696))
+			{
+				return;
+			}
+			updateDepth += ConstantTable.GetInt(26700);
+			SaveControlValues();
+			int mainResult = NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
+			int adjustResult = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
+			if (autoRefreshCheckBox.Checked)
+			{
+				isDrawingEnabled = ConstantTable.GetInt(26704) != 0;
+			}
+			updateDepth -= ConstantTable.GetInt(26708);
+		}
+		
+		private void DisposeHandleIfSet()
+		{
+			if (lastSample != ConstantTable.GetInt(26712))
+			{
+				NativeSettings.SimplePreviewApi.SimplePreviewRedraw(lastSample);
+			}
+		}
+		
+		private void FreeHandle()
+		{
+			if (lastSample != ConstantTable.GetInt(26716))
+			{
+				NativeSettings.SimplePreviewApi.SimplePreviewClose(lastSample);
+				lastSample = (uint)ConstantTable.GetInt(26720);
+			}
+		}
+		
+		private void SetControlsEnabled()
+		{
+			if (updateDepth > ConstantTable.GetInt(26724))
+			{
+				return;
+			}
+			updateDepth += ConstantTable.GetInt(26728);
+			System.Collections.IEnumerator enumerator = previewPanel.Controls.GetEnumerator();
+			try
+			{
+				while (enumerator.MoveNext())
+				{
+					System.Windows.Forms.Control control = ControlCast.ToControl(enumerator.Current);
+					if (showGridCheckBox.Checked)
+					{
+						control.Enabled = ConstantTable.GetInt(26732) != 0;
+					}
+					else
+					{
+						control.Enabled = ConstantTable.GetInt(26736) != 0;
+					}
+				}
+			}
+			finally
+			{
+				System.IDisposable disposable = DisposableCast.TryAsDisposable(enumerator);
+				if (disposable != null)
+				{
+					disposable.Dispose();
+				}
+			}
+			updateDepth -= ConstantTable.GetInt(26740);
+		}
+		
+		private void OnLoadSetup(object sender, System.EventArgs e)
+		{
+			updateDepth = ConstantTable.GetInt(26744);
+			hueScrollBar.Maximum = hueScrollBar.LargeChange - ConstantTable.GetInt(26748) + ConstantTable.GetInt(26752);
+			redScrollBar.Maximum = redScrollBar.LargeChange - ConstantTable.GetInt(26756) + ConstantTable.GetInt(26760);
+			blueScrollBar.Maximum = blueScrollBar.LargeChange - ConstantTable.GetInt(26764) + ConstantTable.GetInt(26768);
+			greenScrollBar.Maximum = greenScrollBar.LargeChange - ConstantTable.GetInt(26772) + ConstantTable.GetInt(26776);
+			blueScrollBar2.Maximum = blueScrollBar2.LargeChange - ConstantTable.GetInt(26780) + ConstantTable.GetInt(26784);
+			alphaScrollBar.Maximum = alphaScrollBar.LargeChange - ConstantTable.GetInt(26788) + ConstantTable.GetInt(26792);
+			isAutoSaveOn = ConstantTable.GetInt(26796) != 0;
+			updateDepth = ConstantTable.GetInt(26800);
+		}
+		
+		private void OnPaintRefresh(object sender, System.Windows.Forms.PaintEventArgs e)
+		{
+			DisposeHandleIfSet();
+		}
+		
+		private void OnIdleRelease(object sender, System.EventArgs e)
+		{
+			DisposeHandleIfSet();
+		}
+		
+		private void OnQueryClose(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			AppStartup.OpenFile(StringTable.GetString(42624));
+		}
+		
+		private void OnApplyClicked(object sender, System.EventArgs e)
+		{
+			if (StringInequality.IsNotEqual(titleTextBox.Text, NativeSettings.ReadNullTerminated(channelRange.Name)))
+			{
+				int renameResult = NativeSettings.InputApi.InputRename(minWidth, titleTextBox.Text);
+				if (renameResult != 0)
+				{
+					bool focused = titleTextBox.Focus();
+					titleTextBox.SelectAll();
+					NativeSettings.MessageApi.MessageDisplayLast();
+					return;
+				}
+				NativeSettings.InputApi.InputInfo inputInfo;
+				nint infoPointer = NativeSettings.InputApi.InputGetMain(minWidth);
+				if (PointerComparer.IsSameHandle(infoPointer, IntToIntPtr.Convert(ConstantTable.GetInt(26804))))
+				{
+					NativeSettings.MessageApi.MessageDisplayLast();
+					return;
+				}
+				inputInfo = (NativeSettings.InputApi.InputInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(infoPointer, typeof(NativeSettings.InputApi.InputInfo));
+				channelRange.Name = inputInfo.Name;
+				updateDepth += ConstantTable.GetInt(26808);
+				titleTextBox.Text = NativeSettings.ReadNullTerminated(channelRange.Name);
+				updateDepth -= ConstantTable.GetInt(26812);
+			}
+			SaveControlValues();
+			int mainResult = NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
+			int adjustResult = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
+			FreeHandle();
+			DialogResult = (System.Windows.Forms.DialogResult)ConstantTable.GetInt(26816);
+			this.Hide();
+		}
+		
+		private void OnCancelClicked(object sender, System.EventArgs e)
+		{
+			FreeHandle();
+			DialogResult = (System.Windows.Forms.DialogResult)ConstantTable.GetInt(26820);
+			this.Hide();
+		}
+		
+		private void OnClosedByCancel(object sender, System.Windows.Forms.FormClosedEventArgs e)
+		{
+			if ((int)e.CloseReason == ConstantTable.GetInt(26824))
+			{
+				OnCancelClicked(sender, EventSlots.LastEvent);
+			}
+		}
+		
+		private void OnScrollValueChanged(object sender, System.EventArgs e)
+		{
+			if (updateDepth > ConstantTable.GetInt(26828))
+			{
+				return;
+			}
+			if (enableCheckBox.Checked)
+			{
+				NativeSettings.ClampNumericValue(minimumUpDown, new decimal(ConstantTable.GetInt(26832)));
+			}
+			else
+			{
+				NativeSettings.ClampNumericValue(minimumUpDown, new decimal(ConstantTable.GetInt(26836)));
+			}
+		}
+		
+		private void UpdateCheckBoxState(object sender, System.EventArgs e)
+		{
+			updateDepth += ConstantTable.GetInt(26840);
+			if (DecimalEquality.AreEqual(minimumUpDown.Value, new decimal(ConstantTable.GetInt(26844))))
+			{
+				enableCheckBox.Checked = ConstantTable.GetInt(26848) != 0;
+			}
+			else
+			{
+				enableCheckBox.Checked = ConstantTable.GetInt(26852) != 0;
+			}
+			updateDepth -= ConstantTable.GetInt(26856);
+		}
+	}
+}

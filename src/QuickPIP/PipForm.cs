@@ -1,0 +1,293 @@
+using System;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Windows.Forms;
+
+namespace App
+{
+    public partial class MainForm : Form
+    {
+        void RemoveSelectedItems(object sender, EventArgs e)
+        {
+            if (TargetList.SelectedItems.Count < 1)
+            {
+                DialogResult result = MessageBox.Show(StringTable.Get(58777), AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                return;
+            }
+            NativeSettings.ProjectApi.ProjectSetUndoPoint();
+            uint inputId;
+            foreach (ListViewItem item in TargetList.SelectedItems)
+            {
+                inputId = NativeSettings.InputApi.InputFind(item.Text);
+                int orderResult = NativeSettings.InputApi.InputChangeOrder(inputId, 1);
+            }
+            RefreshInputList(1);
+            IsDirty = true;
+            UpdateTitle();
+        }
+        void RemoveSelectedItemsReverse(object sender, EventArgs e)
+        {
+            if (TargetList.SelectedItems.Count < 1)
+            {
+                DialogResult result = MessageBox.Show(StringTable.Get(58777), AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                return;
+            }
+            NativeSettings.ProjectApi.ProjectSetUndoPoint();
+            for (int index = TargetList.SelectedItems.Count - 1; index >= 0; index -= 1)
+            {
+                uint inputId = NativeSettings.InputApi.InputFind(TargetList.SelectedItems[index].Text);
+                int orderResult = NativeSettings.InputApi.InputChangeOrder(inputId, 1);
+            }
+            RefreshInputList(1);
+            IsDirty = true;
+            UpdateTitle();
+        }
+        void OnDeleteClick(object sender, EventArgs e)
+        {
+            DeleteSelectedSource(sender, e);
+        }
+        void OnRemoveClick(object sender, EventArgs e)
+        {
+            RemoveSelectedItems(sender, e);
+        }
+        void OnRemoveLastClick(object sender, EventArgs e)
+        {
+            RemoveSelectedItemsReverse(sender, e);
+        }
+        
+        void RebindSelectedEntry(object sender, EventArgs e)
+        {
+            if (TargetList.SelectedItems.Count < 1)
+            {
+                return;
+            }
+            ListViewItem selected = TargetList.SelectedItems[0];
+            if (selected == null)
+            {
+                return;
+            }
+            NativeSettings.ProjectApi.ProjectSetUndoPoint();
+            IntPtr infoPtr;
+            NativeSettings.InputApi.InputInfo info;
+            uint joinId = 0;
+            uint inputId = NativeSettings.InputApi.InputFind(selected.Text);
+            if (inputId != 0)
+            {
+                infoPtr = NativeSettings.InputApi.InputGetMain(inputId);
+                if (infoPtr != IntPtr.Zero)
+                {
+                    info = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(infoPtr, typeof(NativeSettings.InputApi.InputInfo));
+                    if (info.Flags == 0 || info.Flags == 32)
+                    {
+                        joinId = inputId;
+                    }
+                    else
+                    {
+                        joinId = info.Level;
+                    }
+                }
+            }
+            uint specialId = NativeSettings.InputApi.InputAddSpecial(0);
+            if (specialId != 0 && joinId != 0)
+            {
+                infoPtr = NativeSettings.InputApi.InputGetMain(specialId);
+                if (infoPtr != IntPtr.Zero)
+                {
+                    info = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(infoPtr, typeof(NativeSettings.InputApi.InputInfo));
+                    info.Level = (byte)joinId;
+                    NativeSettings.InputApi.InputSetMain(specialId, ref info);
+                }
+                int joinResult = NativeSettings.InputApi.InputUpdateJoin(joinId);
+            }
+            RefreshInputList(0);
+            IsDirty = true;
+            UpdateTitle();
+        }
+        void ApplyGeometryFirst(object sender, EventArgs e)
+        {
+            ApplyGeometry(true, false);
+        }
+        void ApplyGeometrySecond(object sender, EventArgs e)
+        {
+            ApplyGeometry(true, false);
+        }
+        void ApplyGeometryThird(object sender, EventArgs e)
+        {
+            ApplyGeometry(true, false);
+        }
+        void ApplyGeometry(bool centerHorizontally, bool centerVertically)
+        {
+            if (SourceList.SelectedItems.Count < 1)
+            {
+                DialogResult result = MessageBox.Show(StringTable.Get(58870), AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
+                return;
+            }
+            uint objectId = NativeSettings.DispObjApi.DispObjFind(SourceList.SelectedItems[0].Text);
+            IntPtr paramPtr = NativeSettings.DispObjApi.DispObjGet(objectId);
+            if (paramPtr == IntPtr.Zero)
+            {
+                return;
+            }
+            NativeSettings.DispObjApi.DispObjParam param = (NativeSettings.DispObjApi.DispObjParam)Marshal.PtrToStructure(paramPtr, typeof(NativeSettings.DispObjApi.DispObjParam));
+            NativeSettings.ProjectApi.ProjectSetUndoPoint();
+            if (centerHorizontally)
+            {
+                param.PosX = (1920 - param.Scale) / 2;
+            }
+            if (centerVertically)
+            {
+                param.PosY = (1080 - param.Rotation) / 2;
+            }
+            int setResult = NativeSettings.DispObjApi.DispObjSet(objectId, ref param);
+            NativeSettings.DispObjApi.DispObjGroupChangePosSize(objectId);
+            IsDirty = true;
+            UpdateTitle();
+        }
+        void SelectMatchingItem(object sender, EventArgs e)
+        {
+            NativeSettings.ProjectApi.ProjectSetUndoPoint();
+            uint objectId = NativeSettings.DispObjApi.DispObjAddEImageFromClipboard();
+            if (objectId == 0)
+            {
+                NativeSettings.MessageApi.MessageDisplayLast();
+                return;
+            }
+            RefreshSourceList(objectId);
+            IsDirty = true;
+            UpdateTitle();
+            SourceList.SelectedItems.Clear();
+            int index = 0;
+            while (index < SourceList.Items.Count)
+            {
+                if (NativeSettings.DispObjApi.DispObjFind(SourceList.Items[index].Text) == objectId)
+                {
+                    SourceList.Items[index].Selected = true;
+                    SourceList.Items[index].ListView.Select();
+                    return;
+                }
+                index += 1;
+            }
+        }
+        void BrowseAndLoadFile(object sender, EventArgs e)
+        {
+            OpenDialog.Title = StringTable.Get(58985);
+            OpenDialog.Filter = NativeSettings.BuildCommandLine(true);
+            OpenDialog.FilterIndex = 1;
+            OpenDialog.Multiselect = true;
+            OpenDialog.InitialDirectory = AppStartup.FindExistingFolder(StringTable.Get(1341));
+            OpenDialog.FileName = "";
+            if (OpenDialog.ShowDialog() == DialogResult.Cancel || string.Equals(OpenDialog.FileName, ""))
+            {
+                return;
+            }
+            AppStartup.SaveSetting(StringTable.Get(1341), Path.GetDirectoryName(OpenDialog.FileName));
+            Cursor.Current = Cursors.WaitCursor;
+            NativeSettings.ProjectApi.ProjectSetUndoPoint();
+            uint objectId = NativeSettings.DispObjApi.DispObjAddEImageFromFile(OpenDialog.FileName);
+            Cursor.Current = Cursors.Default;
+            if (objectId == 0)
+            {
+                NativeSettings.MessageApi.MessageDisplayLast();
+                return;
+            }
+            RefreshSourceList(objectId);
+            IsDirty = true;
+            UpdateTitle();
+            SourceList.SelectedItems.Clear();
+            int index = 0;
+            while (index < SourceList.Items.Count)
+            {
+                if (NativeSettings.DispObjApi.DispObjFind(SourceList.Items[index].Text) == objectId)
+                {
+                    SourceList.Items[index].Selected = true;
+                    SourceList.Items[index].ListView.Select();
+                    return;
+                }
+                index += 1;
+            }
+        }
+        void ToggleAutoSave(object sender, EventArgs e)
+        {
+            if (AutoSaveMenuItem.Checked)
+            {
+                EnableLogging = true;
+                AppStartup.WriteIntSetting(StringTable.Get(51627), 1);
+                return;
+            }
+            EnableLogging = false;
+            AppStartup.WriteIntSetting(StringTable.Get(51627), 0);
+        }
+
+        void ThrottledRefreshA(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+
+        void ThrottledRefreshB(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+
+        void ThrottledRefreshC(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+
+        void ThrottledRefreshD(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+
+        void ThrottledRefreshE(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+
+        void ThrottledRefreshF(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+
+        void ThrottledRefreshG(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+
+        void ThrottledRefreshH(object sender, EventArgs e)
+        {
+            if (RefreshCounter > 0)
+            {
+                return;
+            }
+            ApplyControlValues();
+        }
+    }
+}

@@ -1,0 +1,179 @@
+using System;
+using System.Windows.Forms;
+using System.Drawing;
+namespace App {
+    public partial class ColorEditorForm : Form {
+        private void OnTimerTick (object sender, System.EventArgs e) {
+            if (isDrawingEnabled) {
+                if (this.Visible && isDirty) {
+                    isDrawingEnabled = ConstantTable.GetInt(27020) != 0;
+                    if ((int)lastSample != ConstantTable.GetInt(27024)) {
+                        if (isGridVisible) {
+                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27028), (uint)ConstantTable.GetInt(27032));
+                        } else {
+                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27036), fillColor);
+                        }
+                    }
+                }
+            }
+            if (isAutoSaveOn) {
+                int a = NativeSettings.EyedropperGet();
+                if (a == ConstantTable.GetInt(27040)) {
+                    this.Cursor = Cursors.Cross;
+                    return;
+                }
+                this.Cursor = Cursors.Default;
+                isAutoSaveOn = ConstantTable.GetInt(27044) != 0;
+                if (a < ConstantTable.GetInt(27048)) {
+                    NativeSettings.MessageApi.MessageDisplayLast();
+                    return;
+                }
+                int r = a >> ConstantTable.GetInt(27052) & ConstantTable.GetInt(27056);
+                int g = a >> ConstantTable.GetInt(27060) & ConstantTable.GetInt(27064);
+                int b = a & ConstantTable.GetInt(27068);
+                colorSwatch.BackColor = Color.FromArgb(b, g, r);
+                colorSwatch.Refresh();
+                OnPollTick();
+            }
+        }
+        private void ApplyCurrentSample (object sender, System.EventArgs e) {
+            this.Cursor = Cursors.WaitCursor;
+            if ((int)lastSample != ConstantTable.GetInt(27072)) {
+                NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27076), fillColor);
+            }
+            this.Cursor = Cursors.Default;
+        }
+        private void OnAutoUpdateTick (object sender, System.EventArgs e) {
+            if (updateDepth > ConstantTable.GetInt(27080)) {
+                return;
+            }
+            if (autoRefreshCheckBox.Checked) {
+                ApplyCurrentSample(null, EventSlots.LastEvent);
+            }
+        }
+        private void BeginPickingColor (object sender, System.EventArgs e) {
+            if (NativeSettings.EyedropperStart() < ConstantTable.GetInt(27084)) {
+                NativeSettings.MessageApi.MessageDisplayLast();
+                return;
+            }
+            this.Cursor = Cursors.Cross;
+            isAutoSaveOn = ConstantTable.GetInt(27088) != 0;
+        }
+        private void EndColorPick (object sender, System.Windows.Forms.KeyEventArgs e) {
+            if (e.KeyCode == (Keys)ConstantTable.GetInt(27092)) {
+                if (isAutoSaveOn) {
+                    isAutoSaveOn = ConstantTable.GetInt(27096) != 0;
+                    this.Cursor = Cursors.Default;
+                    NativeSettings.EyedropperCancel();
+                }
+            }
+        }
+        private void OnKeyUp (object sender, System.Windows.Forms.KeyEventArgs e) {
+            EndColorPick(sender, e);
+        }
+        private void OnPreviewMouseDown (object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (e.Button == (MouseButtons)ConstantTable.GetInt(27100)) {
+                Cursor.Current = Cursors.SizeAll;
+                dragStartX = e.X;
+                dragStartY = e.Y;
+                minPrice = hueUpDown.Value;
+                maxPrice = maxYInput.Value;
+                feeRate = channelRange.PosX - (marginLeftUpDown.Value + hueUpDown.Value);
+                discountRate = channelRange.PosY - (minYInput.Value + maxYInput.Value);
+            }
+        }
+        private void OnPreviewMouseUp (object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (e.Button == (MouseButtons)ConstantTable.GetInt(27104)) {
+                Cursor.Current = Cursors.Default;
+                isGridVisible = ConstantTable.GetInt(27108) != 0;
+                OnPollTick();
+            }
+        }
+        private void OnPreviewMouseMove (object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (isAdvancedMode) {
+                ReleaseDrag(sender, e);
+            }
+            if (e.Button == (MouseButtons)ConstantTable.GetInt(27112)) {
+                int dx = dragStartX - e.X;
+                int dy = dragStartY - e.Y;
+                updateDepth += ConstantTable.GetInt(27116);
+                decimal xs = minPrice + dx;
+                decimal ys = maxPrice + dy;
+                if (xs < ConstantTable.GetInt(27120)) {
+                    xs = ConstantTable.GetInt(27124);
+                } else if (xs + feeRate >= channelRange.PosX) {
+                    xs = channelRange.PosX - feeRate;
+                }
+                if (ys < ConstantTable.GetInt(27128)) {
+                    ys = ConstantTable.GetInt(27132);
+                } else if (ys + discountRate >= channelRange.PosY) {
+                    ys = channelRange.PosY - discountRate;
+                }
+                NativeSettings.ClampNumericValue(hueUpDown, xs);
+                NativeSettings.ClampNumericValue(marginLeftUpDown, channelRange.PosX - (feeRate + xs));
+                NativeSettings.ClampNumericValue(maxYInput, ys);
+                NativeSettings.ClampNumericValue(minYInput, channelRange.PosY - (discountRate + ys));
+                updateDepth -= ConstantTable.GetInt(27136);
+                isGridVisible = ConstantTable.GetInt(27140) != 0;
+                OnPollTick();
+                if (!autoRefreshCheckBox.Checked) {
+                    updateDepth += ConstantTable.GetInt(27144);
+                    autoRefreshCheckBox.Checked = ConstantTable.GetInt(27148) != 0;
+                    updateDepth -= ConstantTable.GetInt(27152);
+                }
+            }
+        }
+        private void OnPreviewMouseEnter (object sender, System.Windows.Forms.MouseEventArgs e) {
+            OnShowPreviewClicked(sender, EventSlots.LastEvent);
+        }
+        private void ReleaseDrag (object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (isAdvancedMode) {
+                if (this.Visible) {
+                    isAdvancedMode = ConstantTable.GetInt(27156) != 0;
+                    OnPollTick();
+                }
+            }
+        }
+        private void ResetMinimumUpDown (object sender, System.EventArgs e) {
+            NativeSettings.ClampNumericValue(minimumUpDown, (decimal)ConstantTable.GetInt(27160));
+        }
+        private void ResetHueScrollBar (object sender, System.EventArgs e) {
+            hueScrollBar.Value = ConstantTable.GetInt(27164);
+        }
+        private void ResetSaturationScrollBar (object sender, System.EventArgs e) {
+            redScrollBar.Value = ConstantTable.GetInt(27168);
+        }
+        private void ResetBrightnessScrollBar (object sender, System.EventArgs e) {
+            blueScrollBar.Value = ConstantTable.GetInt(27172);
+        }
+        private void ResetRedScrollBar (object sender, System.EventArgs e) {
+            greenScrollBar.Value = ConstantTable.GetInt(27176);
+        }
+        private void ResetBlueScrollBar (object sender, System.EventArgs e) {
+            blueScrollBar2.Value = ConstantTable.GetInt(27180);
+        }
+        private void ResetGreenScrollBar (object sender, System.EventArgs e) {
+            alphaScrollBar.Value = ConstantTable.GetInt(27184);
+        }
+        private void ResetGreenUpDown (object sender, System.EventArgs e) {
+            NativeSettings.ClampNumericValue(greenUpDown, (decimal)ConstantTable.GetInt(27188));
+        }
+        private void ResetAlphaUpDown (object sender, System.EventArgs e) {
+            NativeSettings.ClampNumericValue(alphaUpDown, (decimal)ConstantTable.GetInt(27192));
+        }
+        private void ResetBlueUpDown (object sender, System.EventArgs e) {
+            NativeSettings.ClampNumericValue(blueUpDown, (decimal)ConstantTable.GetInt(27196));
+        }
+        private void ResetColorMode (object sender, System.EventArgs e) {
+            colorModeComboBox.SelectedIndex = ConstantTable.GetInt(27200);
+        }
+        protected override void Dispose (bool disposing) {
+            if (disposing) {
+                if (components != null) {
+                    components.Dispose();
+                }
+            }
+            base.Dispose(disposing);
+        }
+    }
+}

@@ -1,0 +1,262 @@
+using System;
+using System.Drawing;
+using System.ComponentModel;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+namespace App
+{
+	public class ProcessPickerForm : System.Windows.Forms.Form
+	{
+		private MainForm host;
+		private bool loading;
+		private System.ComponentModel.IContainer components;
+		public uint selectedProcessId = 0;
+		public byte filterKind = 0;
+		private System.Windows.Forms.ImageList imageList;
+		private System.Windows.Forms.GroupBox groupBox;
+		private System.Windows.Forms.Button renameButton;
+		private System.Windows.Forms.Button removeButton;
+		private System.Windows.Forms.ToolTip toolTip;
+		private System.Windows.Forms.Label titleLabel;
+		private System.Windows.Forms.ComboBox inputComboBox;
+
+		public ProcessPickerForm(MainForm mainForm)
+		{
+			//
+			// Required for Windows Form Designer support
+			//
+			this.host = mainForm;
+			InitializeComponent();
+		}
+
+		public void LoadProcesses(byte kind)
+		{
+			loading = true;
+			selectedProcessId = 0;
+			filterKind = kind;
+			inputComboBox.Items.Clear();
+			inputComboBox.Items.Add ("None");
+			
+			string selectedName = "None";
+			uint index;
+			for (index = 0; index < NativeSettings.InputApi.InputCount(); index++)
+			{
+				IntPtr pointer = NativeSettings.InputApi.InputGetMain (index);
+				if (pointer != IntPtr.Zero)
+				{
+					NativeSettings.InputApi.InputInfo info = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(pointer, typeof(NativeSettings.InputApi.InputInfo));
+					string name = NativeSettings.ReadNullTerminated (info.Name);
+					if (info.Level == 1)
+					{
+						inputComboBox.Items.Add (name);
+						if (index==filterKind) selectedName = name;
+					}
+				}
+			}		
+			inputComboBox.SelectedItem = selectedName;
+			UpdateButtons();
+			loading = false;
+		}
+
+		private void UpdateButtons()
+		{
+			uint type;
+			if (filterKind==NativeSettings.DispObjApi.SpecialInput)
+				type = NativeSettings.DispObjApi.SpecialInputType;
+			else
+				type = NativeSettings.InputApi.InputGetType (filterKind);
+			
+			groupBox.Enabled = false;
+			if (type != 0 &&
+				type != NativeSettings.ObjectType.Unsupported1 &&
+				type != NativeSettings.ObjectType.Unsupported2 &&
+				type != NativeSettings.ObjectType.Unsupported3 &&
+				type != NativeSettings.ObjectType.Unsupported4 &&
+				type != NativeSettings.ObjectType.Unsupported5)
+					{				
+				groupBox.Enabled = true;
+				if (type == NativeSettings.ObjectType.Primary) 
+					renameButton.Enabled = true;
+				else
+					renameButton.Enabled = false;
+				
+				if (type == NativeSettings.ObjectType.Secondary1 ||
+					type == NativeSettings.ObjectType.Secondary2)
+					removeButton.Enabled = true;		
+				else
+					removeButton.Enabled = false;
+			}
+		}
+
+		private void Form_Load(System.Object sender, System.EventArgs e)
+		{
+		}
+	
+		private void Form_HelpButtonClicked(System.Object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			AppStartup.OpenFile("Sorry, no help is available for this dialog.");
+		}
+	
+		private void InputComboBox_SelectedIndexChanged(System.Object sender, System.EventArgs e)
+		{
+			if (loading) return;
+			if (inputComboBox.SelectedItem != null)
+				filterKind = (byte)NativeSettings.InputApi.InputFind(inputComboBox.SelectedItem.ToString());
+			else
+				filterKind = 0;
+			
+			UpdateButtons();
+		}
+
+		private void RemoveButton_Click(System.Object sender, System.EventArgs e)
+		{
+			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.SecondaryObject,filterKind);
+			
+			NativeSettings.MessageApi.MessageDisplayLast();
+
+			Close();
+		}
+
+		private void RenameButton_Click(System.Object sender, System.EventArgs e)
+		{			
+			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.PrimaryObject,filterKind);
+			
+			NativeSettings.MessageApi.MessageDisplayLast();
+
+			Close();
+		}
+
+		protected override void Dispose (bool disposing)
+		{
+			if (disposing) 
+			{
+				if (components != null) 
+				{
+					components.Dispose();
+				}
+			}
+			base.Dispose (disposing);
+		}
+		private void InitializeComponent()
+		{
+			this.components = new System.ComponentModel.Container();
+			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProcessPickerForm));
+			this.imageList = new System.Windows.Forms.ImageList(this.components);
+			this.groupBox = new System.Windows.Forms.GroupBox();
+			this.renameButton = new System.Windows.Forms.Button();
+			this.removeButton = new System.Windows.Forms.Button();
+			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
+			this.titleLabel = new System.Windows.Forms.Label();
+			this.inputComboBox = new System.Windows.Forms.ComboBox();
+			this.groupBox.SuspendLayout();
+			this.SuspendLayout();
+			// 
+			// imageList
+			// 
+			this.imageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("cbc3997799b19a8fdd467f3ecb49ff936.ImageStream")));
+			this.imageList.TransparentColor = System.Drawing.Color.White;
+			this.imageList.Images.SetKeyName(0, "ce3ae3126a0d11b6369fdef267ddb0033.bmp");
+			this.imageList.Images.SetKeyName(1, "ca0263aab9c130fd3655af12d9d986fa8.bmp");
+			this.imageList.Images.SetKeyName(2, "c91a36907a953d5fb41c8404fbc1ccd06.bmp");
+			this.imageList.Images.SetKeyName(3, "ce328a56d50c234f835ff569ce69967a9.bmp");
+			this.imageList.Images.SetKeyName(4, "c5320e483c8a66ec7896f42d8ce7c097f.bmp");
+			this.imageList.Images.SetKeyName(5, "c170c0ce183b640d60897b2391b8ab58b.bmp");
+			this.imageList.Images.SetKeyName(6, "c5c0fd04c229f98ba35301db51c7e8a8c.bmp");
+			this.imageList.Images.SetKeyName(7, "ccbc4475c71d3969e6c0f8fd4f778a850.bmp");
+			this.imageList.Images.SetKeyName(8, "c399df30da299f3539f528cd750ca2ac0.bmp");
+			this.imageList.Images.SetKeyName(9, "ce4f70ada01ee83d2310e467eb3a55e47.bmp");
+			this.imageList.Images.SetKeyName(10, "cbfeafb78a018e87438a2f938f982c273.bmp");
+			this.imageList.Images.SetKeyName(11, "cf595c23db64d7bf0e031468145f9af17.bmp");
+			this.imageList.Images.SetKeyName(12, "cdb0da16384acdfcb4cc05f2a15b7d1ff.bmp");
+			this.imageList.Images.SetKeyName(13, "ce27f31a00a7a6cbb7d7f80cc21e74cc6.bmp");
+			this.imageList.Images.SetKeyName(14, "c5f8c9dbe2aefc1e42f9765e755d3e08f.bmp");
+			this.imageList.Images.SetKeyName(15, "c81f791ab428236b4e62bbe519af54159.bmp");
+			// 
+			// groupBox
+			// 
+			this.groupBox.Controls.Add(this.renameButton);
+			this.groupBox.Controls.Add(this.removeButton);
+			this.groupBox.Location = new System.Drawing.Point(16, 79);
+			this.groupBox.Name = "groupBox";
+			this.groupBox.Size = new System.Drawing.Size(121, 76);
+			this.groupBox.TabIndex = 18;
+			this.groupBox.TabStop = false;
+			this.groupBox.Text = "Rename";
+			// 
+			// renameButton
+			// 
+			this.renameButton.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
+			this.renameButton.ImageKey = "ca0263aab9c130fd3655af12d9d986fa8.bmp";
+			this.renameButton.ImageList = this.imageList;
+			this.renameButton.Location = new System.Drawing.Point(16, 24);
+			this.renameButton.Name = "renameButton";
+			this.renameButton.Size = new System.Drawing.Size(40, 40);
+			this.renameButton.TabIndex = 5;
+			this.renameButton.Text = "";
+			this.renameButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+			this.toolTip.SetToolTip(this.renameButton, "Rename the selected folder");
+			this.renameButton.UseVisualStyleBackColor = false;
+			this.renameButton.Click += new System.EventHandler(this.RenameButton_Click);
+			// 
+			// removeButton
+			// 
+			this.removeButton.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
+			this.removeButton.ImageKey = "ce3ae3126a0d11b6369fdef267ddb0033.bmp";
+			this.removeButton.ImageList = this.imageList;
+			this.removeButton.Location = new System.Drawing.Point(64, 24);
+			this.removeButton.Name = "removeButton";
+			this.removeButton.Size = new System.Drawing.Size(40, 40);
+			this.removeButton.TabIndex = 4;
+			this.removeButton.Text = "ce3ae3126a0d11b6369fdef267ddb0033.bmp";
+			this.removeButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+			this.toolTip.SetToolTip(this.removeButton, "Remove the selected folder");
+			this.removeButton.UseVisualStyleBackColor = false;
+			this.removeButton.Click += new System.EventHandler(this.RemoveButton_Click);
+			// 
+			// titleLabel
+			// 
+			this.titleLabel.AutoSize = true;
+			this.titleLabel.Font = new System.Drawing.Font("Arial", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			this.titleLabel.Location = new System.Drawing.Point(8, 8);
+			this.titleLabel.Name = "titleLabel";
+			this.titleLabel.Size = new System.Drawing.Size(129, 17);
+			this.titleLabel.TabIndex = 16;
+			this.titleLabel.Text = "Select the Root Folder";
+			// 
+			// inputComboBox
+			// 
+			this.inputComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.inputComboBox.FormattingEnabled = true;
+			this.inputComboBox.Location = new System.Drawing.Point(8, 48);
+			this.inputComboBox.Name = "inputComboBox";
+			this.inputComboBox.Size = new System.Drawing.Size(128, 21);
+			this.inputComboBox.TabIndex = 19;
+			this.inputComboBox.SelectedIndexChanged += new System.EventHandler(this.InputComboBox_SelectedIndexChanged);
+			// 
+			// bcWindowAbout
+			// 
+			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			this.ClientSize = new System.Drawing.Size(144, 167);
+			this.Controls.Add(this.inputComboBox);
+			this.Controls.Add(this.titleLabel);
+			this.Controls.Add(this.groupBox);
+			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+			this.HelpButton = true;
+			this.MaximizeBox = false;
+			this.MinimizeBox = false;
+			this.Name = "bcWindowAbout";
+			this.ShowIcon = false;
+			this.ShowInTaskbar = false;
+			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+			this.Text = "Rename, Remove or Create Folders";
+			this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.Form_HelpButtonClicked);
+			this.Load += new System.EventHandler(this.Form_Load);
+			this.groupBox.ResumeLayout(false);
+			this.ResumeLayout(false);
+			this.PerformLayout();
+
+		}
+	}
+}
