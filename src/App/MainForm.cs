@@ -6,6 +6,45 @@ namespace App
 {
     public partial class MainForm : Form
     {
+		public string AppTitle;
+		public bool IsDirty;
+		public bool IsVerbose;
+		public float UiScale;
+		public new float Scale;
+		public uint Level;
+		public uint State;
+		public uint Priority;
+		public bool ShowTooltips;
+		public bool AutoSave;
+		public uint PageWidth;
+		public uint PageHeight;
+		internal bool EnableLogging;
+		internal uint optionFlags;
+		internal int RefreshCounter;
+		internal float ScreenDpiX;
+		internal float ScreenDpiY;
+		internal string savedPath;
+		bool rememberWindow;
+		bool autoSaveEnabled;
+		bool isHeadless;
+
+		internal static class DialogCache
+		{
+			public static InputDialog InputForm;
+			public static MessageDialog MessageForm;
+		}
+
+		public MainForm(string fileName)
+		{
+			savedPath = fileName ?? "";
+			InitializeComponent();
+		}
+
+		public string BaseFileName
+		{
+			get { return savedPath.Length > 0 ? System.IO.Path.GetFileNameWithoutExtension(savedPath) : "Untitled"; }
+		}
+
 		public string ShowInputDialog(string
 			title,
 			string message,
@@ -128,6 +167,137 @@ namespace App
 			ApplyEditMode(4);
 
 			AppStartup.CloseSplash();
+		}
+
+		public int ScaleWidth(int value)
+		{
+			return (int)(value * ScreenDpiX / 96F);
+		}
+
+		public int ScaleHeight(int value)
+		{
+			return (int)(value * ScreenDpiY / 96F);
+		}
+
+		void PrepareForm()
+		{
+			foreach (ColumnHeader column in TargetList.Columns) { column.Width = ScaleWidth(column.Width); }
+			foreach (ColumnHeader column in SourceList.Columns) { column.Width = ScaleWidth(column.Width); }
+		}
+
+		void ApplyWindowSettings(object sender, EventArgs e)
+		{
+			if (ClientSize.Width > 1) { listSplit.SplitterDistance = ClientSize.Width / 2; }
+		}
+
+		void ApplyViewMode(uint mode)
+		{
+			TargetList.View = (View)mode;
+			SourceList.View = (View)mode;
+			menuItemDetails.Checked = (View)mode == View.Details;
+		}
+
+		void menuItemDetails_Click(object sender, EventArgs e)
+		{
+			View view = menuItemDetails.Checked ? View.Details : menuItemLargeIcons.Checked ? View.LargeIcon : menuItemSmallIcons.Checked ? View.SmallIcon : View.List;
+			ApplyViewMode((uint)view);
+			AppStartup.WriteIntSetting(StringTable.GetString(51552), (int)view);
+		}
+
+		void SetWindowPosition(bool reinitialize, uint width, uint height)
+		{
+			PageWidth = width;
+			PageHeight = height;
+		}
+
+		void ApplyDisplayMode(int mode)
+		{
+			LoadStartupData();
+			UpdateTitle();
+		}
+
+		void ApplyEditMode(int mode)
+		{
+			ActiveControl = TargetList;
+		}
+
+		void RunStartupTask(uint inputIndex, uint objectIndex)
+		{
+			if (inputIndex < TargetList.Items.Count) { TargetList.Items[(int)inputIndex].Selected = true; }
+			if (objectIndex < SourceList.Items.Count) { SourceList.Items[(int)objectIndex].Selected = true; }
+		}
+
+		void LoadStartupData()
+		{
+			RefreshInputList(0);
+			RefreshSourceList(0);
+		}
+
+		void LoadProject(string fileName, bool changed = false)
+		{
+			savedPath = fileName;
+			IsDirty = changed;
+			AppStartup.SaveSetting(StringTable.Get(14621), System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fileName)));
+			LoadStartupData();
+			UpdateTitle();
+		}
+
+		void ReportOpenFailure(string fileName)
+		{
+			NativeSettings.MessageApi.MessageDisplayLast();
+			MessageBox.Show("Could not open the project " + fileName, AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+			savedPath = "";
+			UpdateTitle();
+		}
+
+		void UpdateTitle()
+		{
+			Text = AppTitle + " - " + BaseFileName + (IsDirty ? " *" : "");
+		}
+
+		void RefreshInputList(int keepSelection)
+		{
+			var selected = new System.Collections.Generic.List<string>();
+			if (keepSelection != 0)
+			{
+				foreach (ListViewItem item in TargetList.SelectedItems) { selected.Add(item.Text); }
+			}
+			TargetList.BeginUpdate();
+			TargetList.Items.Clear();
+			for (uint id = 1; id < NativeSettings.InputApi.InputCount(); id++)
+			{
+				IntPtr infoPtr = NativeSettings.InputApi.InputGetMain(id);
+				if (infoPtr == IntPtr.Zero) continue;
+				var info = (NativeSettings.InputApi.InputInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(infoPtr, typeof(NativeSettings.InputApi.InputInfo));
+				string name = NativeSettings.ReadNullTerminated(info.Name);
+				ListViewItem item = TargetList.Items.Add(name);
+				item.SubItems.Add(info.Flags < NativeSettings.InputApi.InputKindNames.Length ? NativeSettings.InputApi.InputKindNames[info.Flags] : "");
+				item.SubItems.Add(info.Width.ToString("0.0") + " s");
+				item.Selected = selected.Contains(name);
+			}
+			TargetList.EndUpdate();
+		}
+
+		void RefreshSourceList(uint selectId)
+		{
+			SourceList.BeginUpdate();
+			SourceList.Items.Clear();
+			for (uint id = 1; id < NativeSettings.DispObjApi.DispObjCount(); id++)
+			{
+				IntPtr paramPtr = NativeSettings.DispObjApi.DispObjGet(id);
+				if (paramPtr == IntPtr.Zero) continue;
+				var param = (NativeSettings.DispObjApi.DispObjParam)System.Runtime.InteropServices.Marshal.PtrToStructure(paramPtr, typeof(NativeSettings.DispObjApi.DispObjParam));
+				ListViewItem item = SourceList.Items.Add(NativeSettings.ReadNullTerminated(param.Name));
+				item.SubItems.Add(NativeSettings.DispObjApi.GetTypeDescription(param.Visible));
+				item.SubItems.Add(param.PosX + ", " + param.PosY);
+				item.Selected = id == selectId;
+			}
+			SourceList.EndUpdate();
+		}
+
+		void exitMenuItem_Click(object sender, EventArgs e)
+		{
+			Close();
 		}
 	}
 }

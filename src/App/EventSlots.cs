@@ -1,0 +1,9 @@
+using System;
+
+namespace App
+{
+    internal static class EventSlots
+    {
+        public static readonly EventArgs LastEvent = EventArgs.Empty;
+    }
+}

@@ -1,0 +1,12 @@
+using System.Drawing;
+
+namespace App
+{
+    internal static class IconCast
+    {
+        public static Icon ToIcon(object value)
+        {
+            return (Icon)value;
+        }
+    }
+}

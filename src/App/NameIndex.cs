@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace App
+{
+    internal static class NameIndex
+    {
+        public static Dictionary<string, int> Indexes;
+    }
+}
