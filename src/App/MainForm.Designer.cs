@@ -22,7 +22,13 @@ namespace App
 			this.components = new System.ComponentModel.Container();
 			this.mainMenu = new System.Windows.Forms.MenuStrip();
 			this.fileMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.openMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.saveAsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.editMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.undoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.viewMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuItemPreview = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuItemDetails = new System.Windows.Forms.ToolStripMenuItem();
@@ -37,6 +43,25 @@ namespace App
 			this.menuItemTopMost = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.AutoSaveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.inputMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.moveUpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.moveDownMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.joinPartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.objectMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.deleteObjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.centreHorizontallyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.centreVerticallyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.centreBothMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.pasteImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.addImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.toolBar = new System.Windows.Forms.ToolStrip();
+			this.openToolButton = new System.Windows.Forms.ToolStripButton();
+			this.saveToolButton = new System.Windows.Forms.ToolStripButton();
+			this.undoToolButton = new System.Windows.Forms.ToolStripButton();
+			this.moveUpToolButton = new System.Windows.Forms.ToolStripButton();
+			this.moveDownToolButton = new System.Windows.Forms.ToolStripButton();
+			this.statusBar = new System.Windows.Forms.StatusStrip();
+			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.listSplit = new System.Windows.Forms.SplitContainer();
 			this.TargetList = new System.Windows.Forms.ListView();
 			this.inputNameColumn = new System.Windows.Forms.ColumnHeader();
@@ -45,10 +70,13 @@ namespace App
 			this.SourceList = new System.Windows.Forms.ListView();
 			this.objectNameColumn = new System.Windows.Forms.ColumnHeader();
 			this.objectTypeColumn = new System.Windows.Forms.ColumnHeader();
-			this.objectPositionColumn = new System.Windows.Forms.ColumnHeader();
+			this.objectInputColumn = new System.Windows.Forms.ColumnHeader();
 			this.OpenDialog = new System.Windows.Forms.OpenFileDialog();
+			this.SaveDialog = new System.Windows.Forms.SaveFileDialog();
 			this.refreshTimer = new System.Windows.Forms.Timer(this.components);
 			this.mainMenu.SuspendLayout();
+			this.toolBar.SuspendLayout();
+			this.statusBar.SuspendLayout();
 			((System.ComponentModel.ISupportInitialize)(this.listSplit)).BeginInit();
 			this.listSplit.Panel1.SuspendLayout();
 			this.listSplit.Panel2.SuspendLayout();
@@ -59,7 +87,10 @@ namespace App
 			// 
 			this.mainMenu.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.fileMenu,
+			this.editMenu,
 			this.viewMenu,
+			this.inputMenu,
+			this.objectMenu,
 			this.optionsMenu});
 			this.mainMenu.Location = new System.Drawing.Point(0, 0);
 			this.mainMenu.Name = "mainMenu";
@@ -69,15 +100,53 @@ namespace App
 			// fileMenu
 			// 
 			this.fileMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.openMenuItem,
+			this.saveMenuItem,
+			this.saveAsMenuItem,
+			this.fileSeparator,
 			this.exitMenuItem});
 			this.fileMenu.Name = "fileMenu";
 			this.fileMenu.Text = "&File";
+			// 
+			// openMenuItem
+			// 
+			this.openMenuItem.Name = "openMenuItem";
+			this.openMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.O)));
+			this.openMenuItem.Text = "&Open...";
+			this.openMenuItem.Click += new System.EventHandler(this.openMenuItem_Click);
+			// 
+			// saveMenuItem
+			// 
+			this.saveMenuItem.Name = "saveMenuItem";
+			this.saveMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.S)));
+			this.saveMenuItem.Text = "&Save";
+			this.saveMenuItem.Click += new System.EventHandler(this.saveMenuItem_Click);
+			// 
+			// saveAsMenuItem
+			// 
+			this.saveAsMenuItem.Name = "saveAsMenuItem";
+			this.saveAsMenuItem.Text = "Save &As...";
+			this.saveAsMenuItem.Click += new System.EventHandler(this.saveAsMenuItem_Click);
 			// 
 			// exitMenuItem
 			// 
 			this.exitMenuItem.Name = "exitMenuItem";
 			this.exitMenuItem.Text = "E&xit";
 			this.exitMenuItem.Click += new System.EventHandler(this.exitMenuItem_Click);
+			// 
+			// editMenu
+			// 
+			this.editMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.undoMenuItem});
+			this.editMenu.Name = "editMenu";
+			this.editMenu.Text = "&Edit";
+			// 
+			// undoMenuItem
+			// 
+			this.undoMenuItem.Name = "undoMenuItem";
+			this.undoMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Z)));
+			this.undoMenuItem.Text = "&Undo";
+			this.undoMenuItem.Click += new System.EventHandler(this.undoMenuItem_Click);
 			// 
 			// viewMenu
 			// 
@@ -112,48 +181,56 @@ namespace App
 			// 
 			this.menuItemSmallIcons.CheckOnClick = true;
 			this.menuItemSmallIcons.Name = "menuItemSmallIcons";
+			this.menuItemSmallIcons.CheckedChanged += new System.EventHandler(this.ThrottledRefreshA);
 			this.menuItemSmallIcons.Text = "&Small icons";
 			// 
 			// menuItemLargeIcons
 			// 
 			this.menuItemLargeIcons.CheckOnClick = true;
 			this.menuItemLargeIcons.Name = "menuItemLargeIcons";
+			this.menuItemLargeIcons.CheckedChanged += new System.EventHandler(this.ThrottledRefreshB);
 			this.menuItemLargeIcons.Text = "&Large icons";
 			// 
 			// menuItemGridLines
 			// 
 			this.menuItemGridLines.CheckOnClick = true;
 			this.menuItemGridLines.Name = "menuItemGridLines";
+			this.menuItemGridLines.CheckedChanged += new System.EventHandler(this.ThrottledRefreshC);
 			this.menuItemGridLines.Text = "&Grid lines";
 			// 
 			// menuItemStatusBar
 			// 
 			this.menuItemStatusBar.CheckOnClick = true;
 			this.menuItemStatusBar.Name = "menuItemStatusBar";
+			this.menuItemStatusBar.CheckedChanged += new System.EventHandler(this.ThrottledRefreshD);
 			this.menuItemStatusBar.Text = "Status &bar";
 			// 
 			// menuItemToolbar
 			// 
 			this.menuItemToolbar.CheckOnClick = true;
 			this.menuItemToolbar.Name = "menuItemToolbar";
+			this.menuItemToolbar.CheckedChanged += new System.EventHandler(this.ThrottledRefreshE);
 			this.menuItemToolbar.Text = "&Toolbar";
 			// 
 			// menuItemSoundOn
 			// 
 			this.menuItemSoundOn.CheckOnClick = true;
 			this.menuItemSoundOn.Name = "menuItemSoundOn";
+			this.menuItemSoundOn.CheckedChanged += new System.EventHandler(this.ThrottledRefreshF);
 			this.menuItemSoundOn.Text = "S&ound";
 			// 
 			// menuItemAnimate
 			// 
 			this.menuItemAnimate.CheckOnClick = true;
 			this.menuItemAnimate.Name = "menuItemAnimate";
+			this.menuItemAnimate.CheckedChanged += new System.EventHandler(this.ThrottledRefreshG);
 			this.menuItemAnimate.Text = "&Animate";
 			// 
 			// menuItemTopMost
 			// 
 			this.menuItemTopMost.CheckOnClick = true;
 			this.menuItemTopMost.Name = "menuItemTopMost";
+			this.menuItemTopMost.CheckedChanged += new System.EventHandler(this.ThrottledRefreshH);
 			this.menuItemTopMost.Text = "Always on t&op";
 			// 
 			// optionsMenu
@@ -168,6 +245,140 @@ namespace App
 			this.AutoSaveMenuItem.CheckOnClick = true;
 			this.AutoSaveMenuItem.Name = "AutoSaveMenuItem";
 			this.AutoSaveMenuItem.Text = "Enable &logging";
+			this.AutoSaveMenuItem.Click += new System.EventHandler(this.ToggleAutoSave);
+			// 
+			// inputMenu
+			// 
+			this.inputMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.moveUpMenuItem,
+			this.moveDownMenuItem,
+			this.joinPartMenuItem});
+			this.inputMenu.Name = "inputMenu";
+			this.inputMenu.Text = "&Input";
+			// 
+			// moveUpMenuItem
+			// 
+			this.moveUpMenuItem.Name = "moveUpMenuItem";
+			this.moveUpMenuItem.Text = "Move &up";
+			this.moveUpMenuItem.Click += new System.EventHandler(this.OnRemoveClick);
+			// 
+			// moveDownMenuItem
+			// 
+			this.moveDownMenuItem.Name = "moveDownMenuItem";
+			this.moveDownMenuItem.Text = "Move &down";
+			this.moveDownMenuItem.Click += new System.EventHandler(this.OnRemoveLastClick);
+			// 
+			// joinPartMenuItem
+			// 
+			this.joinPartMenuItem.Name = "joinPartMenuItem";
+			this.joinPartMenuItem.Text = "&Join part";
+			this.joinPartMenuItem.Click += new System.EventHandler(this.RebindSelectedEntry);
+			// 
+			// objectMenu
+			// 
+			this.objectMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.deleteObjectMenuItem,
+			this.centreHorizontallyMenuItem,
+			this.centreVerticallyMenuItem,
+			this.centreBothMenuItem,
+			this.pasteImageMenuItem,
+			this.addImageMenuItem});
+			this.objectMenu.Name = "objectMenu";
+			this.objectMenu.Text = "O&bject";
+			// 
+			// deleteObjectMenuItem
+			// 
+			this.deleteObjectMenuItem.Name = "deleteObjectMenuItem";
+			this.deleteObjectMenuItem.Text = "&Delete";
+			this.deleteObjectMenuItem.Click += new System.EventHandler(this.OnDeleteClick);
+			// 
+			// centreHorizontallyMenuItem
+			// 
+			this.centreHorizontallyMenuItem.Name = "centreHorizontallyMenuItem";
+			this.centreHorizontallyMenuItem.Text = "Centre &horizontally";
+			this.centreHorizontallyMenuItem.Click += new System.EventHandler(this.ApplyGeometryFirst);
+			// 
+			// centreVerticallyMenuItem
+			// 
+			this.centreVerticallyMenuItem.Name = "centreVerticallyMenuItem";
+			this.centreVerticallyMenuItem.Text = "Centre &vertically";
+			this.centreVerticallyMenuItem.Click += new System.EventHandler(this.ApplyGeometrySecond);
+			// 
+			// centreBothMenuItem
+			// 
+			this.centreBothMenuItem.Name = "centreBothMenuItem";
+			this.centreBothMenuItem.Text = "Centre &both";
+			this.centreBothMenuItem.Click += new System.EventHandler(this.ApplyGeometryThird);
+			// 
+			// pasteImageMenuItem
+			// 
+			this.pasteImageMenuItem.Name = "pasteImageMenuItem";
+			this.pasteImageMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
+			this.pasteImageMenuItem.Text = "&Paste image";
+			this.pasteImageMenuItem.Click += new System.EventHandler(this.SelectMatchingItem);
+			// 
+			// addImageMenuItem
+			// 
+			this.addImageMenuItem.Name = "addImageMenuItem";
+			this.addImageMenuItem.Text = "Add &image from file...";
+			this.addImageMenuItem.Click += new System.EventHandler(this.BrowseAndLoadFile);
+			// 
+			// toolBar
+			// 
+			this.toolBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.openToolButton,
+			this.saveToolButton,
+			this.undoToolButton,
+			this.moveUpToolButton,
+			this.moveDownToolButton});
+			this.toolBar.Name = "toolBar";
+			this.toolBar.TabIndex = 2;
+			// 
+			// openToolButton
+			// 
+			this.openToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.openToolButton.Name = "openToolButton";
+			this.openToolButton.Text = "Open";
+			this.openToolButton.Click += new System.EventHandler(this.openMenuItem_Click);
+			// 
+			// saveToolButton
+			// 
+			this.saveToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.saveToolButton.Name = "saveToolButton";
+			this.saveToolButton.Text = "Save";
+			this.saveToolButton.Click += new System.EventHandler(this.saveMenuItem_Click);
+			// 
+			// undoToolButton
+			// 
+			this.undoToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.undoToolButton.Name = "undoToolButton";
+			this.undoToolButton.Text = "Undo";
+			this.undoToolButton.Click += new System.EventHandler(this.undoMenuItem_Click);
+			// 
+			// moveUpToolButton
+			// 
+			this.moveUpToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.moveUpToolButton.Name = "moveUpToolButton";
+			this.moveUpToolButton.Text = "Move up";
+			this.moveUpToolButton.Click += new System.EventHandler(this.OnRemoveClick);
+			// 
+			// moveDownToolButton
+			// 
+			this.moveDownToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
+			this.moveDownToolButton.Name = "moveDownToolButton";
+			this.moveDownToolButton.Text = "Move down";
+			this.moveDownToolButton.Click += new System.EventHandler(this.OnRemoveLastClick);
+			// 
+			// statusBar
+			// 
+			this.statusBar.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.statusLabel});
+			this.statusBar.Name = "statusBar";
+			this.statusBar.TabIndex = 3;
+			// 
+			// statusLabel
+			// 
+			this.statusLabel.Name = "statusLabel";
 			// 
 			// listSplit
 			// 
@@ -214,7 +425,7 @@ namespace App
 			this.SourceList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 			this.objectNameColumn,
 			this.objectTypeColumn,
-			this.objectPositionColumn});
+			this.objectInputColumn});
 			this.SourceList.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.SourceList.FullRowSelect = true;
 			this.SourceList.HideSelection = false;
@@ -234,10 +445,10 @@ namespace App
 			this.objectTypeColumn.Text = "Type";
 			this.objectTypeColumn.Width = 80;
 			// 
-			// objectPositionColumn
+			// objectInputColumn
 			// 
-			this.objectPositionColumn.Text = "Position";
-			this.objectPositionColumn.Width = 100;
+			this.objectInputColumn.Text = "Input";
+			this.objectInputColumn.Width = 100;
 			// 
 			// MainForm
 			// 
@@ -245,6 +456,8 @@ namespace App
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(784, 461);
 			this.Controls.Add(this.listSplit);
+			this.Controls.Add(this.toolBar);
+			this.Controls.Add(this.statusBar);
 			this.Controls.Add(this.mainMenu);
 			this.MainMenuStrip = this.mainMenu;
 			this.Name = "MainForm";
@@ -253,6 +466,10 @@ namespace App
 			this.Resize += new System.EventHandler(this.ApplyWindowSettings);
 			this.mainMenu.ResumeLayout(false);
 			this.mainMenu.PerformLayout();
+			this.toolBar.ResumeLayout(false);
+			this.toolBar.PerformLayout();
+			this.statusBar.ResumeLayout(false);
+			this.statusBar.PerformLayout();
 			this.listSplit.Panel1.ResumeLayout(false);
 			this.listSplit.Panel2.ResumeLayout(false);
 			((System.ComponentModel.ISupportInitialize)(this.listSplit)).EndInit();
@@ -263,10 +480,16 @@ namespace App
 
 		private System.Windows.Forms.MenuStrip mainMenu;
 		private System.Windows.Forms.ToolStripMenuItem fileMenu;
+		private System.Windows.Forms.ToolStripMenuItem openMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem saveMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem saveAsMenuItem;
+		private System.Windows.Forms.ToolStripSeparator fileSeparator;
 		private System.Windows.Forms.ToolStripMenuItem exitMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem editMenu;
+		internal System.Windows.Forms.ToolStripMenuItem undoMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem viewMenu;
 		private System.Windows.Forms.ToolStripMenuItem menuItemPreview;
-		private System.Windows.Forms.ToolStripMenuItem menuItemDetails;
+		internal System.Windows.Forms.ToolStripMenuItem menuItemDetails;
 		private System.Windows.Forms.ToolStripSeparator viewSeparator;
 		internal System.Windows.Forms.ToolStripMenuItem menuItemSmallIcons;
 		internal System.Windows.Forms.ToolStripMenuItem menuItemLargeIcons;
@@ -278,6 +501,25 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem menuItemTopMost;
 		private System.Windows.Forms.ToolStripMenuItem optionsMenu;
 		internal System.Windows.Forms.ToolStripMenuItem AutoSaveMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem inputMenu;
+		internal System.Windows.Forms.ToolStripMenuItem moveUpMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem moveDownMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem joinPartMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem objectMenu;
+		internal System.Windows.Forms.ToolStripMenuItem deleteObjectMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem centreHorizontallyMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem centreVerticallyMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem centreBothMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem pasteImageMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem addImageMenuItem;
+		internal System.Windows.Forms.ToolStrip toolBar;
+		private System.Windows.Forms.ToolStripButton openToolButton;
+		private System.Windows.Forms.ToolStripButton saveToolButton;
+		private System.Windows.Forms.ToolStripButton undoToolButton;
+		private System.Windows.Forms.ToolStripButton moveUpToolButton;
+		private System.Windows.Forms.ToolStripButton moveDownToolButton;
+		internal System.Windows.Forms.StatusStrip statusBar;
+		internal System.Windows.Forms.ToolStripStatusLabel statusLabel;
 		private System.Windows.Forms.SplitContainer listSplit;
 		internal System.Windows.Forms.ListView TargetList;
 		private System.Windows.Forms.ColumnHeader inputNameColumn;
@@ -286,8 +528,9 @@ namespace App
 		internal System.Windows.Forms.ListView SourceList;
 		private System.Windows.Forms.ColumnHeader objectNameColumn;
 		private System.Windows.Forms.ColumnHeader objectTypeColumn;
-		private System.Windows.Forms.ColumnHeader objectPositionColumn;
-		private System.Windows.Forms.OpenFileDialog OpenDialog;
+		private System.Windows.Forms.ColumnHeader objectInputColumn;
+		internal System.Windows.Forms.OpenFileDialog OpenDialog;
+		internal System.Windows.Forms.SaveFileDialog SaveDialog;
 		private System.Windows.Forms.Timer refreshTimer;
 	}
 }

@@ -90,7 +90,7 @@ namespace App
 		private void OnFormLoad(object sender, EventArgs e)
 		{
 			IsVerbose = ConstantTable.GetInt(31496) != 0;
-			RefreshCounter = 4;
+			RefreshCounter = 0;
 			rememberWindow = false;
 
 			AppTitle = ProductName;
@@ -199,9 +199,22 @@ namespace App
 
 		void menuItemDetails_Click(object sender, EventArgs e)
 		{
+			ApplyControlValues();
+			AppStartup.WriteIntSetting(StringTable.GetString(51552), (int)TargetList.View);
+		}
+
+		void ApplyControlValues()
+		{
+			optionFlags = (menuItemSmallIcons.Checked ? 1u : 0) | (menuItemLargeIcons.Checked ? 2u : 0) | (menuItemGridLines.Checked ? 4u : 0) | (menuItemStatusBar.Checked ? 8u : 0)
+				| (menuItemToolbar.Checked ? 16u : 0) | (menuItemSoundOn.Checked ? 32u : 0) | (menuItemAnimate.Checked ? 64u : 0) | (menuItemTopMost.Checked ? 128u : 0);
+			AppStartup.WriteIntSetting(StringTable.GetString(51608), (int)optionFlags & 255);
+			NativeSettings.SetMediaLibEnable(optionFlags);
 			View view = menuItemDetails.Checked ? View.Details : menuItemLargeIcons.Checked ? View.LargeIcon : menuItemSmallIcons.Checked ? View.SmallIcon : View.List;
 			ApplyViewMode((uint)view);
-			AppStartup.WriteIntSetting(StringTable.GetString(51552), (int)view);
+			TargetList.GridLines = SourceList.GridLines = menuItemGridLines.Checked;
+			statusBar.Visible = menuItemStatusBar.Checked;
+			toolBar.Visible = menuItemToolbar.Checked;
+			TopMost = menuItemTopMost.Checked;
 		}
 
 		void SetWindowPosition(bool reinitialize, uint width, uint height)
@@ -213,6 +226,7 @@ namespace App
 		void ApplyDisplayMode(int mode)
 		{
 			LoadStartupData();
+			ApplyControlValues();
 			UpdateTitle();
 		}
 
@@ -246,13 +260,103 @@ namespace App
 		{
 			NativeSettings.MessageApi.MessageDisplayLast();
 			MessageBox.Show("Could not open the project " + fileName, AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
-			savedPath = "";
+			if (fileName == savedPath) { savedPath = ""; }
 			UpdateTitle();
 		}
 
 		void UpdateTitle()
 		{
 			Text = AppTitle + " - " + BaseFileName + (IsDirty ? " *" : "");
+			statusLabel.Text = TargetList.Items.Count + " inputs, " + SourceList.Items.Count + " display objects";
+		}
+
+		void DeleteSelectedSource(object sender, EventArgs e)
+		{
+			if (SourceList.SelectedItems.Count < 1)
+			{
+				MessageBox.Show(StringTable.Get(58870), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			NativeSettings.ProjectApi.ProjectSetUndoPoint();
+			foreach (ListViewItem item in SourceList.SelectedItems)
+			{
+				if (NativeSettings.DispObjApi.DispObjRemove(NativeSettings.DispObjApi.DispObjFind(item.Text), 1) != 0)
+				{
+					NativeSettings.MessageApi.MessageDisplayLast();
+				}
+			}
+			RefreshSourceList(0);
+			IsDirty = true;
+			UpdateTitle();
+		}
+
+		void openMenuItem_Click(object sender, EventArgs e)
+		{
+			OpenDialog.Title = "Open project";
+			OpenDialog.Filter = "QuickPIP projects (*.qpc)|*.qpc|All files (*.*)|*.*";
+			OpenDialog.FilterIndex = 1;
+			OpenDialog.Multiselect = false;
+			OpenDialog.InitialDirectory = AppStartup.FindExistingFolder(StringTable.Get(14621));
+			OpenDialog.FileName = "";
+			if (OpenDialog.ShowDialog() != DialogResult.OK || OpenDialog.FileName.Length == 0)
+			{
+				return;
+			}
+			if (NativeSettings.ProjectApi.ProjectOpen(OpenDialog.FileName) < ConstantTable.GetInt(31596))
+			{
+				ReportOpenFailure(OpenDialog.FileName);
+				return;
+			}
+			LoadProject(OpenDialog.FileName);
+			NativeSettings.ProjectApi.ProjectSetUndoPoint();
+		}
+
+		void saveMenuItem_Click(object sender, EventArgs e)
+		{
+			if (savedPath.Length == 0)
+			{
+				saveAsMenuItem_Click(sender, e);
+				return;
+			}
+			SaveProject(savedPath);
+		}
+
+		void saveAsMenuItem_Click(object sender, EventArgs e)
+		{
+			SaveDialog.Title = "Save project as";
+			SaveDialog.Filter = "QuickPIP projects (*.qpc)|*.qpc|All files (*.*)|*.*";
+			SaveDialog.DefaultExt = "qpc";
+			SaveDialog.InitialDirectory = AppStartup.FindExistingFolder(StringTable.Get(14621));
+			SaveDialog.FileName = BaseFileName;
+			if (SaveDialog.ShowDialog() != DialogResult.OK || SaveDialog.FileName.Length == 0)
+			{
+				return;
+			}
+			SaveProject(SaveDialog.FileName);
+		}
+
+		void SaveProject(string fileName)
+		{
+			if (NativeSettings.ProjectApi.ProjectSave(fileName) != 0)
+			{
+				NativeSettings.MessageApi.MessageDisplayLast();
+				MessageBox.Show("Could not save the project " + fileName, AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				return;
+			}
+			savedPath = fileName;
+			IsDirty = false;
+			AppStartup.SaveSetting(StringTable.Get(14621), System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fileName)));
+			UpdateTitle();
+		}
+
+		void undoMenuItem_Click(object sender, EventArgs e)
+		{
+			NativeSettings.ProjectApi.ProjectUndo();
+			NativeSettings.MessageApi.MessageDisplayLast();
+			RefreshInputList(0);
+			RefreshSourceList(0);
+			IsDirty = true;
+			UpdateTitle();
 		}
 
 		void RefreshInputList(int keepSelection)
@@ -289,7 +393,8 @@ namespace App
 				var param = (NativeSettings.DispObjApi.DispObjParam)System.Runtime.InteropServices.Marshal.PtrToStructure(paramPtr, typeof(NativeSettings.DispObjApi.DispObjParam));
 				ListViewItem item = SourceList.Items.Add(NativeSettings.ReadNullTerminated(param.Name));
 				item.SubItems.Add(NativeSettings.DispObjApi.GetTypeDescription(param.Visible));
-				item.SubItems.Add(param.PosX + ", " + param.PosY);
+				IntPtr inputPtr = NativeSettings.InputApi.InputGetMain(param.Selected);
+				item.SubItems.Add(inputPtr == IntPtr.Zero ? "" : NativeSettings.ReadNullTerminated(((NativeSettings.InputApi.InputInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(inputPtr, typeof(NativeSettings.InputApi.InputInfo))).Name));
 				item.Selected = id == selectId;
 			}
 			SourceList.EndUpdate();

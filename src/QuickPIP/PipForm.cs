@@ -19,7 +19,7 @@ namespace App
             foreach (ListViewItem item in TargetList.SelectedItems)
             {
                 inputId = NativeSettings.InputApi.InputFind(item.Text);
-                int orderResult = NativeSettings.InputApi.InputChangeOrder(inputId, 1);
+                int orderResult = NativeSettings.InputApi.InputChangeOrder(inputId, -1);
             }
             RefreshInputList(1);
             IsDirty = true;
@@ -109,11 +109,11 @@ namespace App
         }
         void ApplyGeometrySecond(object sender, EventArgs e)
         {
-            ApplyGeometry(true, false);
+            ApplyGeometry(false, true);
         }
         void ApplyGeometryThird(object sender, EventArgs e)
         {
-            ApplyGeometry(true, false);
+            ApplyGeometry(true, true);
         }
         void ApplyGeometry(bool centerHorizontally, bool centerVertically)
         {

@@ -15,6 +15,7 @@
  */
 #define _GNU_SOURCE
 #include <errno.h>
+#include <stddef.h>
 #include <locale.h>
 #include <stdarg.h>
 #include <stdint.h>
@@ -66,6 +67,8 @@ typedef struct {
 
 typedef struct {
     QpDispObjParam param;
+    unsigned char *bitmap;      /* the object's image file, if any */
+    size_t bitmap_len;
 } Obj;
 
 static Input *inputs;
@@ -76,6 +79,11 @@ static uint32_t obj_count;
 static char data_dir[4096];
 static int recovery_found;
 static uint32_t media_lib_flags;
+
+#define UNDO_DEPTH 32
+static char *undo_stack[UNDO_DEPTH];
+static size_t undo_size[UNDO_DEPTH];
+static int undo_count;
 
 static char msg_func[64];
 static char msg_text[1024];
@@ -172,6 +180,7 @@ static char *name_utf8(const uint8_t *field)
 static void project_clear(void)
 {
     for (uint32_t i = 0; i < input_count; i++) free(inputs[i].path);
+    for (uint32_t i = 0; i < obj_count; i++) free(objs[i].bitmap);
     free(inputs);
     free(objs);
     inputs = NULL; objs = NULL;
@@ -199,7 +208,7 @@ static Obj *obj_append(void)
  * Project file (plain text, UTF-8, one item a line, fields separated by tabs):
  *   QuickPIP project 1
  *   input   NAME  PATH  KIND  LEVEL  WIDTHpx  HEIGHTpx  LENGTHs  TRIM-IN  TRIM-OUT  OFFSET
- *   object  NAME  TYPE  INPUT-ID  X  Y  WIDTH  HEIGHT  ACTIVE
+ *   object  NAME  TYPE  INPUT-ID  X  Y  WIDTH  HEIGHT  ACTIVE  [IMAGE-BYTES-IN-HEX]
  */
 static const char magic[] = "QuickPIP project 1";
 
@@ -218,8 +227,11 @@ static int project_write(FILE *f)
     for (uint32_t i = 0; i < obj_count; i++) {
         QpDispObjParam *p = &objs[i].param;
         char *name = name_utf8(p->name);
-        fprintf(f, "object\t%s\t%u\t%u\t%g\t%g\t%g\t%g\t%u\n", name, p->visible, p->selected,
+        fprintf(f, "object\t%s\t%u\t%u\t%g\t%g\t%g\t%g\t%u", name, p->visible, p->selected,
                 p->posx, p->posy, p->scale, p->rotation, p->locked);
+        if (objs[i].bitmap_len) fputc('\t', f);
+        for (size_t b = 0; b < objs[i].bitmap_len; b++) fprintf(f, "%02x", objs[i].bitmap[b]);
+        fputc('\n', f);
         free(name);
     }
     uselocale(old);
@@ -239,14 +251,15 @@ static int split_tabs(char *line, char **fields, int max)
 
 static int project_read(FILE *f)
 {
-    char line[8192];
+    size_t cap = 8192;
+    char *line = malloc(cap);
     char *fl[16];
     int ok = 1;
-    if (!fgets(line, sizeof line, f) || strncmp(line, magic, sizeof magic - 1) != 0) return -1;
+    if (getline(&line, &cap, f) < 0 || strncmp(line, magic, sizeof magic - 1) != 0) { free(line); return -1; }
     locale_t c_locale = newlocale(LC_NUMERIC_MASK, "C", (locale_t)0);
     locale_t old = uselocale(c_locale);
     project_clear();
-    while (ok && fgets(line, sizeof line, f)) {
+    while (ok && getline(&line, &cap, f) >= 0) {
         int n = split_tabs(line, fl, 16);
         if (strcmp(fl[0], "input") == 0 && n >= 11) {
             Input *in = input_append();
@@ -272,14 +285,35 @@ static int project_read(FILE *f)
             o->param.rotation = strtof(fl[7], NULL);
             o->param.locked = (uint8_t)atoi(fl[8]);
             o->param.color = 0xFFFFFFFFu;
+            if (n >= 10) {
+                o->bitmap_len = strlen(fl[9]) / 2;
+                o->bitmap = malloc(o->bitmap_len + 1);
+                for (size_t b = 0; b < o->bitmap_len; b++) sscanf(fl[9] + 2 * b, "%2hhx", &o->bitmap[b]);
+            }
         } else if (fl[0][0] != 0) {
             ok = 0;
         }
     }
     uselocale(old);
     freelocale(c_locale);
+    free(line);
     if (!ok) { project_clear(); return -1; }
     return 0;
+}
+
+static void project_snapshot(char **buf, size_t *len)
+{
+    FILE *f = open_memstream(buf, len);
+    project_write(f);
+    fclose(f);
+}
+
+static void project_restore(char *buf, size_t len)
+{
+    FILE *f = fmemopen(buf, len, "r");
+    project_read(f);
+    fclose(f);
+    free(buf);
 }
 
 static int project_load_file(const char *path)
@@ -349,6 +383,7 @@ EXPORT int32_t AppInit(uint32_t action)
     }
     recovery_found = stat(recovery_path(), &st) == 0;
     project_clear();
+    while (undo_count > 0) free(undo_stack[--undo_count]);
     return 1;
 }
 
@@ -418,18 +453,58 @@ EXPORT int32_t ProjectOpen(const qchar *fileName)
         free(path);
         return -1;
     }
+    char *before;
+    size_t before_len;
+    project_snapshot(&before, &before_len);
     r = project_read(f);
     fclose(f);
-    if (r != 0) set_msg("ProjectOpen", "%s is not a QuickPIP project.", path);
+    if (r != 0) {
+        set_msg("ProjectOpen", "%s is not a QuickPIP project.", path);
+        project_restore(before, before_len);
+    } else {
+        free(before);
+    }
     free(path);
     return r == 0 ? 1 : -1;
 }
 
+EXPORT int32_t ProjectSave(const qchar *fileName)
+{
+    char *path = utf16_to_utf8(fileName);
+    int r = project_save_file(path);
+    clear_msg();
+    if (r != 0) set_msg("ProjectSave", "%s could not be written: %s", path, strerror(errno));
+    free(path);
+    return r;
+}
+
 EXPORT void ProjectSetUndoPoint(void)
 {
+    char *buf;
+    size_t len;
     clear_msg();
+    project_snapshot(&buf, &len);
+    if (undo_count == UNDO_DEPTH) {
+        free(undo_stack[0]);
+        memmove(undo_stack, undo_stack + 1, (UNDO_DEPTH - 1) * sizeof undo_stack[0]);
+        memmove(undo_size, undo_size + 1, (UNDO_DEPTH - 1) * sizeof undo_size[0]);
+        undo_count--;
+    }
+    undo_stack[undo_count] = buf;
+    undo_size[undo_count++] = len;
     if (data_dir[0] && project_save_file(recovery_path()) != 0)
         set_msg("ProjectSetUndoPoint", "The recovery copy could not be written.");
+}
+
+EXPORT void ProjectUndo(void)
+{
+    clear_msg();
+    if (undo_count == 0) {
+        set_msg("ProjectUndo", "There is nothing to undo.");
+        return;
+    }
+    undo_count--;
+    project_restore(undo_stack[undo_count], undo_size[undo_count]);
 }
 
 /* ---------- exported: inputs and display objects ---------- */
@@ -456,4 +531,218 @@ EXPORT void *DispObjGet(uint32_t index)
         return NULL;
     }
     return &objs[index - 1].param;
+}
+
+/* ---------- inputs ---------- */
+
+static int input_valid(const char *func, uint32_t index)
+{
+    if (index >= 1 && index <= input_count) return 1;
+    set_msg(func, "There is no input %u.", index);
+    return 0;
+}
+
+EXPORT uint32_t InputFind(const qchar *name)
+{
+    uint8_t wanted[128];
+    char *utf8 = utf16_to_utf8(name);
+    set_name(wanted, utf8);
+    free(utf8);
+    for (uint32_t i = 0; i < input_count; i++)
+        if (strcmp((char *)inputs[i].info.name, (char *)wanted) == 0) return i + 1;
+    return 0;
+}
+
+EXPORT int32_t InputChangeOrder(uint32_t index, int32_t delta)
+{
+    clear_msg();
+    if (!input_valid("InputChangeOrder", index)) return -1;
+    int64_t target = (int64_t)index + delta;
+    if (target < 1) target = 1;
+    if (target > input_count) target = input_count;
+    uint32_t from = index, to = (uint32_t)target;
+    if (from == to) return 0;
+    Input moved = inputs[from - 1];
+    if (to < from) memmove(&inputs[to], &inputs[to - 1], (from - to) * sizeof(Input));
+    else memmove(&inputs[from - 1], &inputs[from], (to - from) * sizeof(Input));
+    inputs[to - 1] = moved;
+    /* ids from..to shift by one; the moved input takes id to */
+    #define REMAP(id) ((id) == from ? to : (to < from && (id) >= to && (id) < from) ? (id) + 1 : \
+                       (to > from && (id) > from && (id) <= to) ? (id) - 1 : (id))
+    for (uint32_t i = 0; i < obj_count; i++) objs[i].param.selected = (uint8_t)REMAP(objs[i].param.selected);
+    for (uint32_t i = 0; i < input_count; i++)
+        if (inputs[i].info.flags == 0) inputs[i].info.level = (uint8_t)REMAP(inputs[i].info.level);
+    #undef REMAP
+    return 0;
+}
+
+EXPORT uint32_t InputAddSpecial(uint32_t storeID)
+{
+    char name[64];
+    int n = 1;
+    uint8_t field[128];
+    clear_msg();
+    for (;;) {
+        snprintf(name, sizeof name, "Part %d", n++);
+        set_name(field, name);
+        uint32_t i;
+        for (i = 0; i < input_count && strcmp((char *)inputs[i].info.name, (char *)field) != 0; i++);
+        if (i == input_count) break;
+    }
+    Input *in = input_append();
+    set_name(in->info.name, name);
+    in->info.flags = (uint8_t)storeID;
+    return input_count;
+}
+
+EXPORT int32_t InputSetMain(uint32_t index, QpInputInfo *param)
+{
+    clear_msg();
+    if (!input_valid("InputSetMain", index)) return -1;
+    QpInputInfo *in = &inputs[index - 1].info;
+    memcpy(&in->flags, &param->flags, sizeof(QpInputInfo) - offsetof(QpInputInfo, flags));
+    return 0;
+}
+
+EXPORT int32_t InputUpdateJoin(uint32_t index)
+{
+    clear_msg();
+    return input_valid("InputUpdateJoin", index) ? 0 : -1;
+}
+
+/* ---------- display objects ---------- */
+
+static int obj_valid(const char *func, uint32_t index)
+{
+    if (index >= 1 && index <= obj_count) return 1;
+    set_msg(func, "There is no display object %u.", index);
+    return 0;
+}
+
+EXPORT uint32_t DispObjFind(const qchar *id)
+{
+    uint8_t wanted[128];
+    char *utf8 = utf16_to_utf8(id);
+    set_name(wanted, utf8);
+    free(utf8);
+    for (uint32_t i = 0; i < obj_count; i++)
+        if (strcmp((char *)objs[i].param.name, (char *)wanted) == 0) return i + 1;
+    return 0;
+}
+
+EXPORT int32_t DispObjSet(uint32_t index, QpDispObjParam *param)
+{
+    clear_msg();
+    if (!obj_valid("DispObjSet", index)) return -1;
+    QpDispObjParam *p = &objs[index - 1].param, old = *p;
+    *p = *param;
+    memcpy(p->name, old.name, sizeof p->name);
+    memcpy(p->tag, old.tag, sizeof p->tag);
+    p->context = old.context;
+    p->owner = old.owner;
+    if (p->selected > input_count) p->selected = 0;
+    return 0;
+}
+
+EXPORT void DispObjGroupChangePosSize(uint32_t index) { (void)index; }
+
+EXPORT int32_t DispObjRemove(uint32_t index, uint32_t unLink)
+{
+    clear_msg();
+    if (!obj_valid("DispObjRemove", index)) return -1;
+    uint32_t old_count = obj_count, *new_id = calloc(obj_count + 1, sizeof(uint32_t)), kept = 0;
+    for (uint32_t i = 0; i < obj_count; i++) {
+        int drop = i + 1 == index || (!unLink && objs[i].param.parent_id == index);
+        if (drop) { free(objs[i].bitmap); continue; }
+        new_id[i + 1] = ++kept;
+        objs[kept - 1] = objs[i];
+    }
+    obj_count = kept;
+    for (uint32_t i = 0; i < obj_count; i++) {
+        uint32_t parent = objs[i].param.parent_id;
+        objs[i].param.parent_id = parent <= old_count ? new_id[parent] : 0;
+    }
+    free(new_id);
+    return 0;
+}
+
+EXPORT uint32_t DispObjAddEImageFromClipboard(void)
+{
+    clear_msg();
+    set_msg("DispObjAddEImageFromClipboard", "The clipboard can't be read by the stand-in engine.");
+    return 0;
+}
+
+static uint32_t be16(const unsigned char *p) { return (p[0] << 8) | p[1]; }
+static uint32_t be32(const unsigned char *p) { return ((uint32_t)p[0] << 24) | (p[1] << 16) | (p[2] << 8) | p[3]; }
+static uint32_t le16(const unsigned char *p) { return p[0] | (p[1] << 8); }
+static uint32_t le32(const unsigned char *p) { return p[0] | (p[1] << 8) | (p[2] << 16) | ((uint32_t)p[3] << 24); }
+
+/* pixel size of a PNG, GIF, BMP or JPEG image; 0 if it is none of them */
+static int image_size(const unsigned char *d, size_t n, uint32_t *w, uint32_t *h)
+{
+    if (n >= 24 && memcmp(d, "\x89PNG", 4) == 0) { *w = be32(d + 16); *h = be32(d + 20); return 1; }
+    if (n >= 10 && memcmp(d, "GIF8", 4) == 0) { *w = le16(d + 6); *h = le16(d + 8); return 1; }
+    if (n >= 26 && memcmp(d, "BM", 2) == 0) { *w = le32(d + 18); *h = (uint32_t)abs((int32_t)le32(d + 22)); return 1; }
+    if (n >= 4 && d[0] == 0xFF && d[1] == 0xD8) {
+        for (size_t i = 2; i + 9 < n && d[i] == 0xFF;) {
+            unsigned char m = d[i + 1];
+            if (m >= 0xC0 && m <= 0xCF && m != 0xC4 && m != 0xC8 && m != 0xCC) { *h = be16(d + i + 5); *w = be16(d + i + 7); return 1; }
+            i += 2 + be16(d + i + 2);
+        }
+    }
+    return 0;
+}
+
+EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
+{
+    char *path = utf16_to_utf8(name);
+    uint32_t w, h;
+    clear_msg();
+    FILE *f = fopen(path, "rb");
+    if (!f) {
+        set_msg("DispObjAddEImageFromFile", "%s: %s", path, strerror(errno));
+        free(path);
+        return 0;
+    }
+    unsigned char *data = NULL;
+    size_t len = 0, got;
+    unsigned char chunk[65536];
+    while ((got = fread(chunk, 1, sizeof chunk, f)) > 0) {
+        data = realloc(data, len + got);
+        memcpy(data + len, chunk, got);
+        len += got;
+    }
+    fclose(f);
+    if (!image_size(data, len, &w, &h)) {
+        set_msg("DispObjAddEImageFromFile", "%s is not a PNG, GIF, BMP or JPEG image.", path);
+        free(data);
+        free(path);
+        return 0;
+    }
+    /* named after the file, made unique */
+    const char *base = strrchr(path, '/') ? strrchr(path, '/') + 1 : path;
+    char stem[256], unique[300];
+    snprintf(stem, sizeof stem, "%s", base);
+    if (strrchr(stem, '.')) *strrchr(stem, '.') = 0;
+    snprintf(unique, sizeof unique, "%s", stem);
+    for (int n = 2; ; n++) {
+        uint8_t field[128];
+        uint32_t i;
+        set_name(field, unique);
+        for (i = 0; i < obj_count && strcmp((char *)objs[i].param.name, (char *)field) != 0; i++);
+        if (i == obj_count) break;
+        snprintf(unique, sizeof unique, "%s %d", stem, n);
+    }
+    Obj *o = obj_append();
+    set_name(o->param.name, unique);
+    o->param.visible = 76;
+    o->param.locked = 1;
+    o->param.scale = (float)w;
+    o->param.rotation = (float)h;
+    o->param.color = 0xFFFFFFFFu;
+    o->bitmap = data;
+    o->bitmap_len = len;
+    free(path);
+    return obj_count;
 }

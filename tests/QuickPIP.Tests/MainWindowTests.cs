@@ -10,7 +10,6 @@ namespace App.Tests
         public MainWindowTests()
         {
             Program.Start();
-            File.Delete(Path.Combine(Program.DataFolder, "recovery.qpc"));
         }
 
         [Fact]
@@ -91,7 +90,7 @@ namespace App.Tests
             {
                 Assert.Equal(4u, window.Level);
                 Assert.Equal(44100u, window.State);
-                Assert.Equal(View.List, window.TargetList.View);
+                Assert.Equal(View.SmallIcon, window.TargetList.View);
                 Assert.True(window.menuItemSmallIcons.Checked);
                 Assert.True(window.menuItemTopMost.Checked);
                 Assert.False(window.menuItemGridLines.Checked);
@@ -108,11 +107,6 @@ namespace App.Tests
                 Assert.Equal(30f, window.Scale);
                 Assert.Equal(640u, window.PageWidth);
                 Assert.Equal(360u, window.PageHeight);
-            }
-            using (var key = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Software\QuickPIP", true))
-            {
-                foreach (string name in new[] { "PreviewQuality", "PreviewAudioRate", "PreviewFrameRate", "PreviewW", "ViewMode", "Options" })
-                    key.DeleteValue(name, false);
             }
         }
     }

@@ -12,7 +12,7 @@ namespace App.Tests
     internal static class Program
     {
         public static readonly string Folder = AppDomain.CurrentDomain.BaseDirectory;
-        public static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "quickpip-tests-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+        public static readonly string DataFolder = Path.Combine(Path.GetTempPath(), "quickpip-tests");
 
         [DllImport("__Internal")]
         private static extern int mono_runtime_set_main_args(int argc, string[] argv);
@@ -24,9 +24,12 @@ namespace App.Tests
             Environment.SetEnvironmentVariable("QUICKPIPC_DIR", DataFolder);
         }
 
+        // Starts as Program.Main does, with no stored settings and no recovery copy.
         public static void Start()
         {
             Assert(NativeSettings.LoadSettings() > 0, "LoadSettings");
+            Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\QuickPIP", false);
+            File.Delete(Path.Combine(DataFolder, "recovery.qpc"));
         }
 
         public static string WriteFile(string name, string text)
@@ -43,23 +46,41 @@ namespace App.Tests
             "object\tMain\t10\t1\t0\t0\t1920\t1080\t1\n" +
             "object\tCorner\t10\t2\t1440\t810\t480\t270\t1\n";
 
-        // Shows the main window as Program.Main does, answering each modal window it opens.
-        public static MainForm ShowMainWindow(string fileName, Func<Form, bool> answer = null)
+        // Answers each modal window that the program opens while the returned object lives.
+        public static IDisposable Answering(Func<Form, bool> answer)
         {
             var timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms)
                 {
-                    if (form.Modal && answer != null && answer(form)) break;
+                    if (form.Modal && answer(form)) break;
                 }
             };
             timer.Start();
-            var window = new MainForm(fileName);
-            window.Show();
-            Application.DoEvents();
-            timer.Stop();
-            return window;
+            return timer;
+        }
+
+        // Shows the main window as Program.Main does.
+        public static MainForm ShowMainWindow(string fileName, Func<Form, bool> answer = null)
+        {
+            using (Answering(answer ?? (form => false)))
+            {
+                var window = new MainForm(fileName);
+                window.Show();
+                Application.DoEvents();
+                return window;
+            }
+        }
+
+        // Answers a file dialog of the program as a user does: types the name and presses Open or Save.
+        public static bool ChooseFile(FileDialog dialog, string fileName)
+        {
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", flags).GetValue(dialog)).Text = fileName;
+            Button open = (Button)typeof(FileDialog).GetField("openSaveButton", flags).GetValue(dialog);
+            open.BeginInvoke((Action)open.PerformClick);
+            return true;
         }
 
         public static string[] Items(ListView list)
