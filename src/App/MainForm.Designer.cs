@@ -43,6 +43,7 @@ namespace App
 			this.menuItemTopMost = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.AutoSaveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.preferencesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.inputMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.moveUpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.moveDownMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -169,6 +170,7 @@ namespace App
 			// 
 			this.menuItemPreview.Name = "menuItemPreview";
 			this.menuItemPreview.Text = "&Preview";
+			this.menuItemPreview.Click += new System.EventHandler(this.menuItemPreview_Click);
 			// 
 			// menuItemDetails
 			// 
@@ -236,7 +238,8 @@ namespace App
 			// optionsMenu
 			// 
 			this.optionsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.AutoSaveMenuItem});
+			this.AutoSaveMenuItem,
+			this.preferencesMenuItem});
 			this.optionsMenu.Name = "optionsMenu";
 			this.optionsMenu.Text = "&Options";
 			// 
@@ -246,6 +249,12 @@ namespace App
 			this.AutoSaveMenuItem.Name = "AutoSaveMenuItem";
 			this.AutoSaveMenuItem.Text = "Enable &logging";
 			this.AutoSaveMenuItem.Click += new System.EventHandler(this.ToggleAutoSave);
+			// 
+			// preferencesMenuItem
+			// 
+			this.preferencesMenuItem.Name = "preferencesMenuItem";
+			this.preferencesMenuItem.Text = "&Preferences...";
+			this.preferencesMenuItem.Click += new System.EventHandler(this.preferencesMenuItem_Click);
 			// 
 			// inputMenu
 			// 
@@ -450,6 +459,11 @@ namespace App
 			this.objectInputColumn.Text = "Input";
 			this.objectInputColumn.Width = 100;
 			// 
+			// refreshTimer
+			// 
+			this.refreshTimer.Interval = 100;
+			this.refreshTimer.Tick += new System.EventHandler(this.refreshTimer_Tick);
+			// 
 			// MainForm
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -488,7 +502,7 @@ namespace App
 		private System.Windows.Forms.ToolStripMenuItem editMenu;
 		internal System.Windows.Forms.ToolStripMenuItem undoMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem viewMenu;
-		private System.Windows.Forms.ToolStripMenuItem menuItemPreview;
+		internal System.Windows.Forms.ToolStripMenuItem menuItemPreview;
 		internal System.Windows.Forms.ToolStripMenuItem menuItemDetails;
 		private System.Windows.Forms.ToolStripSeparator viewSeparator;
 		internal System.Windows.Forms.ToolStripMenuItem menuItemSmallIcons;
@@ -501,6 +515,7 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem menuItemTopMost;
 		private System.Windows.Forms.ToolStripMenuItem optionsMenu;
 		internal System.Windows.Forms.ToolStripMenuItem AutoSaveMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem preferencesMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem inputMenu;
 		internal System.Windows.Forms.ToolStripMenuItem moveUpMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem moveDownMenuItem;
@@ -531,6 +546,6 @@ namespace App
 		private System.Windows.Forms.ColumnHeader objectInputColumn;
 		internal System.Windows.Forms.OpenFileDialog OpenDialog;
 		internal System.Windows.Forms.SaveFileDialog SaveDialog;
-		private System.Windows.Forms.Timer refreshTimer;
+		internal System.Windows.Forms.Timer refreshTimer;
 	}
 }

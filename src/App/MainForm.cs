@@ -27,6 +27,7 @@ namespace App
 		bool rememberWindow;
 		bool autoSaveEnabled;
 		bool isHeadless;
+		internal SplashForm preview;
 
 		internal static class DialogCache
 		{
@@ -217,10 +218,58 @@ namespace App
 			TopMost = menuItemTopMost.Checked;
 		}
 
-		void SetWindowPosition(bool reinitialize, uint width, uint height)
+		internal void SetWindowPosition(bool reinitialize, uint width, uint height)
 		{
 			PageWidth = width;
 			PageHeight = height;
+			if (preview != null && !preview.IsDisposed)
+			{
+				preview.ClientSize = new System.Drawing.Size((int)width, (int)height);
+				if (reinitialize) { InitializePreview(); }
+			}
+		}
+
+		void InitializePreview()
+		{
+			if (NativeSettings.MainPreviewApi.MainPreviewInit(preview.Handle, PageWidth, PageHeight, 0, 0, NativeSettings.ProjectApi.ProjectGetLength(0), 0, 0) != 0)
+			{
+				NativeSettings.MessageApi.MessageDisplayLast();
+			}
+		}
+
+		void menuItemPreview_Click(object sender, EventArgs e)
+		{
+			if (preview == null || preview.IsDisposed)
+			{
+				preview = new SplashForm(this);
+				preview.FormClosed += (s, args) => { NativeSettings.MainPreviewApi.MainPreviewStop(); CommitPending(); };
+			}
+			preview.ClientSize = new System.Drawing.Size((int)PageWidth, (int)PageHeight);
+			preview.Show();
+			InitializePreview();
+			refreshTimer.Enabled = true;
+		}
+
+		void refreshTimer_Tick(object sender, EventArgs e)
+		{
+			UiScale = NativeSettings.MainPreviewApi.MainPreviewGetTime();
+			UpdateTitle();
+		}
+
+		public void CommitPending()
+		{
+			UiScale = NativeSettings.MainPreviewApi.MainPreviewGetTime();
+			refreshTimer.Enabled = false;
+			UpdateTitle();
+		}
+
+		void preferencesMenuItem_Click(object sender, EventArgs e)
+		{
+			using (PageSelectionDialog dialog = new PageSelectionDialog(this))
+			{
+				dialog.RefreshControls();
+				dialog.ShowDialog();
+			}
 		}
 
 		void ApplyDisplayMode(int mode)
@@ -267,7 +316,7 @@ namespace App
 		void UpdateTitle()
 		{
 			Text = AppTitle + " - " + BaseFileName + (IsDirty ? " *" : "");
-			statusLabel.Text = TargetList.Items.Count + " inputs, " + SourceList.Items.Count + " display objects";
+			statusLabel.Text = TargetList.Items.Count + " inputs, " + SourceList.Items.Count + " display objects, playhead at " + UiScale.ToString("0.0") + " s";
 		}
 
 		void DeleteSelectedSource(object sender, EventArgs e)

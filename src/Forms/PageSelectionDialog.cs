@@ -1614,7 +1614,7 @@ namespace App {
                     Cursors.WaitCursor;
 
 
-            this.host.ApplyPageSize
+            this.host.SetWindowPosition
             (
             ConstantTable.GetInt(15940)
                 !=

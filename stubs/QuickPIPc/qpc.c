@@ -746,3 +746,70 @@ EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
     free(path);
     return obj_count;
 }
+
+/* ---------- project length and main preview (a clock; it draws nothing) ---------- */
+
+EXPORT float ProjectGetLength(uint32_t forUserSelection)
+{
+    float length = 0;
+    (void)forUserSelection;
+    for (uint32_t i = 0; i < input_count; i++) {
+        QpInputInfo *in = &inputs[i].info;
+        float end = in->offset + (in->duration > in->start_time ? in->duration - in->start_time : in->width);
+        if (end > length) length = end;
+    }
+    return length;
+}
+
+static float preview_length, preview_position;
+static int preview_running;
+static struct timespec preview_started;
+
+static float preview_now(void)
+{
+    struct timespec now;
+    if (!preview_running) return preview_position;
+    clock_gettime(CLOCK_MONOTONIC, &now);
+    float t = preview_position + (now.tv_sec - preview_started.tv_sec) + (now.tv_nsec - preview_started.tv_nsec) / 1e9f;
+    if (t >= preview_length) {
+        preview_running = 0;
+        preview_position = t = preview_length;
+    }
+    return t;
+}
+
+EXPORT int32_t MainPreviewInit(void *handle, uint32_t width, uint32_t height, uint32_t bkgColor, uint32_t timelineSource,
+                               float durationSeconds, uint32_t saveWhileRendering, uint32_t audioOnly)
+{
+    (void)handle; (void)width; (void)height; (void)bkgColor; (void)timelineSource; (void)saveWhileRendering; (void)audioOnly;
+    clear_msg();
+    preview_position = preview_now();
+    preview_running = 0;
+    preview_length = durationSeconds > 0 ? durationSeconds : ProjectGetLength(0);
+    if (preview_position > preview_length) preview_position = preview_length;
+    return 0;
+}
+
+EXPORT void MainPreviewRedraw(void) { }
+
+EXPORT void MainPreviewRun(float startSeconds, float framesPerSecond, uint32_t level)
+{
+    (void)framesPerSecond; (void)level;
+    preview_position = startSeconds >= 0 && startSeconds < preview_length ? startSeconds : 0;
+    clock_gettime(CLOCK_MONOTONIC, &preview_started);
+    preview_running = preview_length > 0;
+}
+
+EXPORT void MainPreviewStop(void)
+{
+    preview_position = preview_now();
+    preview_running = 0;
+}
+
+EXPORT uint32_t MainPreviewIsRunning(void)
+{
+    preview_now();
+    return preview_running ? 1 : 0;
+}
+
+EXPORT float MainPreviewGetTime(void) { return preview_now(); }
