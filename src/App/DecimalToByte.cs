@@ -6,7 +6,7 @@ namespace App
     {
         public static byte Convert(decimal value)
         {
-            return (byte)value;
+            return (byte)Math.Max(0m, Math.Min(255m, value));
         }
     }
 }

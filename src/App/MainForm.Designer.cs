@@ -48,6 +48,7 @@ namespace App
 			this.moveUpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.moveDownMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.joinPartMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.inputSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.objectMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.deleteObjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.centreHorizontallyMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -261,7 +262,8 @@ namespace App
 			this.inputMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.moveUpMenuItem,
 			this.moveDownMenuItem,
-			this.joinPartMenuItem});
+			this.joinPartMenuItem,
+			this.inputSettingsMenuItem});
 			this.inputMenu.Name = "inputMenu";
 			this.inputMenu.Text = "&Input";
 			// 
@@ -282,6 +284,12 @@ namespace App
 			this.joinPartMenuItem.Name = "joinPartMenuItem";
 			this.joinPartMenuItem.Text = "&Join part";
 			this.joinPartMenuItem.Click += new System.EventHandler(this.RebindSelectedEntry);
+			// 
+			// inputSettingsMenuItem
+			// 
+			this.inputSettingsMenuItem.Name = "inputSettingsMenuItem";
+			this.inputSettingsMenuItem.Text = "&Settings...";
+			this.inputSettingsMenuItem.Click += new System.EventHandler(this.inputSettingsMenuItem_Click);
 			// 
 			// objectMenu
 			// 
@@ -413,6 +421,7 @@ namespace App
 			this.TargetList.TabIndex = 0;
 			this.TargetList.UseCompatibleStateImageBehavior = false;
 			this.TargetList.View = System.Windows.Forms.View.Details;
+			this.TargetList.DoubleClick += new System.EventHandler(this.inputSettingsMenuItem_Click);
 			// 
 			// inputNameColumn
 			// 
@@ -520,6 +529,7 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem moveUpMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem moveDownMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem joinPartMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem inputSettingsMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem objectMenu;
 		internal System.Windows.Forms.ToolStripMenuItem deleteObjectMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem centreHorizontallyMenuItem;

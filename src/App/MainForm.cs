@@ -28,6 +28,7 @@ namespace App
 		bool autoSaveEnabled;
 		bool isHeadless;
 		internal SplashForm preview;
+		internal ColorEditorForm inputSettingsForm;
 
 		internal static class DialogCache
 		{
@@ -406,6 +407,31 @@ namespace App
 			RefreshSourceList(0);
 			IsDirty = true;
 			UpdateTitle();
+		}
+
+		public void ShowInputSettings(uint inputId)
+		{
+			if (inputSettingsForm == null || inputSettingsForm.IsDisposed)
+			{
+				inputSettingsForm = new ColorEditorForm(this);
+				AddOwnedForm(inputSettingsForm);
+			}
+			inputSettingsForm.ApplyNativeParameters(inputId, UiScale);
+			if (inputSettingsForm.ShowDialog() == DialogResult.OK)
+			{
+				RefreshInputList(1);
+				RefreshSourceList(0);
+				IsDirty = true;
+				UpdateTitle();
+			}
+		}
+
+		void inputSettingsMenuItem_Click(object sender, EventArgs e)
+		{
+			if (TargetList.SelectedItems.Count > 0)
+			{
+				ShowInputSettings(NativeSettings.InputApi.InputFind(TargetList.SelectedItems[0].Text));
+			}
 		}
 
 		void RefreshInputList(int keepSelection)

@@ -50,9 +50,9 @@ namespace App
 			// picSquare
 			// 
 			this.picSquare.BackColor = System.Drawing.Color.Black;
-			this.picSquare.Location = new System.Drawing.Point(15, 31);
+			this.picSquare.Location = new System.Drawing.Point(8, 22);
 			this.picSquare.Name = "picSquare";
-			this.picSquare.Size = new System.Drawing.Size(223, 214);
+			this.picSquare.Size = new System.Drawing.Size(240, 135);
 			this.picSquare.TabIndex = 0;
 			this.picSquare.TabStop = true;
 			this.picSquare.Paint += new System.Windows.Forms.PaintEventHandler(this.picSquare_Paint);
@@ -73,21 +73,22 @@ namespace App
 			this.grpSquare.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.grpSquare.Location = new System.Drawing.Point(4, 4);
 			this.grpSquare.Name = "grpSquare";
-			this.grpSquare.Size = new System.Drawing.Size(250, 250);
+			this.grpSquare.Size = new System.Drawing.Size(256, 256);
 			this.grpSquare.TabIndex = 7;
 			this.grpSquare.TabStop = false;
-			this.grpSquare.Text = "Square";
+			this.grpSquare.Text = "Start";
 			// 
 			// butChooseSquare
 			// 
 			this.butChooseSquare.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.butChooseSquare.ImageKey = "colors22.png";
 			this.butChooseSquare.ImageList = this.imageList;
-			this.butChooseSquare.Location = new System.Drawing.Point(243, 31);
+			this.butChooseSquare.Location = new System.Drawing.Point(88, 162);
 			this.butChooseSquare.Name = "butChooseSquare";
-			this.butChooseSquare.Size = new System.Drawing.Size(24, 199);
+			this.butChooseSquare.Size = new System.Drawing.Size(38, 26);
 			this.butChooseSquare.TabIndex = 11;
-			this.toolTip.SetToolTip(this.butChooseSquare, "Select colour from palette");
+			this.butChooseSquare.Text = "-0.1";
+			this.toolTip.SetToolTip(this.butChooseSquare, "Start 0.1 s earlier");
 			this.butChooseSquare.UseVisualStyleBackColor = true;
 			this.butChooseSquare.Click += new System.EventHandler(this.butChooseSquare_Click);
 			// 
@@ -107,20 +108,21 @@ namespace App
 			this.butSquareWidthUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.butSquareWidthUp.ImageKey = "colors43.png";
 			this.butSquareWidthUp.ImageList = this.imageList;
-			this.butSquareWidthUp.Location = new System.Drawing.Point(132, 218);
+			this.butSquareWidthUp.Location = new System.Drawing.Point(208, 162);
 			this.butSquareWidthUp.Name = "butSquareWidthUp";
-			this.butSquareWidthUp.Size = new System.Drawing.Size(26, 26);
+			this.butSquareWidthUp.Size = new System.Drawing.Size(38, 26);
 			this.butSquareWidthUp.TabIndex = 10;
-			this.toolTip.SetToolTip(this.butSquareWidthUp, "Increase width");
+			this.butSquareWidthUp.Text = "+10";
+			this.toolTip.SetToolTip(this.butSquareWidthUp, "Start 10 s later");
 			this.butSquareWidthUp.UseVisualStyleBackColor = true;
 			this.butSquareWidthUp.Click += new System.EventHandler(this.butSquareWidthUp_Click);
 			// 
 			// lblSquareSize
 			// 
 			this.lblSquareSize.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblSquareSize.Location = new System.Drawing.Point(61, 224);
+			this.lblSquareSize.Location = new System.Drawing.Point(8, 196);
 			this.lblSquareSize.Name = "lblSquareSize";
-			this.lblSquareSize.Size = new System.Drawing.Size(69, 17);
+			this.lblSquareSize.Size = new System.Drawing.Size(76, 17);
 			this.lblSquareSize.TabIndex = 9;
 			this.lblSquareSize.Text = "Square:";
 			this.lblSquareSize.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -128,13 +130,13 @@ namespace App
 			// txtSquareSize
 			// 
 			this.txtSquareSize.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.txtSquareSize.Location = new System.Drawing.Point(132, 249);
-			this.txtSquareSize.MaxLength = 5;
+			this.txtSquareSize.Location = new System.Drawing.Point(88, 194);
+			this.txtSquareSize.MaxLength = 12;
 			this.txtSquareSize.Name = "txtSquareSize";
-			this.txtSquareSize.Size = new System.Drawing.Size(65, 22);
+			this.txtSquareSize.Size = new System.Drawing.Size(110, 22);
 			this.txtSquareSize.TabIndex = 8;
 			this.txtSquareSize.Text = "0";
-			this.toolTip.SetToolTip(this.txtSquareSize, "Enter width");
+			this.toolTip.SetToolTip(this.txtSquareSize, "Enter the start time");
 			this.txtSquareSize.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtSquareSize_KeyDown);
 			this.txtSquareSize.Leave += new System.EventHandler(this.txtSquareSize_Leave);
 			// 
@@ -143,11 +145,12 @@ namespace App
 			this.btnTopLeftZero.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnTopLeftZero.ImageKey = "linkstate1.png";
 			this.btnTopLeftZero.ImageList = this.imageList;
-			this.btnTopLeftZero.Location = new System.Drawing.Point(12, 218);
+			this.btnTopLeftZero.Location = new System.Drawing.Point(8, 162);
 			this.btnTopLeftZero.Name = "btnTopLeftZero";
-			this.btnTopLeftZero.Size = new System.Drawing.Size(26, 26);
+			this.btnTopLeftZero.Size = new System.Drawing.Size(38, 26);
 			this.btnTopLeftZero.TabIndex = 7;
-			this.toolTip.SetToolTip(this.btnTopLeftZero, "Reset to top left");
+			this.btnTopLeftZero.Text = "-10";
+			this.toolTip.SetToolTip(this.btnTopLeftZero, "Start 10 s earlier");
 			this.btnTopLeftZero.UseVisualStyleBackColor = true;
 			this.btnTopLeftZero.Click += new System.EventHandler(this.btnTopLeftZero_Click);
 			// 
@@ -156,11 +159,12 @@ namespace App
 			this.btnSquareWidthDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnSquareWidthDown.ImageKey = "colors41.png";
 			this.btnSquareWidthDown.ImageList = this.imageList;
-			this.btnSquareWidthDown.Location = new System.Drawing.Point(36, 218);
+			this.btnSquareWidthDown.Location = new System.Drawing.Point(48, 162);
 			this.btnSquareWidthDown.Name = "btnSquareWidthDown";
-			this.btnSquareWidthDown.Size = new System.Drawing.Size(26, 26);
+			this.btnSquareWidthDown.Size = new System.Drawing.Size(38, 26);
 			this.btnSquareWidthDown.TabIndex = 6;
-			this.toolTip.SetToolTip(this.btnSquareWidthDown, "Decrease width");
+			this.btnSquareWidthDown.Text = "-1";
+			this.toolTip.SetToolTip(this.btnSquareWidthDown, "Start 1 s earlier");
 			this.btnSquareWidthDown.UseVisualStyleBackColor = true;
 			this.btnSquareWidthDown.Click += new System.EventHandler(this.btnSquareWidthDown_Click);
 			// 
@@ -169,11 +173,12 @@ namespace App
 			this.btnDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnDown.ImageKey = "colors15.png";
 			this.btnDown.ImageList = this.imageList;
-			this.btnDown.Location = new System.Drawing.Point(107, 218);
+			this.btnDown.Location = new System.Drawing.Point(168, 162);
 			this.btnDown.Name = "btnDown";
-			this.btnDown.Size = new System.Drawing.Size(26, 26);
+			this.btnDown.Size = new System.Drawing.Size(38, 26);
 			this.btnDown.TabIndex = 5;
-			this.toolTip.SetToolTip(this.btnDown, "Move down");
+			this.btnDown.Text = "+1";
+			this.toolTip.SetToolTip(this.btnDown, "Start 1 s later");
 			this.btnDown.UseVisualStyleBackColor = true;
 			this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
 			// 
@@ -182,11 +187,12 @@ namespace App
 			this.btnUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnUp.ImageKey = "colors05.png";
 			this.btnUp.ImageList = this.imageList;
-			this.btnUp.Location = new System.Drawing.Point(83, 218);
+			this.btnUp.Location = new System.Drawing.Point(128, 162);
 			this.btnUp.Name = "btnUp";
-			this.btnUp.Size = new System.Drawing.Size(26, 26);
+			this.btnUp.Size = new System.Drawing.Size(38, 26);
 			this.btnUp.TabIndex = 4;
-			this.toolTip.SetToolTip(this.btnUp, "Move up");
+			this.btnUp.Text = "+0.1";
+			this.toolTip.SetToolTip(this.btnUp, "Start 0.1 s later");
 			this.btnUp.UseVisualStyleBackColor = true;
 			this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
 			// 
@@ -194,14 +200,14 @@ namespace App
 			// 
 			this.trkSquareSize.AutoSize = false;
 			this.trkSquareSize.LargeChange = 10;
-			this.trkSquareSize.Location = new System.Drawing.Point(-2, 273);
+			this.trkSquareSize.Location = new System.Drawing.Point(4, 222);
 			this.trkSquareSize.Maximum = 1000;
 			this.trkSquareSize.Name = "trkSquareSize";
-			this.trkSquareSize.Size = new System.Drawing.Size(262, 25);
+			this.trkSquareSize.Size = new System.Drawing.Size(248, 30);
 			this.trkSquareSize.SmallChange = 5;
 			this.trkSquareSize.TabIndex = 3;
 			this.trkSquareSize.TickStyle = System.Windows.Forms.TickStyle.Both;
-			this.toolTip.SetToolTip(this.trkSquareSize, "Adjust width");
+			this.toolTip.SetToolTip(this.trkSquareSize, "Drag to set the start");
 			this.trkSquareSize.Scroll += new System.EventHandler(this.trkSquareSize_Scroll);
 			// 
 			// grpBackColour
@@ -217,23 +223,24 @@ namespace App
 			this.grpBackColour.Controls.Add(this.trkBackWidth);
 			this.grpBackColour.Controls.Add(this.picBackground);
 			this.grpBackColour.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.grpBackColour.Location = new System.Drawing.Point(4, 254);
+			this.grpBackColour.Location = new System.Drawing.Point(264, 4);
 			this.grpBackColour.Name = "grpBackColour";
-			this.grpBackColour.Size = new System.Drawing.Size(250, 250);
+			this.grpBackColour.Size = new System.Drawing.Size(256, 256);
 			this.grpBackColour.TabIndex = 8;
 			this.grpBackColour.TabStop = false;
-			this.grpBackColour.Text = "Background";
+			this.grpBackColour.Text = "End";
 			// 
 			// butEditor
 			// 
 			this.butEditor.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.butEditor.ImageKey = "colors22.png";
 			this.butEditor.ImageList = this.imageList;
-			this.butEditor.Location = new System.Drawing.Point(243, 31);
+			this.butEditor.Location = new System.Drawing.Point(88, 162);
 			this.butEditor.Name = "butEditor";
-			this.butEditor.Size = new System.Drawing.Size(24, 199);
+			this.butEditor.Size = new System.Drawing.Size(38, 26);
 			this.butEditor.TabIndex = 24;
-			this.toolTip.SetToolTip(this.butEditor, "Select colour from palette");
+			this.butEditor.Text = "-0.1";
+			this.toolTip.SetToolTip(this.butEditor, "End 0.1 s earlier");
 			this.butEditor.UseVisualStyleBackColor = true;
 			this.butEditor.Click += new System.EventHandler(this.butEditor_Click);
 			// 
@@ -242,20 +249,21 @@ namespace App
 			this.butWidthUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.butWidthUp.ImageKey = "colors43.png";
 			this.butWidthUp.ImageList = this.imageList;
-			this.butWidthUp.Location = new System.Drawing.Point(131, 218);
+			this.butWidthUp.Location = new System.Drawing.Point(208, 162);
 			this.butWidthUp.Name = "butWidthUp";
-			this.butWidthUp.Size = new System.Drawing.Size(26, 26);
+			this.butWidthUp.Size = new System.Drawing.Size(38, 26);
 			this.butWidthUp.TabIndex = 23;
-			this.toolTip.SetToolTip(this.butWidthUp, "Increase width");
+			this.butWidthUp.Text = "+10";
+			this.toolTip.SetToolTip(this.butWidthUp, "End 10 s later");
 			this.butWidthUp.UseVisualStyleBackColor = true;
 			this.butWidthUp.Click += new System.EventHandler(this.butWidthUp_Click);
 			// 
 			// lblWidth
 			// 
 			this.lblWidth.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.lblWidth.Location = new System.Drawing.Point(43, 224);
+			this.lblWidth.Location = new System.Drawing.Point(8, 196);
 			this.lblWidth.Name = "lblWidth";
-			this.lblWidth.Size = new System.Drawing.Size(87, 17);
+			this.lblWidth.Size = new System.Drawing.Size(76, 17);
 			this.lblWidth.TabIndex = 22;
 			this.lblWidth.Text = "Corner:";
 			this.lblWidth.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
@@ -263,25 +271,27 @@ namespace App
 			// txtWidth
 			// 
 			this.txtWidth.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.txtWidth.Location = new System.Drawing.Point(131, 249);
-			this.txtWidth.MaxLength = 5;
+			this.txtWidth.Location = new System.Drawing.Point(88, 194);
+			this.txtWidth.MaxLength = 12;
 			this.txtWidth.Name = "txtWidth";
-			this.txtWidth.Size = new System.Drawing.Size(65, 22);
+			this.txtWidth.Size = new System.Drawing.Size(110, 22);
 			this.txtWidth.TabIndex = 21;
 			this.txtWidth.Text = "0";
-			this.toolTip.SetToolTip(this.txtWidth, "Enter width");
+			this.toolTip.SetToolTip(this.txtWidth, "Enter the end time");
 			this.txtWidth.Leave += new System.EventHandler(this.txtWidth_Leave);
+			this.txtWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtWidth_KeyDown);
 			// 
 			// btnBackWidthDown
 			// 
 			this.btnBackWidthDown.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnBackWidthDown.ImageKey = "linkstate1.png";
 			this.btnBackWidthDown.ImageList = this.imageList;
-			this.btnBackWidthDown.Location = new System.Drawing.Point(37, 218);
+			this.btnBackWidthDown.Location = new System.Drawing.Point(8, 162);
 			this.btnBackWidthDown.Name = "btnBackWidthDown";
-			this.btnBackWidthDown.Size = new System.Drawing.Size(26, 26);
+			this.btnBackWidthDown.Size = new System.Drawing.Size(38, 26);
 			this.btnBackWidthDown.TabIndex = 20;
-			this.toolTip.SetToolTip(this.btnBackWidthDown, "Decrease width");
+			this.btnBackWidthDown.Text = "-10";
+			this.toolTip.SetToolTip(this.btnBackWidthDown, "End 10 s earlier");
 			this.btnBackWidthDown.UseVisualStyleBackColor = true;
 			this.btnBackWidthDown.Click += new System.EventHandler(this.btnBackWidthDown_Click);
 			// 
@@ -290,11 +300,12 @@ namespace App
 			this.btnDroplet.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnDroplet.ImageKey = "colors41.png";
 			this.btnDroplet.ImageList = this.imageList;
-			this.btnDroplet.Location = new System.Drawing.Point(84, 218);
+			this.btnDroplet.Location = new System.Drawing.Point(48, 162);
 			this.btnDroplet.Name = "btnDroplet";
-			this.btnDroplet.Size = new System.Drawing.Size(26, 26);
+			this.btnDroplet.Size = new System.Drawing.Size(38, 26);
 			this.btnDroplet.TabIndex = 19;
-			this.toolTip.SetToolTip(this.btnDroplet, "Select colour using edit box");
+			this.btnDroplet.Text = "-1";
+			this.toolTip.SetToolTip(this.btnDroplet, "End 1 s earlier");
 			this.btnDroplet.UseVisualStyleBackColor = true;
 			this.btnDroplet.Click += new System.EventHandler(this.btnDroplet_Click);
 			// 
@@ -303,11 +314,12 @@ namespace App
 			this.btnLinkSeps.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnLinkSeps.ImageKey = "colors15.png";
 			this.btnLinkSeps.ImageList = this.imageList;
-			this.btnLinkSeps.Location = new System.Drawing.Point(12, 218);
+			this.btnLinkSeps.Location = new System.Drawing.Point(168, 162);
 			this.btnLinkSeps.Name = "btnLinkSeps";
-			this.btnLinkSeps.Size = new System.Drawing.Size(26, 26);
+			this.btnLinkSeps.Size = new System.Drawing.Size(38, 26);
 			this.btnLinkSeps.TabIndex = 18;
-			this.toolTip.SetToolTip(this.btnLinkSeps, "Lock sizings");
+			this.btnLinkSeps.Text = "+1";
+			this.toolTip.SetToolTip(this.btnLinkSeps, "End 1 s later");
 			this.btnLinkSeps.UseVisualStyleBackColor = true;
 			this.btnLinkSeps.Click += new System.EventHandler(this.btnLinkSeps_Click);
 			// 
@@ -316,11 +328,12 @@ namespace App
 			this.btnBackWidthUp.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.btnBackWidthUp.ImageKey = "colors05.png";
 			this.btnBackWidthUp.ImageList = this.imageList;
-			this.btnBackWidthUp.Location = new System.Drawing.Point(131, 218);
+			this.btnBackWidthUp.Location = new System.Drawing.Point(128, 162);
 			this.btnBackWidthUp.Name = "btnBackWidthUp";
-			this.btnBackWidthUp.Size = new System.Drawing.Size(26, 26);
+			this.btnBackWidthUp.Size = new System.Drawing.Size(38, 26);
 			this.btnBackWidthUp.TabIndex = 17;
-			this.toolTip.SetToolTip(this.btnBackWidthUp, "Increase width");
+			this.btnBackWidthUp.Text = "+0.1";
+			this.toolTip.SetToolTip(this.btnBackWidthUp, "End 0.1 s later");
 			this.btnBackWidthUp.UseVisualStyleBackColor = true;
 			this.btnBackWidthUp.Click += new System.EventHandler(this.btnBackWidthUp_Click);
 			// 
@@ -328,22 +341,22 @@ namespace App
 			// 
 			this.trkBackWidth.AutoSize = false;
 			this.trkBackWidth.LargeChange = 10;
-			this.trkBackWidth.Location = new System.Drawing.Point(-2, 273);
+			this.trkBackWidth.Location = new System.Drawing.Point(4, 222);
 			this.trkBackWidth.Maximum = 1000;
 			this.trkBackWidth.Name = "trkBackWidth";
-			this.trkBackWidth.Size = new System.Drawing.Size(262, 25);
+			this.trkBackWidth.Size = new System.Drawing.Size(248, 30);
 			this.trkBackWidth.SmallChange = 5;
 			this.trkBackWidth.TabIndex = 16;
 			this.trkBackWidth.TickStyle = System.Windows.Forms.TickStyle.Both;
-			this.toolTip.SetToolTip(this.trkBackWidth, "Adjust width");
+			this.toolTip.SetToolTip(this.trkBackWidth, "Drag to set the end");
 			this.trkBackWidth.Scroll += new System.EventHandler(this.trkBackWidth_Scroll);
 			// 
 			// picBackground
 			// 
 			this.picBackground.BackColor = System.Drawing.Color.Black;
-			this.picBackground.Location = new System.Drawing.Point(15, 31);
+			this.picBackground.Location = new System.Drawing.Point(8, 22);
 			this.picBackground.Name = "picBackground";
-			this.picBackground.Size = new System.Drawing.Size(223, 214);
+			this.picBackground.Size = new System.Drawing.Size(240, 135);
 			this.picBackground.TabIndex = 15;
 			this.picBackground.TabStop = true;
 			this.picBackground.Paint += new System.Windows.Forms.PaintEventHandler(this.picBackground_Paint);
@@ -351,7 +364,7 @@ namespace App
 			// 
 			// lblSize
 			// 
-			this.lblSize.Location = new System.Drawing.Point(9, 511);
+			this.lblSize.Location = new System.Drawing.Point(8, 268);
 			this.lblSize.Name = "lblSize";
 			this.lblSize.Size = new System.Drawing.Size(240, 17);
 			this.lblSize.TabIndex = 16;
@@ -362,9 +375,9 @@ namespace App
 			// 
 			this.butOK.DialogResult = System.Windows.Forms.DialogResult.OK;
 			this.butOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.butOK.Location = new System.Drawing.Point(145, 509);
+			this.butOK.Location = new System.Drawing.Point(372, 266);
 			this.butOK.Name = "butOK";
-			this.butOK.Size = new System.Drawing.Size(50, 23);
+			this.butOK.Size = new System.Drawing.Size(70, 23);
 			this.butOK.TabIndex = 17;
 			this.butOK.Text = "OK";
 			this.butOK.UseVisualStyleBackColor = true;
@@ -373,9 +386,9 @@ namespace App
 			// butCancel
 			// 
 			this.butCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-			this.butCancel.Location = new System.Drawing.Point(200, 509);
+			this.butCancel.Location = new System.Drawing.Point(446, 266);
 			this.butCancel.Name = "butCancel";
-			this.butCancel.Size = new System.Drawing.Size(50, 23);
+			this.butCancel.Size = new System.Drawing.Size(70, 23);
 			this.butCancel.TabIndex = 18;
 			this.butCancel.Text = "Cancel";
 			this.butCancel.UseVisualStyleBackColor = true;
@@ -391,7 +404,7 @@ namespace App
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-			this.ClientSize = new System.Drawing.Size(258, 538);
+			this.ClientSize = new System.Drawing.Size(524, 296);
 			this.Controls.Add(this.butCancel);
 			this.Controls.Add(this.butOK);
 			this.Controls.Add(this.lblSize);

@@ -69,7 +69,7 @@ namespace App
 				return;
 			}
 			inputInfo = (NativeSettings.InputApi.InputInfo) Marshal.PtrToStructure(infoPtr, typeof(NativeSettings.InputApi.InputInfo));
-			Text = string.Concat("Config Quick ", NativeSettings.ReadNullTerminated(inputInfo.Name));
+			Text = string.Concat("Trim ", NativeSettings.ReadNullTerminated(inputInfo.Name));
 
 			ClosePreviews();
 
@@ -78,8 +78,8 @@ namespace App
 			startPreview = (uint) ConstantTable.GetInt(23744);
 			endPreview = (uint) ConstantTable.GetInt(23748);
 
-			lblSquareSize.Text = "Square:";
-			lblWidth.Text = "Corner:";
+			lblSquareSize.Text = "Start:";
+			lblWidth.Text = "End:";
 
 			if (inputInfo.Flags == ConstantTable.GetInt(23752))
 			{
@@ -90,7 +90,7 @@ namespace App
 			{
 				grpSquare.Visible = ConstantTable.GetInt(23768) != 0;
 				inputInfo.StartTime = ConstantTable.GetFloat(23772);
-				lblWidth.Text = "Radius:";
+				lblWidth.Text = "Duration:";
 				picSquare.Visible = ConstantTable.GetInt(23776) != 0;
 				picBackground.Visible = ConstantTable.GetInt(23780) != 0;
 			}
@@ -229,7 +229,7 @@ namespace App
 
 		private void UpdateSizeLabel()
 		{
-			lblSize.Text = "Size: " + NativeSettings.TimeConvertApi.TimeSecondsToString(inputInfo.Duration - inputInfo.StartTime);
+			lblSize.Text = "Length: " + NativeSettings.TimeConvertApi.TimeSecondsToString(inputInfo.Duration - inputInfo.StartTime);
 		}
 
 		private void timerSlow_Tick(object sender, EventArgs e)

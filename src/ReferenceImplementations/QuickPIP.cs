@@ -114,7 +114,7 @@ namespace App {
                 num2 = this.layoutGroupBox.Top + this.layoutGroupBox.Height;
                 num3 = this.okButton.Left + this.okButton.Width;
                 if(this.isProfileLoaded) {
-                    this.colorGroupBox.Top = num2 + context.Scale(ConstantTable.GetInt(26432));
+                    this.colorGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26432));
                     this.colorGroupBox.Visible = (ConstantTable.GetInt(26436) != 0);
                     num2 = this.colorGroupBox.Top + this.colorGroupBox.Height;
                 }
@@ -122,18 +122,18 @@ namespace App {
                     this.colorGroupBox.Visible = (ConstantTable.GetInt(26440) != 0);
                 }
                 if(this.isDirty) {
-                    this.fontGroupBox.Top = num2 + context.Scale(ConstantTable.GetInt(26444));
+                    this.fontGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26444));
                     this.fontGroupBox.Visible = (ConstantTable.GetInt(26448) != 0);
                     num2 = this.fontGroupBox.Top + this.fontGroupBox.Height;
                 }
                 else {
                     this.fontGroupBox.Visible = (ConstantTable.GetInt(26452) != 0);
                 }
-                num2+=context.Scale(ConstantTable.GetInt(26456));
-                num3+=context.Scale(ConstantTable.GetInt(26460));
+                num2+=context.ScaleHeight(ConstantTable.GetInt(26456));
+                num3+=context.ScaleWidth(ConstantTable.GetInt(26460));
                 workingArea = Screen.GetWorkingArea(this);
-                if(num2 >= workingArea.Height - context.Scale(ConstantTable.GetInt(26464))) {
-                    num2 = workingArea.Height - context.Scale(ConstantTable.GetInt(26468));
+                if(num2 >= workingArea.Height - context.ScaleHeight(ConstantTable.GetInt(26464))) {
+                    num2 = workingArea.Height - context.ScaleHeight(ConstantTable.GetInt(26468));
                     num3+=context.ScaleWidth(ConstantTable.GetInt(26472));
                 }
                 if(num3 >= workingArea.Width) {

@@ -6,7 +6,9 @@
  * the functions that the C# program calls, with the least real behaviour:
  * it keeps a project in memory, reads and writes it in a plain text project
  * file of its own, and keeps a recovery copy at each undo point that a normal
- * exit removes. It draws nothing. It is built with gcc into an ELF shared
+ * exit removes. It draws nothing; previews are ids and the main preview is a
+ * clock. The eyedropper reads a screen pixel through libX11, and the edition
+ * is Free. It is built with gcc into an ELF shared
  * library named QuickPIPc.dll, which Mono loads through [DllImport].
  *
  * Conventions of the callers: ids are 1..N and 0 means none or failure;
@@ -14,7 +16,9 @@
  * names in struct char[] fields are Latin-1, one byte per character.
  */
 #define _GNU_SOURCE
+#include <dlfcn.h>
 #include <errno.h>
+#include <math.h>
 #include <stddef.h>
 #include <locale.h>
 #include <stdarg.h>
@@ -25,6 +29,8 @@
 #include <sys/stat.h>
 #include <time.h>
 #include <unistd.h>
+#include <X11/Xlib.h>
+#include <X11/Xutil.h>
 
 #define EXPORT __attribute__((visibility("default")))
 
@@ -61,7 +67,24 @@ typedef struct {
 _Static_assert(sizeof(QpDispObjParam) == 360, "DispObjParam layout");
 
 typedef struct {
+    uint8_t brightness, contrast, saturation, hue;
+    int32_t crop_left, crop_top, crop_right, crop_bottom;
+    float opacity;
+    uint8_t channel_red, channel_green, channel_blue, channel_alpha;
+    int16_t rotation;
+    uint8_t flip_horizontal, flip_vertical, mute, loop, reverse, invert, sharpen, blur, glow, shadow;
+} QpInputAdjust;
+_Static_assert(sizeof(QpInputAdjust) == 40, "InputAdjust layout");
+
+/* a new input's settings: volume 100 %, balance centred, levels 100 %, green chroma key off */
+static const QpInputAdjust adjust_default = {
+    .brightness = 100, .contrast = 10, .channel_green = 100, .channel_blue = 100, .channel_alpha = 100,
+    .rotation = 10, .flip_horizontal = 100, .sharpen = 255, .glow = 40, .shadow = 10,
+};
+
+typedef struct {
     QpInputInfo info;
+    QpInputAdjust adjust;
     char *path;                 /* UTF-8 */
 } Input;
 
@@ -163,6 +186,20 @@ static void set_name(uint8_t *field, const char *utf8)
     }
 }
 
+/* the input's file: kept in UTF-8, shown in InputInfo.Text in Latin-1 */
+static void input_set_path(Input *in, const char *utf8)
+{
+    const unsigned char *p = (const unsigned char *)utf8;
+    int o = 0;
+    free(in->path);
+    in->path = strdup(utf8);
+    memset(in->info.text, 0, sizeof in->info.text);
+    while (*p && o < 1023) {
+        uint32_t c = utf8_next(&p);
+        in->info.text[o++] = c > 0xFF ? '?' : (uint8_t)c;
+    }
+}
+
 static char *name_utf8(const uint8_t *field)
 {
     char *r = malloc(64 * 2 + 1);
@@ -192,6 +229,7 @@ static Input *input_append(void)
     inputs = realloc(inputs, (input_count + 1) * sizeof(Input));
     Input *in = &inputs[input_count++];
     memset(in, 0, sizeof *in);
+    in->adjust = adjust_default;
     in->path = strdup("");
     return in;
 }
@@ -207,7 +245,7 @@ static Obj *obj_append(void)
 /*
  * Project file (plain text, UTF-8, one item a line, fields separated by tabs):
  *   QuickPIP project 1
- *   input   NAME  PATH  KIND  LEVEL  WIDTHpx  HEIGHTpx  LENGTHs  TRIM-IN  TRIM-OUT  OFFSET
+ *   input   NAME  PATH  KIND  LEVEL  WIDTHpx  HEIGHTpx  LENGTHs  TRIM-IN  TRIM-OUT  OFFSET  [SETTINGS-IN-HEX]
  *   object  NAME  TYPE  INPUT-ID  X  Y  WIDTH  HEIGHT  ACTIVE  [IMAGE-BYTES-IN-HEX]
  */
 static const char magic[] = "QuickPIP project 1";
@@ -220,8 +258,10 @@ static int project_write(FILE *f)
     for (uint32_t i = 0; i < input_count; i++) {
         QpInputInfo *in = &inputs[i].info;
         char *name = name_utf8(in->name);
-        fprintf(f, "input\t%s\t%s\t%u\t%u\t%u\t%u\t%g\t%g\t%g\t%g\n", name, inputs[i].path, in->flags, in->level,
+        fprintf(f, "input\t%s\t%s\t%u\t%u\t%u\t%u\t%g\t%g\t%g\t%g\t", name, inputs[i].path, in->flags, in->level,
                 in->posx, in->posy, in->width, in->start_time, in->duration, in->offset);
+        for (size_t b = 0; b < sizeof(QpInputAdjust); b++) fprintf(f, "%02x", ((unsigned char *)&inputs[i].adjust)[b]);
+        fputc('\n', f);
         free(name);
     }
     for (uint32_t i = 0; i < obj_count; i++) {
@@ -264,8 +304,7 @@ static int project_read(FILE *f)
         if (strcmp(fl[0], "input") == 0 && n >= 11) {
             Input *in = input_append();
             set_name(in->info.name, fl[1]);
-            free(in->path);
-            in->path = strdup(fl[2]);
+            input_set_path(in, fl[2]);
             in->info.flags = (uint8_t)atoi(fl[3]);
             in->info.level = (uint8_t)atoi(fl[4]);
             in->info.posx = (uint16_t)atoi(fl[5]);
@@ -274,6 +313,8 @@ static int project_read(FILE *f)
             in->info.start_time = strtof(fl[8], NULL);
             in->info.duration = strtof(fl[9], NULL);
             in->info.offset = strtof(fl[10], NULL);
+            if (n >= 12 && strlen(fl[11]) == 2 * sizeof(QpInputAdjust))
+                for (size_t b = 0; b < sizeof(QpInputAdjust); b++) sscanf(fl[11] + 2 * b, "%2hhx", (unsigned char *)&in->adjust + b);
         } else if (strcmp(fl[0], "object") == 0 && n >= 9) {
             Obj *o = obj_append();
             set_name(o->param.name, fl[1]);
@@ -407,6 +448,105 @@ EXPORT void MessageDisplayLast(void)
 EXPORT qchar *GetAppBuildID(void) { return utf8_to_utf16("20261201"); }
 
 EXPORT void SetMediaLibEnable(uint32_t enable) { media_lib_flags = enable; }
+
+/* The licence stays in force: this stand-in is the Free edition. Only tests call TestSetAppEdition. */
+static uint32_t app_edition = 1;
+
+EXPORT uint32_t GetAppEdition(void) { return app_edition; }
+
+EXPORT void TestSetAppEdition(uint32_t edition) { app_edition = edition; }
+
+/* ---------- eyedropper: the colour of the screen pixel the user clicks, under X11 ---------- */
+
+static struct {
+    void *lib;
+    Display *display;
+    Window root;
+    Cursor cursor;
+    Display *(*open)(const char *);
+    int (*close)(Display *);
+    Window (*root_window)(Display *);
+    Cursor (*font_cursor)(Display *, unsigned int);
+    int (*free_cursor)(Display *, Cursor);
+    int (*grab)(Display *, Window, Bool, unsigned int, int, int, Window, Cursor, Time);
+    int (*ungrab)(Display *, Time);
+    int (*pending)(Display *);
+    int (*next_event)(Display *, XEvent *);
+    XImage *(*get_image)(Display *, Drawable, int, int, unsigned int, unsigned int, unsigned long, int);
+} eye;
+
+EXPORT void EyedropperCancel(void)
+{
+    if (!eye.display) return;
+    eye.ungrab(eye.display, CurrentTime);
+    eye.free_cursor(eye.display, eye.cursor);
+    eye.close(eye.display);
+    eye.display = NULL;
+}
+
+EXPORT int32_t EyedropperStart(void)
+{
+    clear_msg();
+    EyedropperCancel();
+    if (!eye.lib && (eye.lib = dlopen("libX11.so.6", RTLD_NOW))) {
+        *(void **)&eye.open = dlsym(eye.lib, "XOpenDisplay");
+        *(void **)&eye.close = dlsym(eye.lib, "XCloseDisplay");
+        *(void **)&eye.root_window = dlsym(eye.lib, "XDefaultRootWindow");
+        *(void **)&eye.font_cursor = dlsym(eye.lib, "XCreateFontCursor");
+        *(void **)&eye.free_cursor = dlsym(eye.lib, "XFreeCursor");
+        *(void **)&eye.grab = dlsym(eye.lib, "XGrabPointer");
+        *(void **)&eye.ungrab = dlsym(eye.lib, "XUngrabPointer");
+        *(void **)&eye.pending = dlsym(eye.lib, "XPending");
+        *(void **)&eye.next_event = dlsym(eye.lib, "XNextEvent");
+        *(void **)&eye.get_image = dlsym(eye.lib, "XGetImage");
+    }
+    if (!eye.lib || !eye.open || !(eye.display = eye.open(NULL))) {
+        set_msg("EyedropperStart", "The screen can't be read: no X display.");
+        return -2;
+    }
+    eye.root = eye.root_window(eye.display);
+    eye.cursor = eye.font_cursor(eye.display, 34 /* XC_crosshair */);
+    if (eye.grab(eye.display, eye.root, False, ButtonPressMask, GrabModeAsync, GrabModeAsync, None, eye.cursor,
+                 CurrentTime) != GrabSuccess) {
+        EyedropperCancel();
+        set_msg("EyedropperStart", "The mouse can't be taken for the eyedropper.");
+        return -2;
+    }
+    return 1;
+}
+
+static int channel(unsigned long pixel, unsigned long mask)
+{
+    if (!mask) return 0;
+    while (!(mask & 1)) { mask >>= 1; pixel >>= 1; }
+    return (int)((pixel & mask) * 255 / mask);
+}
+
+EXPORT int32_t EyedropperGet(void)
+{
+    XEvent event;
+    clear_msg();
+    if (!eye.display) {
+        set_msg("EyedropperGet", "The eyedropper is not picking.");
+        return -2;
+    }
+    while (eye.pending(eye.display)) {
+        eye.next_event(eye.display, &event);
+        if (event.type != ButtonPress) continue;
+        XImage *image = eye.get_image(eye.display, eye.root, event.xbutton.x_root, event.xbutton.y_root, 1, 1, AllPlanes, ZPixmap);
+        EyedropperCancel();
+        if (!image) {
+            set_msg("EyedropperGet", "The screen can't be read.");
+            return -2;
+        }
+        unsigned long pixel = XGetPixel(image, 0, 0);
+        int32_t colour = channel(pixel, image->red_mask) | channel(pixel, image->green_mask) << 8 |
+                         channel(pixel, image->blue_mask) << 16;
+        XDestroyImage(image);
+        return colour;
+    }
+    return -1;
+}
 
 EXPORT int32_t RecoveryStatus(void) { return recovery_found ? 1 : 0; }
 
@@ -609,6 +749,132 @@ EXPORT int32_t InputUpdateJoin(uint32_t index)
     clear_msg();
     return input_valid("InputUpdateJoin", index) ? 0 : -1;
 }
+
+EXPORT void *InputGetAdjust(uint32_t index)
+{
+    if (index == 0) return NULL;
+    if (!input_valid("InputGetAdjust", index)) return NULL;
+    return &inputs[index - 1].adjust;
+}
+
+EXPORT int32_t InputSetAdjust(uint32_t index, QpInputAdjust *param)
+{
+    clear_msg();
+    if (!input_valid("InputSetAdjust", index)) return -1;
+    inputs[index - 1].adjust = *param;
+    return 0;
+}
+
+EXPORT int32_t InputRename(uint32_t index, const qchar *newName)
+{
+    uint8_t field[128];
+    char *utf8 = utf16_to_utf8(newName);
+    clear_msg();
+    set_name(field, utf8);
+    free(utf8);
+    if (!input_valid("InputRename", index)) return -1;
+    if (field[0] == 0) {
+        set_msg("InputRename", "An input needs a name.");
+        return -1;
+    }
+    for (uint32_t i = 0; i < input_count; i++) {
+        if (i != index - 1 && strcmp((char *)inputs[i].info.name, (char *)field) == 0) {
+            set_msg("InputRename", "Another input is already named %s.", (char *)field);
+            return -1;
+        }
+    }
+    memcpy(inputs[index - 1].info.name, field, sizeof field);
+    return 0;
+}
+
+static int image_size(const unsigned char *d, size_t n, uint32_t *w, uint32_t *h);
+
+EXPORT int32_t InputChange(uint32_t index, const qchar *refName)
+{
+    char *path = utf16_to_utf8(refName);
+    unsigned char head[65536];
+    uint32_t w, h;
+    clear_msg();
+    if (!input_valid("InputChange", index)) { free(path); return -1; }
+    FILE *f = fopen(path, "rb");
+    if (!f) {
+        set_msg("InputChange", "%s: %s", path, strerror(errno));
+        free(path);
+        return -1;
+    }
+    size_t len = fread(head, 1, sizeof head, f);
+    fclose(f);
+    Input *in = &inputs[index - 1];
+    input_set_path(in, path);
+    if (image_size(head, len, &w, &h)) {
+        in->info.flags = 3;
+        in->info.posx = (uint16_t)w;
+        in->info.posy = (uint16_t)h;
+    }
+    free(path);
+    return 0;
+}
+
+/* ---------- simple previews (they draw nothing) ---------- */
+
+static uint32_t last_preview;
+
+EXPORT uint32_t SimplePreviewCreateForInput(uint32_t index, void *handle, uint32_t width, uint32_t height,
+                                            uint32_t preserveAspect, uint32_t firstFrame)
+{
+    (void)handle; (void)width; (void)height; (void)preserveAspect; (void)firstFrame;
+    clear_msg();
+    return input_valid("SimplePreviewCreateForInput", index) ? ++last_preview : 0;
+}
+
+EXPORT int32_t SimplePreviewDraw(uint32_t handleID, float timeSeconds, uint32_t waitVSync, uint32_t isTouchDown)
+{
+    (void)handleID; (void)timeSeconds; (void)waitVSync; (void)isTouchDown;
+    return 0;
+}
+
+EXPORT void SimplePreviewRedraw(uint32_t handleID) { (void)handleID; }
+
+EXPORT void SimplePreviewClose(uint32_t handleID) { (void)handleID; }
+
+/* ---------- time strings: [-]HH:MM:SS.mmm ---------- */
+
+EXPORT float TimeStringToSeconds(const qchar *text)
+{
+    char *s = utf16_to_utf8(text), *p = s;
+    double total = 0, part = 0;
+    int negative = 0;
+    clear_msg();
+    while (*p == ' ') p++;
+    if (*p == '-') { negative = 1; p++; }
+    for (;;) {
+        char *end;
+        for (char *c = p; *c && *c != ':'; c++) if (*c == ',') *c = '.';
+        part = strtod(p, &end);
+        if (end == p && *p) { set_msg("TimeStringToSeconds", "%s is not a time.", s); break; }
+        p = end;
+        if (*p != ':') break;
+        total = (total + part) * 60;
+        part = 0;
+        p++;
+    }
+    while (*p == ' ') p++;
+    if (*p && !msg_pending) set_msg("TimeStringToSeconds", "%s is not a time.", s);
+    free(s);
+    total += part;
+    return (float)(negative ? -total : total);
+}
+
+EXPORT qchar *TimeSecondsToString(float atSeconds)
+{
+    char text[64];
+    long ms = lround(fabs((double)atSeconds) * 1000);
+    snprintf(text, sizeof text, "%s%02ld:%02ld:%02ld.%03ld", atSeconds < 0 && ms > 0 ? "-" : "",
+             ms / 3600000, ms / 60000 % 60, ms / 1000 % 60, ms % 1000);
+    return utf8_to_utf16(text);
+}
+
+EXPORT qchar *TimeCleanString(const qchar *text) { return TimeSecondsToString(TimeStringToSeconds(text)); }
 
 /* ---------- display objects ---------- */
 

@@ -6,49 +6,49 @@ namespace App
 		{
 			if (isProfileLoaded)
 			{
-				imageHeader.Minimum = DecimalToByte.Convert(minimumUpDown.Value);
-				imageHeader.Hue = (byte)hueScrollBar.Value;
+				imageHeader.Brightness = DecimalToByte.Convert(minimumUpDown.Value);
+				imageHeader.Contrast = (byte)hueScrollBar.Value;
 				if (italicFontRadio.Checked)
 				{
-					imageHeader.FontMode = (byte)ConstantTable.GetInt(26596);
+					imageHeader.Saturation = (byte)ConstantTable.GetInt(26596);
 				}
 				else if (largeFontRadio.Checked)
 				{
-					imageHeader.FontMode = (byte)ConstantTable.GetInt(26600);
+					imageHeader.Saturation = (byte)ConstantTable.GetInt(26600);
 				}
 				else if (mediumFontRadio.Checked)
 				{
-					imageHeader.FontMode = (byte)ConstantTable.GetInt(26604);
+					imageHeader.Saturation = (byte)ConstantTable.GetInt(26604);
 				}
 				else if (smallFontRadio.Checked)
 				{
-					imageHeader.FontMode = (byte)ConstantTable.GetInt(26608);
+					imageHeader.Saturation = (byte)ConstantTable.GetInt(26608);
 				}
 				else
 				{
-					imageHeader.FontMode = (byte)ConstantTable.GetInt(26612);
+					imageHeader.Saturation = (byte)ConstantTable.GetInt(26612);
 				}
 			}
 			if (isDirty)
 			{
-				imageHeader.Red = (byte)redScrollBar.Value;
-				imageHeader.Blue = (byte)blueScrollBar.Value;
-				imageHeader.Green = (byte)greenScrollBar.Value;
-				imageHeader.Blue2 = (short)blueScrollBar2.Value;
-				imageHeader.Alpha = (byte)alphaScrollBar.Value;
+				imageHeader.ChannelGreen = (byte)redScrollBar.Value;
+				imageHeader.ChannelBlue = (byte)blueScrollBar.Value;
+				imageHeader.ChannelAlpha = (byte)greenScrollBar.Value;
+				imageHeader.Rotation = (short)blueScrollBar2.Value;
+				imageHeader.FlipHorizontal = (byte)alphaScrollBar.Value;
 				if (showGridCheckBox.Checked)
 				{
-					imageHeader.ShowGrid = (byte)ConstantTable.GetInt(26616);
+					imageHeader.Reverse = (byte)ConstantTable.GetInt(26616);
 				}
 				else
 				{
-					imageHeader.ShowGrid = (byte)ConstantTable.GetInt(26620);
+					imageHeader.Reverse = (byte)ConstantTable.GetInt(26620);
 				}
-				imageHeader.GreenValue = DecimalToByte.Convert(greenUpDown.Value);
-				imageHeader.AlphaValue = DecimalToByte.Convert(alphaUpDown.Value);
-				imageHeader.SwatchRed = colorSwatch.BackColor.R;
-				imageHeader.SwatchGreen = colorSwatch.BackColor.G;
-				imageHeader.SwatchBlue = colorSwatch.BackColor.B;
+				imageHeader.Glow = DecimalToByte.Convert(greenUpDown.Value);
+				imageHeader.Shadow = DecimalToByte.Convert(alphaUpDown.Value);
+				imageHeader.Invert = colorSwatch.BackColor.R;
+				imageHeader.Sharpen = colorSwatch.BackColor.G;
+				imageHeader.Blur = colorSwatch.BackColor.B;
 				updateDepth += ConstantTable.GetInt(26624);
 				if (DecimalGreaterOrEqual.IsGreaterOrEqual(DecimalAddition.Add(maxYInput.Value, minYInput.Value), UShortToDecimal.Convert(channelRange.PosY)))
 				{
@@ -71,10 +71,10 @@ namespace App
 					NativeSettings.ClampNumericValue(marginLeftUpDown, IntToDecimal.Convert(horizontalLimit));
 				}
 				updateDepth -= ConstantTable.GetInt(26660);
-				imageHeader.Margins.MaxY = DecimalConverter.ToInt(maxYInput.Value);
-				imageHeader.Margins.MinY = DecimalConverter.ToInt(minYInput.Value);
-				imageHeader.Margins.HueValue = DecimalConverter.ToInt(hueUpDown.Value);
-				imageHeader.Margins.MarginLeft = DecimalConverter.ToInt(marginLeftUpDown.Value);
+				imageHeader.Crop.Bottom = DecimalConverter.ToInt(maxYInput.Value);
+				imageHeader.Crop.Top = DecimalConverter.ToInt(minYInput.Value);
+				imageHeader.Crop.Right = DecimalConverter.ToInt(hueUpDown.Value);
+				imageHeader.Crop.Left = DecimalConverter.ToInt(marginLeftUpDown.Value);
 				string selectedMode = "";
 				if (colorModeComboBox.SelectedItem != null)
 				{
@@ -82,39 +82,39 @@ namespace App
 				}
 				if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34764)))
 				{
-					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26664);
+					imageHeader.ChannelRed = (byte)ConstantTable.GetInt(26664);
 				}
 				else if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34785)))
 				{
-					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26668);
+					imageHeader.ChannelRed = (byte)ConstantTable.GetInt(26668);
 				}
 				else if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34802)))
 				{
-					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26672);
+					imageHeader.ChannelRed = (byte)ConstantTable.GetInt(26672);
 				}
 				else
 				{
-					imageHeader.ColorMode = (byte)ConstantTable.GetInt(26676);
+					imageHeader.ChannelRed = (byte)ConstantTable.GetInt(26676);
 				}
 				if (lockRadio.Checked)
 				{
-					imageHeader.Ratio = (float)DecimalToFloat.Convert(blueUpDown.Value);
+					imageHeader.Opacity = (float)DecimalToFloat.Convert(blueUpDown.Value);
 				}
 				else if (centerAlignRadio.Checked)
 				{
-					imageHeader.Ratio = ConstantTable.GetFloat(26680);
+					imageHeader.Opacity = ConstantTable.GetFloat(26680);
 				}
 				else if (bottomAlignRadio.Checked)
 				{
-					imageHeader.Ratio = ConstantTable.GetFloat(26684);
+					imageHeader.Opacity = ConstantTable.GetFloat(26684);
 				}
 				else if (topAlignRadio.Checked)
 				{
-					imageHeader.Ratio = ConstantTable.GetFloat(26688);
+					imageHeader.Opacity = ConstantTable.GetFloat(26688);
 				}
 				else
 				{
-					imageHeader.Ratio = ConstantTable.GetFloat(26692);
+					imageHeader.Opacity = ConstantTable.GetFloat(26692);
 				}
 			}
 		}
