@@ -519,10 +519,29 @@ namespace App
             #endregion
         }
 
+        // input kinds a new display object can be made for, and the object types made for them
+        public static class ObjectType
+        {
+            public const uint Primary = (uint)InputApi.InputKind.Audio;
+            public const uint Secondary1 = (uint)InputApi.InputKind.Video;
+            public const uint Secondary2 = (uint)InputApi.InputKind.Image;
+            public const uint Unsupported1 = (uint)InputApi.InputKind.Text;
+            public const uint Unsupported2 = (uint)InputApi.InputKind.Shape;
+            public const uint Unsupported3 = (uint)InputApi.InputKind.Group;
+            public const uint Unsupported4 = (uint)InputApi.InputKind.Effect;
+            public const uint Unsupported5 = (uint)InputApi.InputKind.Transition;
+            public const uint PrimaryObject = (uint)DispObjApi.DispObjType.Audio;
+            public const uint SecondaryObject = (uint)DispObjApi.DispObjType.Video;
+        }
+
         public static class DispObjApi
         {
             // last item
             public static uint LastDispObjId;
+
+            // the input id that stands for no input, and its kind
+            public const byte SpecialInput = 0;
+            public const uint SpecialInputType = (uint)InputApi.InputKind.None;
 
             #region DispObj library management
 

@@ -56,6 +56,10 @@ namespace App
 			this.centreBothMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.pasteImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.addImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.addObjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.timingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.projectMenu = new System.Windows.Forms.ToolStripMenuItem();
+			this.projectSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolBar = new System.Windows.Forms.ToolStrip();
 			this.openToolButton = new System.Windows.Forms.ToolStripButton();
 			this.saveToolButton = new System.Windows.Forms.ToolStripButton();
@@ -91,6 +95,7 @@ namespace App
 			this.fileMenu,
 			this.editMenu,
 			this.viewMenu,
+			this.projectMenu,
 			this.inputMenu,
 			this.objectMenu,
 			this.optionsMenu});
@@ -263,7 +268,8 @@ namespace App
 			this.moveUpMenuItem,
 			this.moveDownMenuItem,
 			this.joinPartMenuItem,
-			this.inputSettingsMenuItem});
+			this.inputSettingsMenuItem,
+			this.timingMenuItem});
 			this.inputMenu.Name = "inputMenu";
 			this.inputMenu.Text = "&Input";
 			// 
@@ -291,6 +297,12 @@ namespace App
 			this.inputSettingsMenuItem.Text = "&Settings...";
 			this.inputSettingsMenuItem.Click += new System.EventHandler(this.inputSettingsMenuItem_Click);
 			// 
+			// timingMenuItem
+			// 
+			this.timingMenuItem.Name = "timingMenuItem";
+			this.timingMenuItem.Text = "&Timing...";
+			this.timingMenuItem.Click += new System.EventHandler(this.timingMenuItem_Click);
+			// 
 			// objectMenu
 			// 
 			this.objectMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
@@ -299,7 +311,8 @@ namespace App
 			this.centreVerticallyMenuItem,
 			this.centreBothMenuItem,
 			this.pasteImageMenuItem,
-			this.addImageMenuItem});
+			this.addImageMenuItem,
+			this.addObjectMenuItem});
 			this.objectMenu.Name = "objectMenu";
 			this.objectMenu.Text = "O&bject";
 			// 
@@ -339,6 +352,25 @@ namespace App
 			this.addImageMenuItem.Name = "addImageMenuItem";
 			this.addImageMenuItem.Text = "Add &image from file...";
 			this.addImageMenuItem.Click += new System.EventHandler(this.BrowseAndLoadFile);
+			// 
+			// addObjectMenuItem
+			// 
+			this.addObjectMenuItem.Name = "addObjectMenuItem";
+			this.addObjectMenuItem.Text = "Add &object...";
+			this.addObjectMenuItem.Click += new System.EventHandler(this.addObjectMenuItem_Click);
+			// 
+			// projectMenu
+			// 
+			this.projectMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+			this.projectSettingsMenuItem});
+			this.projectMenu.Name = "projectMenu";
+			this.projectMenu.Text = "&Project";
+			// 
+			// projectSettingsMenuItem
+			// 
+			this.projectSettingsMenuItem.Name = "projectSettingsMenuItem";
+			this.projectSettingsMenuItem.Text = "&Settings...";
+			this.projectSettingsMenuItem.Click += new System.EventHandler(this.ProjectSettings);
 			// 
 			// toolBar
 			// 
@@ -537,6 +569,10 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem centreBothMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem pasteImageMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem addImageMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem addObjectMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem timingMenuItem;
+		private System.Windows.Forms.ToolStripMenuItem projectMenu;
+		internal System.Windows.Forms.ToolStripMenuItem projectSettingsMenuItem;
 		internal System.Windows.Forms.ToolStrip toolBar;
 		private System.Windows.Forms.ToolStripButton openToolButton;
 		private System.Windows.Forms.ToolStripButton saveToolButton;

@@ -29,6 +29,7 @@ namespace App
 		bool isHeadless;
 		internal SplashForm preview;
 		internal ColorEditorForm inputSettingsForm;
+		internal TunerForm tunerForm;
 
 		internal static class DialogCache
 		{
@@ -432,6 +433,65 @@ namespace App
 			{
 				ShowInputSettings(NativeSettings.InputApi.InputFind(TargetList.SelectedItems[0].Text));
 			}
+		}
+
+		uint SelectedInputId(uint none)
+		{
+			return TargetList.SelectedItems.Count > 0 ? NativeSettings.InputApi.InputFind(TargetList.SelectedItems[0].Text) : none;
+		}
+
+		public void ProjectSettings(object sender, EventArgs e)
+		{
+			using (OptionsForm wizard = new OptionsForm())
+			{
+				wizard.ApplyFlags(SelectedInputId(1));
+				if (wizard.ShowDialog() == DialogResult.OK)
+				{
+					RefreshSourceList(0);
+					RefreshPreview();
+					IsDirty = true;
+					UpdateTitle();
+				}
+			}
+		}
+
+		void addObjectMenuItem_Click(object sender, EventArgs e)
+		{
+			NativeSettings.ProjectApi.ProjectSetUndoPoint();
+			using (ProcessPickerForm picker = new ProcessPickerForm(this))
+			{
+				picker.LoadProcesses((byte)SelectedInputId(NativeSettings.DispObjApi.SpecialInput));
+				picker.ShowDialog();
+				if (picker.selectedProcessId != 0)
+				{
+					RefreshSourceList(picker.selectedProcessId);
+					IsDirty = true;
+					UpdateTitle();
+				}
+			}
+		}
+
+		void timingMenuItem_Click(object sender, EventArgs e)
+		{
+			if (tunerForm == null || tunerForm.IsDisposed)
+			{
+				tunerForm = new TunerForm(this);
+				AddOwnedForm(tunerForm);
+			}
+			tunerForm.SelectId(SelectedInputId(unchecked((uint)-1)));
+			tunerForm.ShowDialog();
+			UpdateTitle();
+		}
+
+		public void RefreshPreview(bool sizingOnly = false)
+		{
+			NativeSettings.MainPreviewApi.MainPreviewRedraw();
+			NativeSettings.MessageApi.MessageDisplayLast();
+			if (!sizingOnly)
+			{
+				RefreshInputList(1);
+			}
+			UpdateTitle();
 		}
 
 		void RefreshInputList(int keepSelection)

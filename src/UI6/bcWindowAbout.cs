@@ -182,7 +182,7 @@ namespace App
 			this.groupBox.Size = new System.Drawing.Size(121, 76);
 			this.groupBox.TabIndex = 18;
 			this.groupBox.TabStop = false;
-			this.groupBox.Text = "Rename";
+			this.groupBox.Text = "Object";
 			// 
 			// renameButton
 			// 
@@ -193,9 +193,9 @@ namespace App
 			this.renameButton.Name = "renameButton";
 			this.renameButton.Size = new System.Drawing.Size(40, 40);
 			this.renameButton.TabIndex = 5;
-			this.renameButton.Text = "";
+			this.renameButton.Text = "Audio";
 			this.renameButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-			this.toolTip.SetToolTip(this.renameButton, "Rename the selected folder");
+			this.toolTip.SetToolTip(this.renameButton, "Add an audio object for the input");
 			this.renameButton.UseVisualStyleBackColor = false;
 			this.renameButton.Click += new System.EventHandler(this.RenameButton_Click);
 			// 
@@ -208,9 +208,9 @@ namespace App
 			this.removeButton.Name = "removeButton";
 			this.removeButton.Size = new System.Drawing.Size(40, 40);
 			this.removeButton.TabIndex = 4;
-			this.removeButton.Text = "ce3ae3126a0d11b6369fdef267ddb0033.bmp";
+			this.removeButton.Text = "Video";
 			this.removeButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-			this.toolTip.SetToolTip(this.removeButton, "Remove the selected folder");
+			this.toolTip.SetToolTip(this.removeButton, "Add a picture-in-picture video object for the input");
 			this.removeButton.UseVisualStyleBackColor = false;
 			this.removeButton.Click += new System.EventHandler(this.RemoveButton_Click);
 			// 
@@ -222,7 +222,7 @@ namespace App
 			this.titleLabel.Name = "titleLabel";
 			this.titleLabel.Size = new System.Drawing.Size(129, 17);
 			this.titleLabel.TabIndex = 16;
-			this.titleLabel.Text = "Select the Root Folder";
+			this.titleLabel.Text = "Add an object for";
 			// 
 			// inputComboBox
 			// 
@@ -250,7 +250,7 @@ namespace App
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-			this.Text = "Rename, Remove or Create Folders";
+			this.Text = "Add Display Object";
 			this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.Form_HelpButtonClicked);
 			this.Load += new System.EventHandler(this.Form_Load);
 			this.groupBox.ResumeLayout(false);

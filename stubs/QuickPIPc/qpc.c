@@ -99,6 +99,11 @@ static uint32_t input_count;
 static Obj *objs;
 static uint32_t obj_count;
 
+/* project wizard options: mode flags, object size and frame rate */
+static int wiz_set;
+static uint32_t wiz_mode;
+static float wiz_width, wiz_height, wiz_fps;
+
 static char data_dir[4096];
 static int recovery_found;
 static uint32_t media_lib_flags;
@@ -222,6 +227,7 @@ static void project_clear(void)
     free(objs);
     inputs = NULL; objs = NULL;
     input_count = obj_count = 0;
+    wiz_set = 0;
 }
 
 static Input *input_append(void)
@@ -247,6 +253,7 @@ static Obj *obj_append(void)
  *   QuickPIP project 1
  *   input   NAME  PATH  KIND  LEVEL  WIDTHpx  HEIGHTpx  LENGTHs  TRIM-IN  TRIM-OUT  OFFSET  [SETTINGS-IN-HEX]
  *   object  NAME  TYPE  INPUT-ID  X  Y  WIDTH  HEIGHT  ACTIVE  [IMAGE-BYTES-IN-HEX]
+ *   wizard  MODE  WIDTH  HEIGHT  FRAMES-PER-SECOND
  */
 static const char magic[] = "QuickPIP project 1";
 
@@ -274,6 +281,7 @@ static int project_write(FILE *f)
         fputc('\n', f);
         free(name);
     }
+    if (wiz_set) fprintf(f, "wizard\t%u\t%g\t%g\t%g\n", wiz_mode, wiz_width, wiz_height, wiz_fps);
     uselocale(old);
     freelocale(c_locale);
     return ferror(f) ? -1 : 0;
@@ -331,6 +339,12 @@ static int project_read(FILE *f)
                 o->bitmap = malloc(o->bitmap_len + 1);
                 for (size_t b = 0; b < o->bitmap_len; b++) sscanf(fl[9] + 2 * b, "%2hhx", &o->bitmap[b]);
             }
+        } else if (strcmp(fl[0], "wizard") == 0 && n >= 5) {
+            wiz_set = 1;
+            wiz_mode = (uint32_t)strtoul(fl[1], NULL, 10);
+            wiz_width = strtof(fl[2], NULL);
+            wiz_height = strtof(fl[3], NULL);
+            wiz_fps = strtof(fl[4], NULL);
         } else if (fl[0][0] != 0) {
             ok = 0;
         }
@@ -735,9 +749,9 @@ EXPORT uint32_t InputAddSpecial(uint32_t storeID)
     return input_count;
 }
 
+/* keeps a pending message, such as that of the time just typed, for the caller to show */
 EXPORT int32_t InputSetMain(uint32_t index, QpInputInfo *param)
 {
-    clear_msg();
     if (!input_valid("InputSetMain", index)) return -1;
     QpInputInfo *in = &inputs[index - 1].info;
     memcpy(&in->flags, &param->flags, sizeof(QpInputInfo) - offsetof(QpInputInfo, flags));
@@ -748,6 +762,11 @@ EXPORT int32_t InputUpdateJoin(uint32_t index)
 {
     clear_msg();
     return input_valid("InputUpdateJoin", index) ? 0 : -1;
+}
+
+EXPORT uint32_t InputGetType(uint32_t index)
+{
+    return index >= 1 && index <= input_count ? inputs[index - 1].info.flags : 0xFFFFFFFFu;
 }
 
 EXPORT void *InputGetAdjust(uint32_t index)
@@ -885,6 +904,143 @@ static int obj_valid(const char *func, uint32_t index)
     return 0;
 }
 
+/* the index of the display object with this name field, or -1 */
+static int obj_named(const uint8_t *field)
+{
+    for (uint32_t i = 0; i < obj_count; i++)
+        if (strcmp((char *)objs[i].param.name, (const char *)field) == 0) return (int)i;
+    return -1;
+}
+
+/* names a new object after stem, with " 2", " 3", ... when another object has that name */
+static void obj_set_unique_name(Obj *o, const char *stem)
+{
+    char unique[300];
+    snprintf(unique, sizeof unique, "%s", stem);
+    for (int n = 2; ; n++) {
+        uint8_t field[128];
+        set_name(field, unique);
+        if (obj_named(field) < 0) break;
+        snprintf(unique, sizeof unique, "%s %d", stem, n);
+    }
+    set_name(o->param.name, unique);
+}
+
+EXPORT uint32_t DispObjAdd(uint32_t type, uint32_t oldIndex)
+{
+    clear_msg();
+    if (type == 0 || type > 0xFF) {
+        set_msg("DispObjAdd", "There is no display object type %u.", type);
+        return 0;
+    }
+    uint32_t input = oldIndex >= 1 && oldIndex <= input_count ? oldIndex : 0;
+    char *stem = input ? name_utf8(inputs[input - 1].info.name) : strdup("Object");
+    Obj *o = obj_append();
+    obj_set_unique_name(o, stem);
+    free(stem);
+    o->param.visible = (uint8_t)type;
+    o->param.selected = (uint8_t)input;
+    o->param.locked = 1;
+    o->param.scale = wiz_set ? wiz_width : 1920;
+    o->param.rotation = wiz_set ? wiz_height : 1080;
+    o->param.color = 0xFFFFFFFFu;
+    return obj_count;
+}
+
+EXPORT int32_t DispObjRename(uint32_t index, const qchar *newName)
+{
+    uint8_t field[128];
+    char *utf8 = utf16_to_utf8(newName);
+    clear_msg();
+    set_name(field, utf8);
+    free(utf8);
+    if (!obj_valid("DispObjRename", index)) return -1;
+    int other = obj_named(field);
+    if (field[0] == 0) {
+        set_msg("DispObjRename", "A display object needs a name.");
+        return -1;
+    }
+    if (other >= 0 && (uint32_t)other != index - 1) {
+        set_msg("DispObjRename", "Another display object is already named %s.", (char *)field);
+        return -1;
+    }
+    memcpy(objs[index - 1].param.name, field, sizeof field);
+    return 0;
+}
+
+/* a style file starts with "QPS1\n"; importing it names the object's style after the file */
+EXPORT int32_t DispObjImportStyle(uint32_t index, const qchar *fileName, uint32_t region)
+{
+    char head[5];
+    char *path = utf16_to_utf8(fileName);
+    (void)region;
+    clear_msg();
+    if (!obj_valid("DispObjImportStyle", index)) { free(path); return -1; }
+    FILE *f = fopen(path, "rb");
+    size_t got = f ? fread(head, 1, sizeof head, f) : 0;
+    if (f) fclose(f);
+    if (got != sizeof head || memcmp(head, "QPS1\n", sizeof head) != 0) {
+        set_msg("DispObjImportStyle", "%s is not a style file.", path);
+        free(path);
+        return -1;
+    }
+    const char *base = strrchr(path, '/') ? strrchr(path, '/') + 1 : path;
+    set_name(objs[index - 1].param.tag, base);
+    if (strrchr((char *)objs[index - 1].param.tag, '.')) *strrchr((char *)objs[index - 1].param.tag, '.') = 0;
+    free(path);
+    return 0;
+}
+
+EXPORT int32_t ProjectWizGetOpts(uint32_t *mode, float *width, float *height, float *framesPerSec)
+{
+    clear_msg();
+    if (!wiz_set) return -1;
+    *mode = wiz_mode;
+    *width = wiz_width;
+    *height = wiz_height;
+    *framesPerSec = wiz_fps;
+    return 1;
+}
+
+/* wizard option bits 3 to 8: the display objects it adds, with their types */
+static const struct { uint32_t bit; uint8_t type; const char *name; } wiz_objects[] = {
+    { 4, 75, "Mask" }, { 8, 10, "PiP window" }, { 16, 72, "Chapter" },
+    { 32, 70, "Template" }, { 64, 76, "Bitmap" }, { 128, 34, "Subtitles" },
+};
+
+/* adds the ticked objects that the project does not have yet; a PiP window shows the first picture input */
+EXPORT int32_t ProjectWizSetOpts(uint32_t mode, float width, float height, float framesPerSec)
+{
+    clear_msg();
+    wiz_set = 1;
+    wiz_mode = mode;
+    wiz_width = width;
+    wiz_height = height;
+    wiz_fps = framesPerSec;
+    for (size_t w = 0; w < sizeof wiz_objects / sizeof wiz_objects[0]; w++) {
+        uint32_t i, input = 0;
+        if (!(mode & wiz_objects[w].bit)) continue;
+        for (i = 0; i < obj_count && objs[i].param.visible != wiz_objects[w].type; i++);
+        if (i < obj_count) continue;
+        for (i = 0; wiz_objects[w].type == 10 && i < input_count && !input; i++)
+            if (inputs[i].info.flags == 2 || inputs[i].info.flags == 3) input = i + 1;
+        uint32_t id = DispObjAdd(wiz_objects[w].type, input);
+        obj_set_unique_name(&objs[id - 1], wiz_objects[w].name);
+    }
+    return 0;
+}
+
+/* the options an input suggests: a picture gets a PiP window, a sound is kept, a medium sets the length */
+EXPORT uint32_t ProjectWizScanInput(uint32_t initialID)
+{
+    switch (InputGetType(initialID)) {
+    case 1: return 256 | 1024;
+    case 2: return 8 | 256 | 1024;
+    case 3: return 8;
+    default: return 0;
+    }
+}
+
 EXPORT uint32_t DispObjFind(const qchar *id)
 {
     uint8_t wanted[128];
@@ -988,20 +1144,11 @@ EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
     }
     /* named after the file, made unique */
     const char *base = strrchr(path, '/') ? strrchr(path, '/') + 1 : path;
-    char stem[256], unique[300];
+    char stem[256];
     snprintf(stem, sizeof stem, "%s", base);
     if (strrchr(stem, '.')) *strrchr(stem, '.') = 0;
-    snprintf(unique, sizeof unique, "%s", stem);
-    for (int n = 2; ; n++) {
-        uint8_t field[128];
-        uint32_t i;
-        set_name(field, unique);
-        for (i = 0; i < obj_count && strcmp((char *)objs[i].param.name, (char *)field) != 0; i++);
-        if (i == obj_count) break;
-        snprintf(unique, sizeof unique, "%s %d", stem, n);
-    }
     Obj *o = obj_append();
-    set_name(o->param.name, unique);
+    obj_set_unique_name(o, stem);
     o->param.visible = 76;
     o->param.locked = 1;
     o->param.scale = (float)w;

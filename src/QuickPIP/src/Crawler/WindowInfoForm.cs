@@ -147,7 +147,7 @@ namespace App
 
                 NativeSettings.InputApi.InputSetMain(activeHandle, ref wInfo);
             }
-            host.UpdateWindowResponseFromParent(bSizingOnly);
+            host.RefreshPreview(bSizingOnly);
         }
 
         void WindowInfoForm_HelpButtonClicked(object sender, CancelEventArgs e)
@@ -186,7 +186,7 @@ namespace App
         private void btnCancel_Click(object sender, EventArgs e)
         {
             Cancel_Setting();
-            host.UpdateWindowResponseFromParent();
+            host.RefreshPreview();
             this.Hide();
         }
 
@@ -329,7 +329,7 @@ namespace App
             {
                 if ((int)activeHandle != -1)
                 {
-                    DialogResult ggg = MessageBox.Show(string.Concat("", selectedItemText, ""),
+                    DialogResult ggg = MessageBox.Show(string.Concat("Keep the timing changes of ", selectedItemText, "?"),
                                                        host.AppTitle,
                                                        MessageBoxButtons.YesNoCancel,
                                                        MessageBoxIcon.Question);
@@ -406,7 +406,7 @@ namespace App
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(200, 17);
             this.label1.TabIndex = 1;
-            this.label1.Text = "";
+            this.label1.Text = "Input:";
             // 
             // btnOK
             // 
@@ -414,7 +414,7 @@ namespace App
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 27);
             this.btnOK.TabIndex = 14;
-            this.btnOK.Text = "";
+            this.btnOK.Text = "OK";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // 
@@ -424,7 +424,7 @@ namespace App
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 27);
             this.btnCancel.TabIndex = 15;
-            this.btnCancel.Text = "";
+            this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new System.EventHandler(this.btnCancel_Click);
             // 
@@ -434,7 +434,7 @@ namespace App
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(100, 17);
             this.label2.TabIndex = 2;
-            this.label2.Text = "";
+            this.label2.Text = "Start time:";
             // 
             // txtSize
             // 
@@ -453,7 +453,7 @@ namespace App
             this.BT1.Name = "BT1";
             this.BT1.Size = new System.Drawing.Size(42, 25);
             this.BT1.TabIndex = 9;
-            this.BT1.Text = "";
+            this.BT1.Text = "+0.01";
             this.BT1.UseVisualStyleBackColor = true;
             this.BT1.Click += new System.EventHandler(this.BT1_Click);
             // 
@@ -463,7 +463,7 @@ namespace App
             this.BT2.Name = "BT2";
             this.BT2.Size = new System.Drawing.Size(42, 25);
             this.BT2.TabIndex = 10;
-            this.BT2.Text = "";
+            this.BT2.Text = "+0.1";
             this.BT2.UseVisualStyleBackColor = true;
             this.BT2.Click += new System.EventHandler(this.BT2_Click);
             // 
@@ -473,7 +473,7 @@ namespace App
             this.BT3.Name = "BT3";
             this.BT3.Size = new System.Drawing.Size(42, 25);
             this.BT3.TabIndex = 11;
-            this.BT3.Text = "";
+            this.BT3.Text = "+1";
             this.BT3.UseVisualStyleBackColor = true;
             this.BT3.Click += new System.EventHandler(this.BT3_Click);
             // 
@@ -483,7 +483,7 @@ namespace App
             this.BT4.Name = "BT4";
             this.BT4.Size = new System.Drawing.Size(42, 25);
             this.BT4.TabIndex = 12;
-            this.BT4.Text = "";
+            this.BT4.Text = "+10";
             this.BT4.UseVisualStyleBackColor = true;
             this.BT4.Click += new System.EventHandler(this.BT4_Click);
             // 
@@ -493,7 +493,7 @@ namespace App
             this.BT666.Name = "BT666";
             this.BT666.Size = new System.Drawing.Size(42, 25);
             this.BT666.TabIndex = 8;
-            this.BT666.Text = "";
+            this.BT666.Text = "-0.01";
             this.BT666.UseVisualStyleBackColor = true;
             this.BT666.Click += new System.EventHandler(this.BT666_Click);
             // 
@@ -503,7 +503,7 @@ namespace App
             this.BT444.Name = "BT444";
             this.BT444.Size = new System.Drawing.Size(42, 25);
             this.BT444.TabIndex = 7;
-            this.BT444.Text = "";
+            this.BT444.Text = "-0.1";
             this.BT444.UseVisualStyleBackColor = true;
             this.BT444.Click += new System.EventHandler(this.BT444_Click);
             // 
@@ -513,7 +513,7 @@ namespace App
             this.BT111.Name = "BT111";
             this.BT111.Size = new System.Drawing.Size(42, 25);
             this.BT111.TabIndex = 6;
-            this.BT111.Text = "";
+            this.BT111.Text = "-1";
             this.BT111.UseVisualStyleBackColor = true;
             this.BT111.Click += new System.EventHandler(this.BT111_Click);
             // 
@@ -523,7 +523,7 @@ namespace App
             this.BT999.Name = "BT999";
             this.BT999.Size = new System.Drawing.Size(42, 25);
             this.BT999.TabIndex = 5;
-            this.BT999.Text = "";
+            this.BT999.Text = "-10";
             this.BT999.UseVisualStyleBackColor = true;
             this.BT999.Click += new System.EventHandler(this.BT999_Click);
             // 
@@ -544,7 +544,7 @@ namespace App
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(100, 17);
             this.label3.TabIndex = 16;
-            this.label3.Text = "";
+            this.label3.Text = "Overlap:";
             // 
             // sizeBar
             // 
@@ -590,7 +590,7 @@ namespace App
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "";
+            this.Text = "Input Timing";
             this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.WindowInfoForm_HelpButtonClicked);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WindowInfoForm_FormClosing);
             this.Load += new System.EventHandler(this.WindowInfoForm_Load);
