@@ -7,6 +7,8 @@ using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
+using static App.Tests.Program;
+
 namespace App.Tests
 {
     public class InputSettingsTests : IDisposable
@@ -17,8 +19,6 @@ namespace App.Tests
             "input\tMusic\t/media/music.mp3\t1\t1\t0\t0\t30\t0\t30\t0\n" +
             "input\tLogo\t/media/logo.png\t3\t1\t320\t240\t5\t0\t5\t0\n" +
             "object\tMain\t10\t1\t0\t0\t1920\t1080\t1\n";
-
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         [DllImport("QuickPIPc.dll")]
         private static extern void TestSetAppEdition(uint edition);
@@ -37,20 +37,8 @@ namespace App.Tests
             window.Dispose();
         }
 
-        private static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, Private).GetValue(form);
-        }
 
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, Private).Invoke(control, new object[] { e });
-        }
 
-        private static NativeSettings.InputApi.InputInfo Info(uint id)
-        {
-            return (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(NativeSettings.InputApi.InputGetMain(id), typeof(NativeSettings.InputApi.InputInfo));
-        }
 
         private static NativeSettings.InputApi.InputAdjust Adjust(uint id)
         {
@@ -66,10 +54,6 @@ namespace App.Tests
             return form;
         }
 
-        private void SelectInput(int index)
-        {
-            foreach (ListViewItem item in window.TargetList.Items) item.Selected = item.Index == index;
-        }
 
         [Fact]
         public void SettingsShowEachInputsDetailsAndTheGroupsOfItsKind()
@@ -87,11 +71,11 @@ namespace App.Tests
             };
             using (Program.Answering(read))
             {
-                SelectInput(0);
+                SelectInput(window, 0);
                 window.inputSettingsMenuItem.PerformClick();
-                SelectInput(1);
+                SelectInput(window, 1);
                 Raise(window.TargetList, "OnDoubleClick", EventArgs.Empty);
-                SelectInput(2);
+                SelectInput(window, 2);
                 window.inputSettingsMenuItem.PerformClick();
             }
             Assert.Equal(new[]
@@ -107,19 +91,16 @@ namespace App.Tests
         public void RenameRefusesANameAnotherInputHasAndShowsTheNewName()
         {
             bool refusedStaysOpen = false;
-            using (Program.Answering(form =>
+            using (Answering<ColorEditorForm>(settings =>
             {
-                var settings = form as ColorEditorForm;
-                if (settings == null || !settings.Visible) return false;
                 Get<TextBox>(settings, "titleTextBox").Text = "Music";
                 Get<Button>(settings, "okButton").PerformClick();
                 refusedStaysOpen = settings.Visible && NativeSettings.ReadNullTerminated(Info(1).Name) == "Camera";
                 Get<TextBox>(settings, "titleTextBox").Text = "Main camera";
                 Get<Button>(settings, "okButton").PerformClick();
-                return true;
             }))
             {
-                SelectInput(0);
+                SelectInput(window, 0);
                 window.inputSettingsMenuItem.PerformClick();
             }
             Assert.True(refusedStaysOpen);
@@ -148,13 +129,7 @@ namespace App.Tests
 
         private static void Trim(ColorEditorForm settings, Action<TrimDialog> act)
         {
-            using (Program.Answering(form =>
-            {
-                var trim = form as TrimDialog;
-                if (trim == null || !trim.Visible) return false;
-                act(trim);
-                return true;
-            }))
+            using (Answering(act))
             {
                 Get<Button>(settings, "testButton").PerformClick();
             }
@@ -353,18 +328,15 @@ namespace App.Tests
         {
             using (ColorEditorForm settings = Open(1))
             {
-                Func<bool, Func<Form, bool>> pick = ok => form =>
+                Func<bool, Action<RegionSelectorForm>> pick = ok => picker =>
                 {
-                    var picker = form as RegionSelectorForm;
-                    if (picker == null || !picker.Visible) return false;
                     PictureBox picture = Get<PictureBox>(picker, "picture");
                     Raise(picture, "OnMouseDown", new MouseEventArgs(MouseButtons.Left, 1, 120, 30, 0));
                     Raise(picture, "OnMouseMove", new MouseEventArgs(MouseButtons.Left, 0, 360, 240, 0));
                     Get<Button>(picker, ok ? "butOK" : "butCancel").PerformClick();
-                    return true;
                 };
                 PictureBox preview = Get<PictureBox>(settings, "previewPictureBox");
-                using (Program.Answering(pick(true)))
+                using (Answering(pick(true)))
                 {
                     Raise(preview, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
                 }
@@ -372,7 +344,7 @@ namespace App.Tests
                 Assert.Equal(new[] { 480, 120, 480, 120 }, new[] { crop.Left, crop.Top, crop.Right, crop.Bottom });
                 Assert.Equal(480m, Get<NumericUpDown>(settings, "marginLeftUpDown").Value);
 
-                using (Program.Answering(pick(false)))
+                using (Answering(pick(false)))
                 {
                     Raise(preview, "OnMouseDoubleClick", new MouseEventArgs(MouseButtons.Left, 2, 10, 10, 0));
                 }

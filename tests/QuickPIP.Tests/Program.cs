@@ -90,6 +90,42 @@ namespace App.Tests
             return names;
         }
 
+        public const System.Reflection.BindingFlags Private = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+
+        // A control or field of a form, as the form's own code sees it.
+        public static T Get<T>(object form, string field)
+        {
+            return (T)form.GetType().GetField(field, Private).GetValue(form);
+        }
+
+        // Raises a control's event as a user's key, mouse or focus change does.
+        public static void Raise(Control control, string method, EventArgs e)
+        {
+            typeof(Control).GetMethod(method, Private).Invoke(control, new object[] { e });
+        }
+
+        public static NativeSettings.InputApi.InputInfo Info(uint id)
+        {
+            return (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(NativeSettings.InputApi.InputGetMain(id), typeof(NativeSettings.InputApi.InputInfo));
+        }
+
+        public static void SelectInput(MainForm window, int index)
+        {
+            foreach (ListViewItem item in window.TargetList.Items) item.Selected = item.Index == index;
+        }
+
+        // Acts on each visible modal window of type T that the program opens while the returned object lives.
+        public static IDisposable Answering<T>(Action<T> act) where T : Form
+        {
+            return Answering(form =>
+            {
+                var wanted = form as T;
+                if (wanted == null || !wanted.Visible) return false;
+                act(wanted);
+                return true;
+            });
+        }
+
         private static void Assert(bool condition, string what)
         {
             if (!condition) throw new InvalidOperationException(what + " failed");

@@ -4,6 +4,8 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
+using static App.Tests.Program;
+
 namespace App.Tests
 {
     public class ProjectToolsTests : IDisposable
@@ -14,8 +16,6 @@ namespace App.Tests
             "input\tMusic\t/media/music.mp3\t1\t1\t0\t0\t30\t0\t30\t0\n" +
             "input\tTitle\t\t4\t1\t0\t0\t5\t0\t5\t0\n" +
             "object\tMain\t10\t1\t0\t0\t1920\t1080\t1\n";
-
-        private const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
 
         private readonly MainForm window;
 
@@ -30,41 +30,15 @@ namespace App.Tests
             window.Dispose();
         }
 
-        private static T Get<T>(object form, string field)
-        {
-            return (T)form.GetType().GetField(field, Private).GetValue(form);
-        }
 
-        private static void Raise(Control control, string method, EventArgs e)
-        {
-            typeof(Control).GetMethod(method, Private).Invoke(control, new object[] { e });
-        }
 
-        private static NativeSettings.InputApi.InputInfo Info(uint id)
-        {
-            return (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(NativeSettings.InputApi.InputGetMain(id), typeof(NativeSettings.InputApi.InputInfo));
-        }
 
         private static NativeSettings.DispObjApi.DispObjParam Object(uint id)
         {
             return (NativeSettings.DispObjApi.DispObjParam)Marshal.PtrToStructure(NativeSettings.DispObjApi.DispObjGet(id), typeof(NativeSettings.DispObjApi.DispObjParam));
         }
 
-        private void SelectInput(int index)
-        {
-            foreach (ListViewItem item in window.TargetList.Items) item.Selected = item.Index == index;
-        }
 
-        private static IDisposable Answering<T>(Action<T> act) where T : Form
-        {
-            return Program.Answering(form =>
-            {
-                var wanted = form as T;
-                if (wanted == null || !wanted.Visible) return false;
-                act(wanted);
-                return true;
-            });
-        }
 
         private static string Ticked(OptionsForm wizard)
         {
@@ -80,7 +54,7 @@ namespace App.Tests
         public void TheWizardKeepsModeSizeAndRateAndAddsTheTickedObjects()
         {
             var seen = new System.Collections.Generic.List<string>();
-            SelectInput(0);
+            SelectInput(window, 0);
             using (Answering<OptionsForm>(wizard =>
             {
                 seen.Add(Ticked(wizard));
@@ -133,7 +107,7 @@ namespace App.Tests
             {
                 window.addObjectMenuItem.PerformClick();
             }
-            SelectInput(1);
+            SelectInput(window, 1);
             using (Answering<ProcessPickerForm>(picker =>
             {
                 offered.Add("preselected " + Get<ComboBox>(picker, "inputComboBox").SelectedItem);
@@ -153,7 +127,7 @@ namespace App.Tests
         [Fact]
         public void TimingSetsStartAndOverlapByTypingButtonsAndSliderAndCancelReverts()
         {
-            SelectInput(0);
+            SelectInput(window, 0);
             using (Answering<TunerForm>(tuner =>
             {
                 TextBox start = Get<TextBox>(tuner, "txtSize");
