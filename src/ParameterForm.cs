@@ -100,27 +100,27 @@ namespace App
 				if (i < n) {
 					Tbxs[i].Text = NativeSettings.TemplateApi.TemplateImportGetInputName(i);
 					cgm[i] = (byte)NativeSettings.TemplateApi.TemplateImportGetInputType(i);
-					Lbls[i].Text = "\u6a19\u6e96";
+					Lbls[i].Text = "Kind: ";
 
 					switch ((int)cgm[i]) {
 					case 0: {
-							Lbls[i].Text += "\u3010\u6d41\u91cf\u3011";
+							Lbls[i].Text += "audio or video";
 						}
 						break;
 					case 1: {
-							Lbls[i].Text += "\u3010\u718a\u76ee\u3011";
+							Lbls[i].Text += "audio";
 						}
 						break;
 					case 2: {
-							Lbls[i].Text += "\u3010\u6c34\u8e8d\u3011";
+							Lbls[i].Text += "video";
 						}
 						break;
 					case 3: {
-							Lbls[i].Text += "\u3010\u66f2\u7dda\u3011";
+							Lbls[i].Text += "image";
 						}
 						break;
 					default: {
-							Lbls[i].Text += "\u3010\u30b9\u30af\u30ea\u30fc\u30f3\u3011";
+							Lbls[i].Text += "other";
 						}
 						break;
 					}
@@ -199,7 +199,7 @@ namespace App
 
 				cb.Items.Clear();
 
-				int i = cb.Items.Add("固定されていません　　　　　　　　");
+				int i = cb.Items.Add("(not assigned)");
 
 				for (UInt32 j = 0; j < NativeSettings.InputApi.InputCount(); j++) {
 					IntPtr p = NativeSettings.InputApi.InputGetMain(j);
@@ -219,7 +219,7 @@ namespace App
 				}
 
 				if (s == "") {
-					s = "固定されていません　　　　　　　　";
+					s = "(not assigned)";
 				}
 
 				cb.SelectedItem = s;
@@ -230,7 +230,7 @@ namespace App
 
 		UInt32 PrmLocGetString(UInt32 Axis)
 		{
-			openFileDialog1.Title = "読み込み位置指定パラメータファイル";
+			openFileDialog1.Title = "Add a media file as a project input";
 			openFileDialog1.Filter = NativeSettings.BuildCommandLine(ConstantTable.GetInt32(6540) != 0);
 			openFileDialog1.FilterIndex = ConstantTable.GetInt32(6544);
 			openFileDialog1.FileName = "";
@@ -271,7 +271,7 @@ namespace App
 			h = NativeSettings.InputApi.InputCheckMultiPart(openFileDialog1.FileName);
 
 			if (h == 1) {
-				DialogResult r = MessageBox.Show("同じディレクトリにTxtスケールパラメータファイルが存在します。\n同時に読み込みますか？",
+				DialogResult r = MessageBox.Show("The folder holds more parts of this media file.\nLoad them together?",
 				                                Application.ProductName, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
 
 				if (r != DialogResult.Yes) {
@@ -282,9 +282,9 @@ namespace App
 			Cursor.Current = Cursors.WaitCursor;
 
 			if (h == 0) {
-				Result = NativeSettings.InputApi.InputAddMultiPart(openFileDialog1.FileName);
-			} else {
 				Result = NativeSettings.InputApi.InputAdd(openFileDialog1.FileName);
+			} else {
+				Result = NativeSettings.InputApi.InputAddMultiPart(openFileDialog1.FileName);
 			}
 
 			AppStartup.SaveSetting("SettingParam", Path.GetDirectoryName(openFileDialog1.FileName));
@@ -323,7 +323,7 @@ namespace App
 				      (cgm[Axis] == 1 && Elm.Flags == 0) ||
 				      (cgm[Axis] == 2 && (Elm.Flags == 0)))) {
 					if (!isSilent) {
-						MessageBox.Show("パラメータファイル情報は存在しません。", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+						MessageBox.Show("This input does not suit that template input.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 
 					return;
@@ -432,13 +432,13 @@ namespace App
 		void button10_Click(object sender, System.EventArgs e)
 		{
 			SimCls();
-			DialogResult = DialogResult.OK;
+			DialogResult = DialogResult.Cancel;
 			Hide();
 		}
 
 		void QPIPSetting_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
-			if (e.CloseReason == CloseReason.UserClosing) {
+			if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK) {
 				button10_Click(sender, System.EventArgs.Empty);
 			}
 		}
@@ -582,7 +582,7 @@ namespace App
 
 			this.button1.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button1, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button1, "Add a media file as a new project input");
 
 			this.button1.UseVisualStyleBackColor = ConstantTable.GetInt32(6892) != 0;
 
@@ -600,7 +600,7 @@ namespace App
 
 			this.comboBox1.TabIndex = ConstantTable.GetInt32(6920);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox1, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox1, "The project input that takes this template input's place");
 
 			this.button2.Location = new System.Drawing.Point(ConstantTable.GetInt32(6924), ConstantTable.GetInt32(6928));
 
@@ -612,7 +612,7 @@ namespace App
 
 			this.button2.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button2, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button2, "Add a media file as a new project input");
 
 			this.button2.UseVisualStyleBackColor = ConstantTable.GetInt32(6944) != 0;
 
@@ -630,7 +630,7 @@ namespace App
 
 			this.comboBox2.TabIndex = ConstantTable.GetInt32(6972);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox2, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox2, "The project input that takes this template input's place");
 
 			this.button3.Location = new System.Drawing.Point(ConstantTable.GetInt32(6976), ConstantTable.GetInt32(6980));
 
@@ -642,7 +642,7 @@ namespace App
 
 			this.button3.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button3, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button3, "Add a media file as a new project input");
 
 			this.button3.UseVisualStyleBackColor = ConstantTable.GetInt32(6996) != 0;
 
@@ -660,7 +660,7 @@ namespace App
 
 			this.comboBox3.TabIndex = ConstantTable.GetInt32(7024);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox3, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox3, "The project input that takes this template input's place");
 
 			this.button4.Location = new System.Drawing.Point(ConstantTable.GetInt32(7028), ConstantTable.GetInt32(7032));
 
@@ -672,7 +672,7 @@ namespace App
 
 			this.button4.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button4, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button4, "Add a media file as a new project input");
 
 			this.button4.UseVisualStyleBackColor = ConstantTable.GetInt32(7048) != 0;
 
@@ -690,7 +690,7 @@ namespace App
 
 			this.comboBox4.TabIndex = ConstantTable.GetInt32(7076);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox4, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox4, "The project input that takes this template input's place");
 
 			this.button5.Location = new System.Drawing.Point(ConstantTable.GetInt32(7080), ConstantTable.GetInt32(7084));
 
@@ -702,7 +702,7 @@ namespace App
 
 			this.button5.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button5, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button5, "Add a media file as a new project input");
 
 			this.button5.UseVisualStyleBackColor = ConstantTable.GetInt32(7100) != 0;
 
@@ -720,7 +720,7 @@ namespace App
 
 			this.comboBox5.TabIndex = ConstantTable.GetInt32(7128);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox5, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox5, "The project input that takes this template input's place");
 
 			this.button6.Location = new System.Drawing.Point(ConstantTable.GetInt32(7132), ConstantTable.GetInt32(7136));
 
@@ -732,7 +732,7 @@ namespace App
 
 			this.button6.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button6, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button6, "Add a media file as a new project input");
 
 			this.button6.UseVisualStyleBackColor = ConstantTable.GetInt32(7152) != 0;
 
@@ -750,7 +750,7 @@ namespace App
 
 			this.comboBox6.TabIndex = ConstantTable.GetInt32(7180);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox6, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox6, "The project input that takes this template input's place");
 
 			this.button7.Location = new System.Drawing.Point(ConstantTable.GetInt32(7184), ConstantTable.GetInt32(7188));
 
@@ -762,7 +762,7 @@ namespace App
 
 			this.button7.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button7, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button7, "Add a media file as a new project input");
 
 			this.button7.UseVisualStyleBackColor = ConstantTable.GetInt32(7204) != 0;
 
@@ -780,7 +780,7 @@ namespace App
 
 			this.comboBox7.TabIndex = ConstantTable.GetInt32(7232);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox7, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox7, "The project input that takes this template input's place");
 
 			this.button8.Location = new System.Drawing.Point(ConstantTable.GetInt32(7236), ConstantTable.GetInt32(7240));
 
@@ -792,7 +792,7 @@ namespace App
 
 			this.button8.Text = "…";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button8, "参照");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button8, "Add a media file as a new project input");
 
 			this.button8.UseVisualStyleBackColor = ConstantTable.GetInt32(7256) != 0;
 
@@ -810,7 +810,7 @@ namespace App
 
 			this.comboBox8.TabIndex = ConstantTable.GetInt32(7284);
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox8, "読み込みファイルの読み込み位置を指定します");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox8, "The project input that takes this template input's place");
 
 			this.button9.Font = new System.Drawing.Font("ＭＳ ゴシック", ConstantTable.GetSingle(7288), (System.Drawing.FontStyle)ConstantTable.GetInt32(7292), (System.Drawing.GraphicsUnit)ConstantTable.GetInt32(7296), ((byte)(ConstantTable.GetInt32(7300))));
 
@@ -824,7 +824,7 @@ namespace App
 
 			this.button9.Text = "OK";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button9, "すぐに反映します。");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button9, "Apply the template with these inputs");
 
 			this.button9.UseVisualStyleBackColor = ConstantTable.GetInt32(7324) != 0;
 
@@ -920,7 +920,7 @@ namespace App
 
 			this.groupBox2.TabStop = ConstantTable.GetInt32(7348) != 0;
 
-			this.groupBox2.Text = "スケール読み込み位置指定";
+			this.groupBox2.Text = "Template inputs";
 
 			this.label41.Location = new System.Drawing.Point(ConstantTable.GetInt32(7352), ConstantTable.GetInt32(7356));
 
@@ -930,7 +930,7 @@ namespace App
 
 			this.label41.TabIndex = ConstantTable.GetInt32(7368);
 
-			this.label41.Text = "第１軸：";
+			this.label41.Text = "Template input:";
 
 			this.label41.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7372);
 
@@ -942,7 +942,7 @@ namespace App
 
 			this.label40.TabIndex = ConstantTable.GetInt32(7392);
 
-			this.label40.Text = "第１，第２軸：";
+			this.label40.Text = "Kind:";
 
 			this.textBox14.Location = new System.Drawing.Point(ConstantTable.GetInt32(7396), ConstantTable.GetInt32(7400));
 
@@ -966,7 +966,7 @@ namespace App
 
 			this.label39.TabIndex = ConstantTable.GetInt32(7440);
 
-			this.label39.Text = "第１軸：";
+			this.label39.Text = "Template input:";
 
 			this.label39.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7444);
 
@@ -978,7 +978,7 @@ namespace App
 
 			this.label32.TabIndex = ConstantTable.GetInt32(7464);
 
-			this.label32.Text = "第１，第２軸：";
+			this.label32.Text = "Kind:";
 
 			this.textBox9.Location = new System.Drawing.Point(ConstantTable.GetInt32(7468), ConstantTable.GetInt32(7472));
 
@@ -1002,7 +1002,7 @@ namespace App
 
 			this.label42.TabIndex = ConstantTable.GetInt32(7512);
 
-			this.label42.Text = "第１軸：";
+			this.label42.Text = "Template input:";
 
 			this.label42.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7516);
 
@@ -1014,7 +1014,7 @@ namespace App
 
 			this.label23.TabIndex = ConstantTable.GetInt32(7536);
 
-			this.label23.Text = "第１，第２軸：";
+			this.label23.Text = "Kind:";
 
 			this.textBox10.Location = new System.Drawing.Point(ConstantTable.GetInt32(7540), ConstantTable.GetInt32(7544));
 
@@ -1038,7 +1038,7 @@ namespace App
 
 			this.label14.TabIndex = ConstantTable.GetInt32(7584);
 
-			this.label14.Text = "第１軸：";
+			this.label14.Text = "Template input:";
 
 			this.label14.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7588);
 
@@ -1050,7 +1050,7 @@ namespace App
 
 			this.label11.TabIndex = ConstantTable.GetInt32(7608);
 
-			this.label11.Text = "第１，第２軸：";
+			this.label11.Text = "Kind:";
 
 			this.textBox11.Location = new System.Drawing.Point(ConstantTable.GetInt32(7612), ConstantTable.GetInt32(7616));
 
@@ -1074,7 +1074,7 @@ namespace App
 
 			this.label38.TabIndex = ConstantTable.GetInt32(7656);
 
-			this.label38.Text = "第１軸：";
+			this.label38.Text = "Template input:";
 
 			this.label38.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7660);
 
@@ -1086,7 +1086,7 @@ namespace App
 
 			this.label16.TabIndex = ConstantTable.GetInt32(7680);
 
-			this.label16.Text = "第１，第２軸：";
+			this.label16.Text = "Kind:";
 
 			this.textBox12.Location = new System.Drawing.Point(ConstantTable.GetInt32(7684), ConstantTable.GetInt32(7688));
 
@@ -1110,7 +1110,7 @@ namespace App
 
 			this.label4.TabIndex = ConstantTable.GetInt32(7728);
 
-			this.label4.Text = "第１軸：";
+			this.label4.Text = "Template input:";
 
 			this.label4.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7732);
 
@@ -1122,7 +1122,7 @@ namespace App
 
 			this.label9.TabIndex = ConstantTable.GetInt32(7752);
 
-			this.label9.Text = "第１，第２軸：";
+			this.label9.Text = "Kind:";
 
 			this.textBox13.Location = new System.Drawing.Point(ConstantTable.GetInt32(7756), ConstantTable.GetInt32(7760));
 
@@ -1146,7 +1146,7 @@ namespace App
 
 			this.label37.TabIndex = ConstantTable.GetInt32(7800);
 
-			this.label37.Text = "第１軸：";
+			this.label37.Text = "Template input:";
 
 			this.label37.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7804);
 
@@ -1158,7 +1158,7 @@ namespace App
 
 			this.label36.TabIndex = ConstantTable.GetInt32(7824);
 
-			this.label36.Text = "第１，第２軸：";
+			this.label36.Text = "Kind:";
 
 			this.textBox8.Location = new System.Drawing.Point(ConstantTable.GetInt32(7828), ConstantTable.GetInt32(7832));
 
@@ -1182,7 +1182,7 @@ namespace App
 
 			this.label3.TabIndex = ConstantTable.GetInt32(7872);
 
-			this.label3.Text = "第１軸：";
+			this.label3.Text = "Template input:";
 
 			this.label3.TextAlign = (System.Drawing.ContentAlignment)ConstantTable.GetInt32(7876);
 
@@ -1194,7 +1194,7 @@ namespace App
 
 			this.label12.TabIndex = ConstantTable.GetInt32(7896);
 
-			this.label12.Text = "第１，第２軸：";
+			this.label12.Text = "Kind:";
 
 			this.textBox6.Location = new System.Drawing.Point(ConstantTable.GetInt32(7900), ConstantTable.GetInt32(7904));
 
@@ -1234,7 +1234,7 @@ namespace App
 
 			this.buttonDefault.TabIndex = ConstantTable.GetInt32(7968);
 
-			this.buttonDefault.Text = "閉じる";
+			this.buttonDefault.Text = "Cancel";
 
 			this.buttonDefault.UseVisualStyleBackColor = ConstantTable.GetInt32(7972) != 0;
 
@@ -1252,7 +1252,7 @@ namespace App
 
 			this.groupBox1.TabStop = ConstantTable.GetInt32(7996) != 0;
 
-			this.groupBox1.Text = "シミュレーションプレヴュー";
+			this.groupBox1.Text = "Preview";
 
 			this.label51.Location = new System.Drawing.Point(ConstantTable.GetInt32(8000), ConstantTable.GetInt32(8004));
 
@@ -1262,7 +1262,7 @@ namespace App
 
 			this.label51.TabIndex = ConstantTable.GetInt32(8016);
 
-			this.label51.Text = "QPIP設定";
+			this.label51.Text = "Assign the template's inputs";
 
 			this.timer1.Enabled = ConstantTable.GetInt32(8020) != 0;
 
@@ -1286,7 +1286,7 @@ namespace App
 			this.ShowIcon = ConstantTable.GetInt32(8064) != 0;
 			this.ShowInTaskbar = ConstantTable.GetInt32(8068) != 0;
 			this.StartPosition = (System.Windows.Forms.FormStartPosition)ConstantTable.GetInt32(8072);
-			this.Text = "提供データファイル取込み（QPIP形式）";
+			this.Text = "Import Template";
 			this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.HelpButtonClickedHandler);
 			this.Activated += new System.EventHandler(this.textBox1_TextChanged);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.QPIPSetting_FormClosed);

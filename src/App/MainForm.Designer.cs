@@ -25,6 +25,8 @@ namespace App
 			this.openMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveAsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportTemplateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.importTemplateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.editMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -110,6 +112,8 @@ namespace App
 			this.openMenuItem,
 			this.saveMenuItem,
 			this.saveAsMenuItem,
+			this.exportTemplateMenuItem,
+			this.importTemplateMenuItem,
 			this.fileSeparator,
 			this.exitMenuItem});
 			this.fileMenu.Name = "fileMenu";
@@ -134,6 +138,18 @@ namespace App
 			this.saveAsMenuItem.Name = "saveAsMenuItem";
 			this.saveAsMenuItem.Text = "Save &As...";
 			this.saveAsMenuItem.Click += new System.EventHandler(this.saveAsMenuItem_Click);
+			// 
+			// exportTemplateMenuItem
+			// 
+			this.exportTemplateMenuItem.Name = "exportTemplateMenuItem";
+			this.exportTemplateMenuItem.Text = "&Export template...";
+			this.exportTemplateMenuItem.Click += new System.EventHandler(this.exportTemplateMenuItem_Click);
+			// 
+			// importTemplateMenuItem
+			// 
+			this.importTemplateMenuItem.Name = "importTemplateMenuItem";
+			this.importTemplateMenuItem.Text = "&Import template...";
+			this.importTemplateMenuItem.Click += new System.EventHandler(this.importTemplateMenuItem_Click);
 			// 
 			// exitMenuItem
 			// 
@@ -591,6 +607,8 @@ namespace App
 		private System.Windows.Forms.ColumnHeader objectTypeColumn;
 		private System.Windows.Forms.ColumnHeader objectInputColumn;
 		internal System.Windows.Forms.OpenFileDialog OpenDialog;
+		internal System.Windows.Forms.ToolStripMenuItem exportTemplateMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem importTemplateMenuItem;
 		internal System.Windows.Forms.SaveFileDialog SaveDialog;
 		internal System.Windows.Forms.Timer refreshTimer;
 	}

@@ -35,6 +35,8 @@ namespace App
 		{
 			public static InputDialog InputForm;
 			public static MessageDialog MessageForm;
+			public static CheckTreeForm TemplateExportForm;
+			public static ParameterForm TemplateImportForm;
 		}
 
 		public MainForm(string fileName)
@@ -397,6 +399,52 @@ namespace App
 			savedPath = fileName;
 			IsDirty = false;
 			AppStartup.SaveSetting(StringTable.Get(14621), System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fileName)));
+			UpdateTitle();
+		}
+
+		void exportTemplateMenuItem_Click(object sender, EventArgs e)
+		{
+			if (MainForm.DialogCache.TemplateExportForm == null || MainForm.DialogCache.TemplateExportForm.IsDisposed)
+			{
+				MainForm.DialogCache.TemplateExportForm = new CheckTreeForm();
+				AddOwnedForm(MainForm.DialogCache.TemplateExportForm);
+			}
+			MainForm.DialogCache.TemplateExportForm.RefreshLists();
+			MainForm.DialogCache.TemplateExportForm.ShowDialog();
+		}
+
+		void importTemplateMenuItem_Click(object sender, EventArgs e)
+		{
+			OpenDialog.Title = "Import template";
+			OpenDialog.Filter = StringTable.Get(18339);
+			OpenDialog.FilterIndex = 1;
+			OpenDialog.Multiselect = false;
+			OpenDialog.InitialDirectory = AppStartup.EnsureDataFolder(StringTable.Get(14097));
+			OpenDialog.FileName = "";
+			if (OpenDialog.ShowDialog() != DialogResult.OK || OpenDialog.FileName.Length == 0)
+			{
+				return;
+			}
+			NativeSettings.ProjectApi.ProjectSetUndoPoint();
+			if (NativeSettings.TemplateApi.TemplateImportLoad(OpenDialog.FileName, 0, 0) < 0)
+			{
+				NativeSettings.MessageApi.MessageDisplayLast();
+				return;
+			}
+			if (MainForm.DialogCache.TemplateImportForm == null || MainForm.DialogCache.TemplateImportForm.IsDisposed)
+			{
+				MainForm.DialogCache.TemplateImportForm = new ParameterForm();
+				AddOwnedForm(MainForm.DialogCache.TemplateImportForm);
+			}
+			MainForm.DialogCache.TemplateImportForm.UpdateRows();
+			if (MainForm.DialogCache.TemplateImportForm.ShowDialog() == DialogResult.OK && NativeSettings.TemplateApi.TemplateImportApply() != 0)
+			{
+				NativeSettings.MessageApi.MessageDisplayLast();
+			}
+			NativeSettings.TemplateApi.TemplateImportEnd();
+			RefreshInputList(0);
+			RefreshSourceList(0);
+			IsDirty = true;
 			UpdateTitle();
 		}
 

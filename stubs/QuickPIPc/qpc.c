@@ -16,6 +16,7 @@
  * names in struct char[] fields are Latin-1, one byte per character.
  */
 #define _GNU_SOURCE
+#include <dirent.h>
 #include <dlfcn.h>
 #include <errno.h>
 #include <math.h>
@@ -696,15 +697,21 @@ static int input_valid(const char *func, uint32_t index)
     return 0;
 }
 
-EXPORT uint32_t InputFind(const qchar *name)
+static uint32_t input_named(const char *utf8)
 {
     uint8_t wanted[128];
-    char *utf8 = utf16_to_utf8(name);
     set_name(wanted, utf8);
-    free(utf8);
     for (uint32_t i = 0; i < input_count; i++)
         if (strcmp((char *)inputs[i].info.name, (char *)wanted) == 0) return i + 1;
     return 0;
+}
+
+EXPORT uint32_t InputFind(const qchar *name)
+{
+    char *utf8 = utf16_to_utf8(name);
+    uint32_t id = input_named(utf8);
+    free(utf8);
+    return id;
 }
 
 EXPORT int32_t InputChangeOrder(uint32_t index, int32_t delta)
@@ -1159,6 +1166,319 @@ EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
     free(path);
     return obj_count;
 }
+
+/* ---------- adding media files as inputs ---------- */
+
+static const char *file_base(const char *path) { return strrchr(path, '/') ? strrchr(path, '/') + 1 : path; }
+
+/* a media file's stem without its extension and, for a numbered part, without the trailing number */
+static void part_stem(const char *path, char *stem, size_t size, int strip_number)
+{
+    snprintf(stem, size, "%s", file_base(path));
+    if (strrchr(stem, '.')) *strrchr(stem, '.') = 0;
+    for (size_t n = strlen(stem); strip_number && n > 0 && stem[n - 1] >= '0' && stem[n - 1] <= '9'; n--) stem[n - 1] = 0;
+}
+
+/* a new input for the file: an image's kind and size come from its header, a sound's from its extension */
+static uint32_t input_add_file(const char *path, uint8_t level, const char *name)
+{
+    static const char *sounds[] = { ".mp3", ".wav", ".ogg", ".flac", ".m4a", ".aac", ".wma" };
+    unsigned char head[65536];
+    uint32_t w, h;
+    FILE *f = fopen(path, "rb");
+    if (!f) {
+        set_msg("InputAdd", "%s: %s", path, strerror(errno));
+        return 0;
+    }
+    size_t len = fread(head, 1, sizeof head, f);
+    fclose(f);
+    char unique[300];
+    snprintf(unique, sizeof unique, "%s", name);
+    for (int n = 2; input_named(unique); n++) snprintf(unique, sizeof unique, "%s %d", name, n);
+    Input *in = input_append();
+    set_name(in->info.name, unique);
+    input_set_path(in, path);
+    in->info.level = level;
+    in->info.flags = 2;
+    const char *ext = strrchr(file_base(path), '.');
+    for (size_t i = 0; ext && i < sizeof sounds / sizeof sounds[0]; i++)
+        if (strcasecmp(ext, sounds[i]) == 0) in->info.flags = 1;
+    if (image_size(head, len, &w, &h)) {
+        in->info.flags = 3;
+        in->info.posx = (uint16_t)w;
+        in->info.posy = (uint16_t)h;
+    }
+    return input_count;
+}
+
+static int compare_paths(const void *a, const void *b) { return strcmp(*(char *const *)a, *(char *const *)b); }
+
+/* the files of the folder that are numbered parts of the same medium as path (same stem and extension), sorted */
+static int media_parts(const char *path, char ***parts)
+{
+    char folder[4096], stem[256], other[256];
+    const char *ext = strrchr(file_base(path), '.');
+    int count = 0;
+    struct dirent *entry;
+    snprintf(folder, sizeof folder, "%.*s", (int)(file_base(path) - path), path);
+    part_stem(path, stem, sizeof stem, 1);
+    *parts = NULL;
+    DIR *dir = opendir(folder[0] ? folder : ".");
+    if (!dir || !stem[0]) { if (dir) closedir(dir); return 0; }
+    while ((entry = readdir(dir))) {
+        const char *oext = strrchr(entry->d_name, '.');
+        part_stem(entry->d_name, other, sizeof other, 1);
+        if (strcmp(other, stem) != 0 || (ext == NULL) != (oext == NULL) || (ext && strcmp(ext, oext) != 0)) continue;
+        *parts = realloc(*parts, (count + 1) * sizeof **parts);
+        if (asprintf(&(*parts)[count], "%s%s", folder, entry->d_name) >= 0) count++;
+    }
+    closedir(dir);
+    qsort(*parts, count, sizeof **parts, compare_paths);
+    return count;
+}
+
+EXPORT uint32_t InputAdd(const qchar *refName)
+{
+    char *path = utf16_to_utf8(refName), stem[256];
+    clear_msg();
+    part_stem(path, stem, sizeof stem, 0);
+    uint32_t id = input_add_file(path, 1, stem);
+    free(path);
+    return id;
+}
+
+/* 1 when the folder holds further numbered parts of the file's medium */
+EXPORT int32_t InputCheckMultiPart(const qchar *refName)
+{
+    char *path = utf16_to_utf8(refName), **parts;
+    int count = media_parts(path, &parts);
+    for (int i = 0; i < count; i++) free(parts[i]);
+    free(parts);
+    free(path);
+    return count > 1 ? 1 : 0;
+}
+
+/* the first part becomes the input; each further part is joined to it */
+EXPORT uint32_t InputAddMultiPart(const qchar *refName)
+{
+    char *path = utf16_to_utf8(refName), **parts, stem[256], name[300];
+    clear_msg();
+    int count = media_parts(path, &parts);
+    uint32_t id = 0;
+    if (count < 2) {
+        part_stem(path, stem, sizeof stem, 0);
+        id = input_add_file(path, 1, stem);
+    } else {
+        part_stem(path, stem, sizeof stem, 1);
+        id = input_add_file(parts[0], 1, stem);
+        for (int i = 1; id && i < count; i++) {
+            snprintf(name, sizeof name, "%s part %d", stem, i + 1);
+            uint32_t part = input_add_file(parts[i], (uint8_t)id, name);
+            if (part) inputs[part - 1].info.flags = 0;
+        }
+        if (id) inputs[id - 1].info.order = (uint8_t)(count - 1);
+    }
+    for (int i = 0; i < count; i++) free(parts[i]);
+    free(parts);
+    free(path);
+    return id;
+}
+
+/* ---------- templates: inputs and display objects of a project, as a text file ----------
+ *   QuickPIP template 1
+ *   input   NAME  KIND
+ *   object  NAME  TYPE  TEMPLATE-INPUT(1..N, 0 none)  X  Y  WIDTH  HEIGHT  ACTIVE
+ */
+static const char template_magic[] = "QuickPIP template 1";
+
+typedef struct { char *name; uint32_t id; uint8_t kind; } TplInput;
+typedef struct { char *name; uint32_t id; QpDispObjParam param; } TplObj;
+
+static char *tpl_path;
+static TplInput *tpl_inputs;
+static TplObj *tpl_objs;
+static uint32_t tpl_input_count, tpl_obj_count;
+
+static void template_clear(void)
+{
+    for (uint32_t i = 0; i < tpl_input_count; i++) free(tpl_inputs[i].name);
+    for (uint32_t i = 0; i < tpl_obj_count; i++) free(tpl_objs[i].name);
+    free(tpl_inputs); free(tpl_objs); free(tpl_path);
+    tpl_inputs = NULL; tpl_objs = NULL; tpl_path = NULL;
+    tpl_input_count = tpl_obj_count = 0;
+}
+
+EXPORT int32_t TemplateExportOpen(const qchar *fileName)
+{
+    char *path = utf16_to_utf8(fileName);
+    clear_msg();
+    template_clear();
+    FILE *f = fopen(path, "a");
+    if (!f) {
+        set_msg("TemplateExportOpen", "%s can't be written: %s", path, strerror(errno));
+        free(path);
+        return -1;
+    }
+    fclose(f);
+    tpl_path = path;
+    return 1;
+}
+
+EXPORT int32_t TemplateExportAddInput(uint32_t inputID, const qchar *name)
+{
+    clear_msg();
+    if (!tpl_path || !input_valid("TemplateExportAddInput", inputID)) return -1;
+    tpl_inputs = realloc(tpl_inputs, (tpl_input_count + 1) * sizeof *tpl_inputs);
+    tpl_inputs[tpl_input_count++] = (TplInput){ utf16_to_utf8(name), inputID, inputs[inputID - 1].info.flags };
+    return 0;
+}
+
+EXPORT int32_t TemplateExportAddDispObj(uint32_t inputID, const qchar *name)
+{
+    clear_msg();
+    if (!tpl_path || !obj_valid("TemplateExportAddDispObj", inputID)) return -1;
+    tpl_objs = realloc(tpl_objs, (tpl_obj_count + 1) * sizeof *tpl_objs);
+    tpl_objs[tpl_obj_count++] = (TplObj){ utf16_to_utf8(name), inputID, objs[inputID - 1].param };
+    return 0;
+}
+
+EXPORT void TemplateExportClose(void)
+{
+    clear_msg();
+    FILE *f = tpl_path ? fopen(tpl_path, "w") : NULL;
+    if (!f) {
+        if (tpl_path) set_msg("TemplateExportClose", "%s can't be written: %s", tpl_path, strerror(errno));
+        template_clear();
+        return;
+    }
+    locale_t c_locale = newlocale(LC_NUMERIC_MASK, "C", (locale_t)0);
+    locale_t old = uselocale(c_locale);
+    fprintf(f, "%s\n", template_magic);
+    for (uint32_t i = 0; i < tpl_input_count; i++) fprintf(f, "input\t%s\t%u\n", tpl_inputs[i].name, tpl_inputs[i].kind);
+    for (uint32_t i = 0; i < tpl_obj_count; i++) {
+        QpDispObjParam *p = &tpl_objs[i].param;
+        uint32_t slot = 0;
+        for (uint32_t s = 0; s < tpl_input_count && !slot; s++) if (tpl_inputs[s].id == p->selected) slot = s + 1;
+        fprintf(f, "object\t%s\t%u\t%u\t%g\t%g\t%g\t%g\t%u\n", tpl_objs[i].name, p->visible, slot, p->posx, p->posy, p->scale,
+                p->rotation, p->locked);
+    }
+    uselocale(old);
+    freelocale(c_locale);
+    if (fclose(f) != 0) set_msg("TemplateExportClose", "%s can't be written.", tpl_path);
+    template_clear();
+}
+
+/* the project input proposed for a template input: the one with its name and kind */
+static uint32_t template_proposal(const TplInput *t)
+{
+    uint32_t id = input_named(t->name);
+    return id && inputs[id - 1].info.flags == t->kind ? id : 0;
+}
+
+EXPORT int32_t TemplateImportApply(void);
+
+EXPORT int32_t TemplateImportLoad(const qchar *fileName, uint32_t index, uint32_t doApply)
+{
+    char *path = utf16_to_utf8(fileName), *fl[16];
+    size_t cap = 4096;
+    char *line = malloc(cap);
+    int ok;
+    (void)index;
+    clear_msg();
+    template_clear();
+    FILE *f = fopen(path, "r");
+    ok = f && getline(&line, &cap, f) >= 0 && strncmp(line, template_magic, sizeof template_magic - 1) == 0;
+    locale_t c_locale = newlocale(LC_NUMERIC_MASK, "C", (locale_t)0);
+    locale_t old = uselocale(c_locale);
+    while (ok && getline(&line, &cap, f) >= 0) {
+        int n = split_tabs(line, fl, 16);
+        if (strcmp(fl[0], "input") == 0 && n >= 3) {
+            tpl_inputs = realloc(tpl_inputs, (tpl_input_count + 1) * sizeof *tpl_inputs);
+            tpl_inputs[tpl_input_count] = (TplInput){ strdup(fl[1]), 0, (uint8_t)atoi(fl[2]) };
+            tpl_inputs[tpl_input_count].id = template_proposal(&tpl_inputs[tpl_input_count]);
+            tpl_input_count++;
+        } else if (strcmp(fl[0], "object") == 0 && n >= 9) {
+            TplObj o = { strdup(fl[1]), 0, { .visible = (uint8_t)atoi(fl[2]) } };
+            o.id = (uint32_t)atoi(fl[3]);
+            o.param.posx = strtof(fl[4], NULL);
+            o.param.posy = strtof(fl[5], NULL);
+            o.param.scale = strtof(fl[6], NULL);
+            o.param.rotation = strtof(fl[7], NULL);
+            o.param.locked = (uint8_t)atoi(fl[8]);
+            tpl_objs = realloc(tpl_objs, (tpl_obj_count + 1) * sizeof *tpl_objs);
+            tpl_objs[tpl_obj_count++] = o;
+        } else if (fl[0][0] != 0) {
+            ok = 0;
+        }
+    }
+    uselocale(old);
+    freelocale(c_locale);
+    if (f) fclose(f);
+    free(line);
+    if (!ok) {
+        set_msg("TemplateImportLoad", "%s is not a QuickPIP template.", path);
+        free(path);
+        template_clear();
+        return -1;
+    }
+    tpl_path = path;
+    return doApply ? TemplateImportApply() : 1;
+}
+
+EXPORT uint32_t TemplateImportGetInputCount(void) { return tpl_input_count; }
+
+EXPORT qchar *TemplateImportGetInputName(uint32_t index)
+{
+    return utf8_to_utf16(index < tpl_input_count ? tpl_inputs[index].name : "");
+}
+
+EXPORT uint32_t TemplateImportGetInputType(uint32_t index) { return index < tpl_input_count ? tpl_inputs[index].kind : 0; }
+
+EXPORT uint32_t TemplateImportGetInputID(uint32_t index) { return index < tpl_input_count ? tpl_inputs[index].id : 0; }
+
+EXPORT int32_t TemplateImportSetInputID(uint32_t index, uint32_t inputID)
+{
+    clear_msg();
+    if (index >= tpl_input_count) {
+        set_msg("TemplateImportSetInputID", "The template has no input %u.", index);
+        return -1;
+    }
+    tpl_inputs[index].id = inputID <= input_count ? inputID : 0;
+    return 0;
+}
+
+EXPORT uint32_t TemplateImportCreateSimplePreview(void *handle, uint32_t width, uint32_t height)
+{
+    (void)handle; (void)width; (void)height;
+    return ++last_preview;
+}
+
+/* adds the template's objects, each showing the project input its template input was assigned to */
+EXPORT int32_t TemplateImportApply(void)
+{
+    clear_msg();
+    if (!tpl_path) {
+        set_msg("TemplateImportApply", "No template is loaded.");
+        return -1;
+    }
+    for (uint32_t i = 0; i < tpl_obj_count; i++) {
+        TplObj *t = &tpl_objs[i];
+        uint32_t input = t->id >= 1 && t->id <= tpl_input_count ? tpl_inputs[t->id - 1].id : 0;
+        Obj *o = obj_append();
+        obj_set_unique_name(o, t->name);
+        o->param.visible = t->param.visible;
+        o->param.selected = (uint8_t)input;
+        o->param.posx = t->param.posx;
+        o->param.posy = t->param.posy;
+        o->param.scale = t->param.scale;
+        o->param.rotation = t->param.rotation;
+        o->param.locked = t->param.locked;
+        o->param.color = 0xFFFFFFFFu;
+    }
+    return 0;
+}
+
+EXPORT void TemplateImportEnd(void) { template_clear(); }
 
 /* ---------- project length and main preview (a clock; it draws nothing) ---------- */
 
