@@ -6,6 +6,107 @@ namespace App
 {
 	public partial class ExportDialog : Form
 	{
+		private MainForm document;
+		private bool isLoading;
+		private uint formatIndex;
+		private uint marginLeft;
+		private uint firstValue;
+		private uint marginBottom;
+		private uint marginRight;
+		private uint fourthValue;
+		private uint dpi;
+		private uint heightPixels;
+		private uint pageCount;
+		private uint pageWidthLimit;
+		private float ratio;
+		private NativeSettings.OutputState category;
+		private NativeSettings.ProjectFlag compressionLevel;
+
+		public ExportDialog(MainForm owner)
+		{
+			this.document = owner;
+			this.isLoading = true;
+			this.InitializeComponent();
+			this.formatCombo.Items.Add(StringTable.GetString(20825));
+			foreach (int preset in new[] { 20838, 20885, 20934, 20987, 21040, 21093, 21148, 21225, 21286, 21349, 21416, 21483, 21550, 21619, 21696, 21773, 21852 })
+			{
+				this.formatCombo.Items.Add(StringTable.GetString(preset));
+			}
+			this.levelCombo.Items.AddRange(new object[] { "240", "360", "480", "540", "576", "720", "1080" });
+			this.modeCombo.Items.AddRange(new object[] { StringTable.GetString(21919), StringTable.GetString(21969), "1:1 (Square)" });
+			foreach (string rate in new[] { "15", "23.976", "24", "25", "29.97", "30", "50", "59.94", "60" })
+			{
+				this.paperSizeCombo.Items.Add(rate + StringTable.GetString(22909));
+			}
+			this.categoryCombo.Items.AddRange(new object[] { StringTable.GetString(22281), StringTable.GetString(22302), StringTable.GetString(22327), StringTable.GetString(22350) });
+			foreach (string rate in new[] { "8000", "11025", "22050", "44100", "48000" })
+			{
+				this.colorModeCombo.Items.Add(rate + StringTable.GetString(22859));
+			}
+			this.formatIndex = (uint)AppStartup.ReadIntSetting(StringTable.Get(20560), 0);
+			this.compressionLevel = (NativeSettings.ProjectFlag)(uint)AppStartup.ReadIntSetting(StringTable.Get(20583), (int)owner.Level);
+			this.marginBottom = (uint)AppStartup.ReadIntSetting(StringTable.Get(20608), ConstantTable.GetInt32(10200));
+			this.firstValue = (uint)AppStartup.ReadIntSetting(StringTable.Get(20631), ConstantTable.GetInt32(10196));
+			this.marginRight = (uint)AppStartup.ReadIntSetting(StringTable.Get(20650), ConstantTable.GetInt32(10204));
+			this.ratio = AppStartup.ReadIntSetting(StringTable.Get(20679), (int)(ConstantTable.GetSingle(10224) * ConstantTable.GetFloat(10624))) / ConstantTable.GetFloat(10624);
+			this.dpi = (uint)AppStartup.ReadIntSetting(StringTable.Get(20706), ConstantTable.GetInt32(10212));
+			this.category = (NativeSettings.OutputState)(uint)AppStartup.ReadIntSetting(StringTable.Get(20735), ConstantTable.GetInt32(10216));
+			this.fourthValue = (uint)AppStartup.ReadIntSetting(StringTable.Get(20764), ConstantTable.GetInt32(10208));
+			this.heightPixels = (uint)AppStartup.ReadIntSetting(StringTable.Get(20783), ConstantTable.GetInt32(10220));
+			this.pageCount = (uint)AppStartup.ReadIntSetting(StringTable.Get(20802), 0);
+			this.pageWidthLimit = 1000;
+			this.formatCombo.SelectedItem = StringTable.GetString(20825);
+			this.selectionRadio.Checked = this.formatIndex == 0;
+			this.grayscaleRadio.Checked = this.formatIndex == 1;
+			this.allPagesRadio.Checked = this.formatIndex == 2;
+			this.isLoading = false;
+		}
+
+		// Works out the format and the width, and shows every setting in its control.
+		private void UpdatePreview()
+		{
+			if (this.isLoading)
+			{
+				return;
+			}
+			this.isLoading = true;
+			this.formatIndex = this.grayscaleRadio.Checked ? 1u : (this.allPagesRadio.Checked ? 2u : 0u);
+			uint aspectWidth = this.marginBottom == 0 ? 4u : (this.marginBottom == 1 ? 16u : 1u);
+			uint aspectHeight = this.marginBottom == 0 ? 3u : (this.marginBottom == 1 ? 9u : 1u);
+			this.marginLeft = (this.firstValue * aspectWidth / aspectHeight + 1) / 2 * 2;
+			this.levelCombo.SelectedItem = this.firstValue.ToString();
+			this.modeCombo.SelectedIndex = (int)Math.Min(this.marginBottom, 2u);
+			foreach (object item in this.paperSizeCombo.Items)
+			{
+				float rate = float.Parse(item.ToString().Replace(StringTable.GetString(22909), ""), System.Globalization.CultureInfo.InvariantCulture);
+				if ((uint)Math.Round(rate * 100) == this.marginRight)
+				{
+					this.paperSizeCombo.SelectedItem = item;
+				}
+			}
+			this.categoryCombo.SelectedIndex = (int)Math.Min((uint)this.category, 3u);
+			this.colorModeCombo.SelectedItem = this.dpi + StringTable.GetString(22859);
+			NativeSettings.ClampNumericValue(this.copiesUpDown, FloatToDecimal.Convert(this.ratio));
+			NativeSettings.ClampNumericValue(this.rightMarginUpDown, this.fourthValue);
+			NativeSettings.ClampNumericValue(this.heightBox, this.heightPixels);
+			this.qualityTrack.Value = (uint)this.compressionLevel == 5 ? 0 : (int)this.compressionLevel + 1;
+			this.embedFontsCheck.Checked = this.pageCount > 0;
+			this.rangeLabel.Text = this.marginLeft + " x " + this.firstValue;
+			this.headerText.Enabled = this.includeHeadersCheck.Checked;
+			this.bottomMarginBox.Enabled = this.bottomMarginCheck.Checked;
+			this.isLoading = false;
+		}
+
+		private void HandleShown(object sender, EventArgs e)
+		{
+			this.UpdatePreview();
+		}
+
+		private void HandleFormClosing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			AppStartup.OpenFile("QuickPIP.chm::/export.html");
+		}
+
 		private void PresetChanged(object sender, EventArgs e)
 		{
 			object selectedItem = this.formatCombo.SelectedItem;
@@ -161,7 +262,7 @@ namespace App
 					}
 				}
 			}
-			this.ApplySettings();
+			this.UpdatePreview();
 		}
 
 		private void ModeChanged(object sender, EventArgs e)
@@ -189,7 +290,7 @@ namespace App
 				this.marginBottom = (uint)ConstantTable.GetInt32(10584);
 			}
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
-			this.ApplySettings();
+			this.UpdatePreview();
 		}
 
 		private void LevelChanged(object sender, EventArgs e)
@@ -212,7 +313,7 @@ namespace App
 			{
 			}
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
-			this.ApplySettings();
+			this.UpdatePreview();
 		}
 
 		private void UnitChanged(object sender, EventArgs e)
@@ -237,7 +338,7 @@ namespace App
 			}
 			this.marginRight = Convert.ToUInt32(value * ConstantTable.GetSingle(10592));
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
-			this.ApplySettings();
+			this.UpdatePreview();
 		}
 
 		private void RatioChanged(object sender, EventArgs e)
@@ -248,7 +349,7 @@ namespace App
 			}
 			this.ratio = (float)DecimalToFloat.Convert(this.copiesUpDown.Value);
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
-			this.ApplySettings();
+			this.UpdatePreview();
 		}
 
 		private void CategoryChanged(object sender, EventArgs e)
@@ -280,7 +381,7 @@ namespace App
 				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10608);
 			}
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
-			this.ApplySettings();
+			this.UpdatePreview();
 		}
 	}
 }

@@ -26,6 +26,7 @@ namespace App
 			this.saveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.saveAsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.exportTemplateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.exportVideoMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.importTemplateMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.fileSeparator = new System.Windows.Forms.ToolStripSeparator();
 			this.exitMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -112,6 +113,7 @@ namespace App
 			this.openMenuItem,
 			this.saveMenuItem,
 			this.saveAsMenuItem,
+			this.exportVideoMenuItem,
 			this.exportTemplateMenuItem,
 			this.importTemplateMenuItem,
 			this.fileSeparator,
@@ -138,6 +140,12 @@ namespace App
 			this.saveAsMenuItem.Name = "saveAsMenuItem";
 			this.saveAsMenuItem.Text = "Save &As...";
 			this.saveAsMenuItem.Click += new System.EventHandler(this.saveAsMenuItem_Click);
+			// 
+			// exportVideoMenuItem
+			// 
+			this.exportVideoMenuItem.Name = "exportVideoMenuItem";
+			this.exportVideoMenuItem.Text = "E&xport video...";
+			this.exportVideoMenuItem.Click += new System.EventHandler(this.exportVideoMenuItem_Click);
 			// 
 			// exportTemplateMenuItem
 			// 
@@ -608,6 +616,7 @@ namespace App
 		private System.Windows.Forms.ColumnHeader objectInputColumn;
 		internal System.Windows.Forms.OpenFileDialog OpenDialog;
 		internal System.Windows.Forms.ToolStripMenuItem exportTemplateMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem exportVideoMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem importTemplateMenuItem;
 		internal System.Windows.Forms.SaveFileDialog SaveDialog;
 		internal System.Windows.Forms.Timer refreshTimer;

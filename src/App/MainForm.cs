@@ -402,6 +402,32 @@ namespace App
 			UpdateTitle();
 		}
 
+		void exportVideoMenuItem_Click(object sender, EventArgs e)
+		{
+			NativeSettings.MainPreviewApi.MainPreviewStop();
+			using (ExportDialog dialog = new ExportDialog(this))
+			{
+				dialog.ShowDialog();
+			}
+			if (NativeSettings.ShowHelpOnOpen)
+			{
+				Close();
+			}
+		}
+
+		public void minimize()
+		{
+			WindowState = FormWindowState.Minimized;
+		}
+
+		public void restoreIfMinimized()
+		{
+			if (WindowState == FormWindowState.Minimized)
+			{
+				WindowState = FormWindowState.Normal;
+			}
+		}
+
 		void exportTemplateMenuItem_Click(object sender, EventArgs e)
 		{
 			if (MainForm.DialogCache.TemplateExportForm == null || MainForm.DialogCache.TemplateExportForm.IsDisposed)

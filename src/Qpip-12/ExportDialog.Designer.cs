@@ -205,7 +205,7 @@ namespace App
             toolTip.SetToolTip(allPagesRadio, StringTable.Get(24591));
             allPagesRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11164) != 0;
             allPagesRadio.Visible = ConstantTable.GetInt32(11168) != 0;
-            allPagesRadio.CheckedChanged += HandleScaleChanged;
+            allPagesRadio.CheckedChanged += OnColorModeChanged;
             // 
             // selectionRadio
             // 
@@ -219,7 +219,7 @@ namespace App
             selectionRadio.Text = StringTable.Get(24639);
             toolTip.SetToolTip(selectionRadio, StringTable.Get(24690));
             selectionRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11204) != 0;
-            selectionRadio.CheckedChanged += HandleQualityChanged;
+            selectionRadio.CheckedChanged += OnTopMarginChanged;
             // 
             // formatCombo
             // 
@@ -378,7 +378,7 @@ namespace App
             grayscaleRadio.Text = StringTable.Get(25842);
             toolTip.SetToolTip(grayscaleRadio, StringTable.Get(24690));
             grayscaleRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11612) != 0;
-            grayscaleRadio.CheckedChanged += HandleFormatChanged;
+            grayscaleRadio.CheckedChanged += OnPreviewChanged;
             // 
             // rangeGroup
             // 
@@ -710,5 +710,18 @@ namespace App
             ResumeLayout(ConstantTable.GetInt32(12460) != 0);
             PerformLayout();
         }
+
+        private System.ComponentModel.IContainer components;
+        private System.Windows.Forms.Button okButton, cancelButton;
+        private System.Windows.Forms.CheckBox bottomMarginCheck, embedFontsCheck, includeHeadersCheck;
+        private System.Windows.Forms.ComboBox categoryCombo, colorModeCombo, formatCombo, levelCombo, modeCombo, paperSizeCombo;
+        private System.Windows.Forms.GroupBox marginsGroup, optionsGroup, qualityGroup, rangeGroup;
+        private System.Windows.Forms.Label bottomMarginLabel, colorModeLabel, copiesLabel, dpiLabel, footerLabel, formatLabel, headerLabel, hintLabel, leftMarginLabel, marginsLabel, orientationLabel, paperSizeLabel, previewLabel, qualityHintLabel, qualityLabel, qualityValueLabel, rangeHintLabel, rangeLabel, rightMarginLabel, scaleLabel, scaleValueLabel, sourceHintLabel, sourceLabel, titleLabel, topMarginLabel;
+        private System.Windows.Forms.NumericUpDown copiesUpDown, heightBox, rightMarginUpDown;
+        private System.Windows.Forms.RadioButton allPagesRadio, currentPageRadio, customRangeRadio, grayscaleRadio, selectionRadio;
+        private System.Windows.Forms.SaveFileDialog saveDialog;
+        private System.Windows.Forms.TextBox bottomMarginBox, headerText;
+        private System.Windows.Forms.ToolTip toolTip;
+        private System.Windows.Forms.TrackBar qualityTrack;
     }
 }

@@ -7,7 +7,7 @@
  * it keeps a project in memory, reads and writes it in a plain text project
  * file of its own, and keeps a recovery copy at each undo point that a normal
  * exit removes. It draws nothing; previews are ids and the main preview is a
- * clock. The eyedropper reads a screen pixel through libX11, and the edition
+ * clock. An export copies the main input's file while its time runs. The eyedropper reads a screen pixel through libX11, and the edition
  * is Free. It is built with gcc into an ELF shared
  * library named QuickPIPc.dll, which Mono loads through [DllImport].
  *
@@ -1546,3 +1546,115 @@ EXPORT uint32_t MainPreviewIsRunning(void)
 }
 
 EXPORT float MainPreviewGetTime(void) { return preview_now(); }
+
+/* ---------- export: the renderer is not rebuilt ----------
+ * The output file receives the bytes of the project's main input while the export time runs from
+ * start to end, ten times faster than real time; stopping removes the partial file. */
+#define EXPORT_SPEED 10.0f
+
+static struct {
+    FILE *out, *source;
+    char *path;
+    long size, copied;
+    float start, end, now;
+    int running;
+    struct timespec started;
+} render;
+
+static void render_close(int keep)
+{
+    if (render.source) fclose(render.source);
+    if (render.out) fclose(render.out);
+    if (!keep && render.path) unlink(render.path);
+    render.source = render.out = NULL;
+    render.running = 0;
+}
+
+static float render_now(void)
+{
+    struct timespec now;
+    if (!render.running) return render.now;
+    clock_gettime(CLOCK_MONOTONIC, &now);
+    render.now = render.start + EXPORT_SPEED * ((now.tv_sec - render.started.tv_sec) + (now.tv_nsec - render.started.tv_nsec) / 1e9f);
+    if (render.now > render.end) render.now = render.end;
+    long target = render.end > render.start ? (long)(render.size * (double)(render.now - render.start) / (render.end - render.start)) : render.size;
+    char chunk[65536];
+    while (render.copied < target) {
+        size_t want = target - render.copied < (long)sizeof chunk ? (size_t)(target - render.copied) : sizeof chunk;
+        size_t got = fread(chunk, 1, want, render.source);
+        if (got == 0 || fwrite(chunk, 1, got, render.out) != got) { render.copied = target; break; }
+        render.copied += got;
+    }
+    if (render.now >= render.end) render_close(1);
+    return render.now;
+}
+
+EXPORT int32_t OutputHandlerCreate(const qchar *fileName, uint32_t exportMode, uint32_t imageWidth, uint32_t imageHeight,
+                                   float framesPerSecond, float ratio, uint32_t audioChannels, uint32_t audioRate,
+                                   uint32_t videoBitRate, uint32_t audioBitRate, uint32_t level, float startSeconds, float endSeconds)
+{
+    (void)exportMode; (void)ratio; (void)audioChannels; (void)audioRate; (void)videoBitRate; (void)audioBitRate; (void)level;
+    clear_msg();
+    if (render.running) render_close(0);
+    free(render.path);
+    render.path = utf16_to_utf8(fileName);
+    float length = ProjectGetLength(0);
+    if (endSeconds > length) endSeconds = length;
+    if (startSeconds < 0) startSeconds = 0;
+    if (imageWidth == 0 || imageHeight == 0 || framesPerSecond <= 0) {
+        set_msg("OutputHandlerCreate", "The picture size %ux%u at %g frames per second can't be exported.", imageWidth, imageHeight, framesPerSecond);
+        return -1;
+    }
+    if (startSeconds >= endSeconds) {
+        set_msg("OutputHandlerCreate", "There is nothing to export between %g s and %g s.", startSeconds, endSeconds);
+        return -1;
+    }
+    uint32_t main = 0;
+    for (uint32_t i = 0; i < input_count && !main; i++)
+        if (inputs[i].info.level == 1 && inputs[i].info.flags != 0) main = i + 1;
+    if (!main || !(render.source = fopen(inputs[main - 1].path, "rb"))) {
+        set_msg("OutputHandlerCreate", "The main input's file %s can't be read.", main ? inputs[main - 1].path : "(none)");
+        return -1;
+    }
+    fseek(render.source, 0, SEEK_END);
+    render.size = ftell(render.source);
+    rewind(render.source);
+    if (!(render.out = fopen(render.path, "wb"))) {
+        set_msg("OutputHandlerCreate", "%s can't be written: %s", render.path, strerror(errno));
+        render_close(1);
+        return -1;
+    }
+    render.copied = 0;
+    render.start = render.now = startSeconds;
+    render.end = endSeconds;
+    render.running = 1;
+    clock_gettime(CLOCK_MONOTONIC, &render.started);
+    return 0;
+}
+
+EXPORT float OutputHandlerGetTime(void) { return render_now(); }
+
+EXPORT uint32_t OutputHandlerIsRunning(void)
+{
+    render_now();
+    return render.running ? 1 : 0;
+}
+
+EXPORT void OutputHandlerStop(void)
+{
+    render_now();
+    if (render.running) render_close(0);
+}
+
+EXPORT int32_t MainPreviewInitForRender(void *handle, uint32_t width, uint32_t height)
+{
+    (void)handle; (void)width; (void)height;
+    return 0;
+}
+
+EXPORT void RenderEnd(void)
+{
+    if (render.running) render_close(0);
+    free(render.path);
+    render.path = NULL;
+}
