@@ -200,7 +200,7 @@ namespace App {
             System.IntPtr pointer = NativeSettings.ToUnmanagedPointer(this.style);
             int result = NativeSettings.DispObjApi.DispObjSetParam(this.objectHandle, pointer);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(pointer);
-            this.host.RefreshView();
+            this.host.RefreshPreview();
             this.owner.RefreshChildStates();
         }
         

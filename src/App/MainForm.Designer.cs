@@ -60,6 +60,7 @@ namespace App
 			this.pasteImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.addImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.addObjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.objectPropertiesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.timingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.projectMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.projectSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -336,7 +337,8 @@ namespace App
 			this.centreBothMenuItem,
 			this.pasteImageMenuItem,
 			this.addImageMenuItem,
-			this.addObjectMenuItem});
+			this.addObjectMenuItem,
+			this.objectPropertiesMenuItem});
 			this.objectMenu.Name = "objectMenu";
 			this.objectMenu.Text = "O&bject";
 			// 
@@ -382,6 +384,12 @@ namespace App
 			this.addObjectMenuItem.Name = "addObjectMenuItem";
 			this.addObjectMenuItem.Text = "Add &object...";
 			this.addObjectMenuItem.Click += new System.EventHandler(this.addObjectMenuItem_Click);
+			// 
+			// objectPropertiesMenuItem
+			// 
+			this.objectPropertiesMenuItem.Name = "objectPropertiesMenuItem";
+			this.objectPropertiesMenuItem.Text = "&Properties...";
+			this.objectPropertiesMenuItem.Click += new System.EventHandler(this.EditDisplayObject);
 			// 
 			// projectMenu
 			// 
@@ -508,6 +516,8 @@ namespace App
 			this.SourceList.TabIndex = 0;
 			this.SourceList.UseCompatibleStateImageBehavior = false;
 			this.SourceList.View = System.Windows.Forms.View.Details;
+			this.SourceList.DoubleClick += new System.EventHandler(this.EditDisplayObject);
+			this.SourceList.SelectedIndexChanged += new System.EventHandler(this.SourceList_SelectedIndexChanged);
 			// 
 			// objectNameColumn
 			// 
@@ -594,6 +604,7 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem pasteImageMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem addImageMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem addObjectMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem objectPropertiesMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem timingMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem projectMenu;
 		internal System.Windows.Forms.ToolStripMenuItem projectSettingsMenuItem;

@@ -30,6 +30,7 @@ namespace App
 		internal SplashForm preview;
 		internal ColorEditorForm inputSettingsForm;
 		internal TunerForm tunerForm;
+		internal MainForm3 dispObjForm;
 
 		internal static class DialogCache
 		{
@@ -557,6 +558,49 @@ namespace App
 			UpdateTitle();
 		}
 
+		public void EditDisplayObject(object sender, EventArgs e)
+		{
+			if (SourceList.SelectedItems.Count < 1)
+			{
+				MessageBox.Show(StringTable.Get(58870), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			if (dispObjForm == null || dispObjForm.IsDisposed)
+			{
+				dispObjForm = new MainForm3(this);
+				AddOwnedForm(dispObjForm);
+			}
+			dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(SourceList.SelectedItems[0].Text));
+			dispObjForm.Left = Math.Max(0, Math.Min(Right, Screen.FromControl(this).WorkingArea.Right - dispObjForm.Width));
+			dispObjForm.Top = Top;
+			dispObjForm.Show();
+			dispObjForm.Activate();
+		}
+
+		public void SelectDisplayObject(uint id)
+		{
+			foreach (ListViewItem item in SourceList.Items)
+			{
+				item.Selected = NativeSettings.DispObjApi.DispObjFind(item.Text) == id;
+				if (item.Selected)
+				{
+					item.EnsureVisible();
+				}
+			}
+			if (dispObjForm != null && !dispObjForm.IsDisposed && dispObjForm.Visible)
+			{
+				dispObjForm.ApplyWindowState(id);
+			}
+		}
+
+		void SourceList_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			if (SourceList.SelectedItems.Count > 0 && dispObjForm != null && !dispObjForm.IsDisposed && dispObjForm.Visible)
+			{
+				dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(SourceList.SelectedItems[0].Text));
+			}
+		}
+
 		public void RefreshPreview(bool sizingOnly = false)
 		{
 			NativeSettings.MainPreviewApi.MainPreviewRedraw();
@@ -591,7 +635,7 @@ namespace App
 			TargetList.EndUpdate();
 		}
 
-		void RefreshSourceList(uint selectId)
+		internal void RefreshSourceList(uint selectId)
 		{
 			SourceList.BeginUpdate();
 			SourceList.Items.Clear();

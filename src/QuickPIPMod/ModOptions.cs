@@ -31,6 +31,8 @@ namespace App
 			this.state = (OptionsForm3.DeviceState)Marshal.PtrToStructure(ptr, typeof(OptionsForm3.DeviceState));
 			this.updating = true;
 			this.PipMode_Dropdown.Items.Clear();
+			this.PipMode_Dropdown.Items.Add("Windowed Borderless");
+			this.PipMode_Dropdown.Items.Add("Windowed with Border");
 			this.PipMode_Dropdown.Items.Add("Fullscreen");
 			this.PipMode_Dropdown.Items.Add("Fullscreen Borderless");
 			this.PipMode_Dropdown.Items.Add("Fullscreen Black Borderless");
@@ -116,7 +118,7 @@ namespace App
 				IntPtr mem = NativeSettings.ToUnmanagedPointer(this.state);
 				NativeSettings.DispObjApi.DispObjSetParam(this.configHwnd, mem);
 				Marshal.FreeHGlobal(mem);
-				this.host.RefreshDisplay();
+				this.host.RefreshPreview();
 				this.ownerForm.RefreshChildStates();
 			}
 		}
@@ -262,9 +264,6 @@ namespace App
 			bool flag = this.updating;
 			if (!flag)
 			{
-				this.updating = true;
-				this.DisableAltTab_Checkbox.Checked = true;
-				this.updating = false;
 				this.state.iPIPFPSLimit = (byte)this.FPSLimit_Limiter.Value;
 				this.ApplyState();
 			}
@@ -418,7 +417,7 @@ namespace App
 			this.Name = "ModOptions";
 			this.ShowIcon = false;
 			this.ShowInTaskbar = false;
-			this.StartPosition = FormStartPosition.CenterScreen;
+			this.StartPosition = FormStartPosition.Manual;
 			this.Text = "QuickPIP - Mod Options";
 			this.Load += this.ModOptions_Load;
 			((ISupportInitialize)this.BorderColor_Preview).EndInit();

@@ -89,10 +89,22 @@ typedef struct {
     char *path;                 /* UTF-8 */
 } Input;
 
+#define BLOCK_SIZE 800          /* an object's style block (DispObjListStyle) */
+#define MAX_POINTS 64
+
+typedef struct {
+    float start;                /* seconds */
+    uint32_t input, changed;    /* the input shown from here; which properties change here */
+} ChangePoint;
+
 typedef struct {
     QpDispObjParam param;
     unsigned char *bitmap;      /* the object's image file, if any */
     size_t bitmap_len;
+    uint8_t bitmap_options;
+    unsigned char block[BLOCK_SIZE];
+    ChangePoint points[MAX_POINTS];
+    uint32_t point_count;
 } Obj;
 
 static Input *inputs;
@@ -245,7 +257,11 @@ static Obj *obj_append(void)
 {
     objs = realloc(objs, (obj_count + 1) * sizeof(Obj));
     Obj *o = &objs[obj_count++];
+    float scale = 1;
     memset(o, 0, sizeof *o);
+    memset(o->block, 0xFF, 4);
+    memcpy(o->block + 644, &scale, sizeof scale);
+    o->point_count = 1;
     return o;
 }
 
@@ -279,6 +295,11 @@ static int project_write(FILE *f)
                 p->posx, p->posy, p->scale, p->rotation, p->locked);
         if (objs[i].bitmap_len) fputc('\t', f);
         for (size_t b = 0; b < objs[i].bitmap_len; b++) fprintf(f, "%02x", objs[i].bitmap[b]);
+        fprintf(f, "\npoints");
+        for (uint32_t c = 0; c < objs[i].point_count; c++)
+            fprintf(f, "\t%g:%u:%u", objs[i].points[c].start, objs[i].points[c].input, objs[i].points[c].changed);
+        fprintf(f, "\nstyle\t%u\t", objs[i].bitmap_options);
+        for (size_t b = 0; b < BLOCK_SIZE; b++) fprintf(f, "%02x", objs[i].block[b]);
         fputc('\n', f);
         free(name);
     }
@@ -302,14 +323,14 @@ static int project_read(FILE *f)
 {
     size_t cap = 8192;
     char *line = malloc(cap);
-    char *fl[16];
+    char *fl[MAX_POINTS + 2];
     int ok = 1;
     if (getline(&line, &cap, f) < 0 || strncmp(line, magic, sizeof magic - 1) != 0) { free(line); return -1; }
     locale_t c_locale = newlocale(LC_NUMERIC_MASK, "C", (locale_t)0);
     locale_t old = uselocale(c_locale);
     project_clear();
     while (ok && getline(&line, &cap, f) >= 0) {
-        int n = split_tabs(line, fl, 16);
+        int n = split_tabs(line, fl, MAX_POINTS + 2);
         if (strcmp(fl[0], "input") == 0 && n >= 11) {
             Input *in = input_append();
             set_name(in->info.name, fl[1]);
@@ -335,11 +356,24 @@ static int project_read(FILE *f)
             o->param.rotation = strtof(fl[7], NULL);
             o->param.locked = (uint8_t)atoi(fl[8]);
             o->param.color = 0xFFFFFFFFu;
+            o->points[0].input = o->param.selected;
             if (n >= 10) {
                 o->bitmap_len = strlen(fl[9]) / 2;
                 o->bitmap = malloc(o->bitmap_len + 1);
                 for (size_t b = 0; b < o->bitmap_len; b++) sscanf(fl[9] + 2 * b, "%2hhx", &o->bitmap[b]);
             }
+        } else if (strcmp(fl[0], "points") == 0 && obj_count > 0) {
+            Obj *o = &objs[obj_count - 1];
+            o->point_count = 0;
+            for (int c = 1; c < n && o->point_count < MAX_POINTS; c++) {
+                ChangePoint *pt = &o->points[o->point_count++];
+                if (sscanf(fl[c], "%f:%u:%u", &pt->start, &pt->input, &pt->changed) != 3) o->point_count--;
+            }
+            if (o->point_count == 0) o->point_count = 1;
+        } else if (strcmp(fl[0], "style") == 0 && n >= 3 && obj_count > 0 && strlen(fl[2]) == 2 * BLOCK_SIZE) {
+            Obj *o = &objs[obj_count - 1];
+            o->bitmap_options = (uint8_t)atoi(fl[1]);
+            for (size_t b = 0; b < BLOCK_SIZE; b++) sscanf(fl[2] + 2 * b, "%2hhx", &o->block[b]);
         } else if (strcmp(fl[0], "wizard") == 0 && n >= 5) {
             wiz_set = 1;
             wiz_mode = (uint32_t)strtoul(fl[1], NULL, 10);
@@ -948,6 +982,7 @@ EXPORT uint32_t DispObjAdd(uint32_t type, uint32_t oldIndex)
     o->param.visible = (uint8_t)type;
     o->param.selected = (uint8_t)input;
     o->param.locked = 1;
+    o->points[0].input = input;
     o->param.scale = wiz_set ? wiz_width : 1920;
     o->param.rotation = wiz_set ? wiz_height : 1080;
     o->param.color = 0xFFFFFFFFu;
@@ -979,19 +1014,22 @@ EXPORT int32_t DispObjRename(uint32_t index, const qchar *newName)
 EXPORT int32_t DispObjImportStyle(uint32_t index, const qchar *fileName, uint32_t region)
 {
     char head[5];
+    unsigned char block[BLOCK_SIZE];
     char *path = utf16_to_utf8(fileName);
     (void)region;
     clear_msg();
     if (!obj_valid("DispObjImportStyle", index)) { free(path); return -1; }
     FILE *f = fopen(path, "rb");
     size_t got = f ? fread(head, 1, sizeof head, f) : 0;
+    got += f ? fread(block, 1, sizeof block, f) : 0;
     if (f) fclose(f);
-    if (got != sizeof head || memcmp(head, "QPS1\n", sizeof head) != 0) {
+    if (got != sizeof head + sizeof block || memcmp(head, "QPS1\n", sizeof head) != 0) {
         set_msg("DispObjImportStyle", "%s is not a style file.", path);
         free(path);
         return -1;
     }
     const char *base = strrchr(path, '/') ? strrchr(path, '/') + 1 : path;
+    memcpy(objs[index - 1].block, block, sizeof block);
     set_name(objs[index - 1].param.tag, base);
     if (strrchr((char *)objs[index - 1].param.tag, '.')) *strrchr((char *)objs[index - 1].param.tag, '.') = 0;
     free(path);
@@ -1479,6 +1517,275 @@ EXPORT int32_t TemplateImportApply(void)
 }
 
 EXPORT void TemplateImportEnd(void) { template_clear(); }
+
+/* ---------- display objects: name, type, style block, styles ---------- */
+
+EXPORT qchar *DispObjGetName(uint32_t index)
+{
+    char *name = index >= 1 && index <= obj_count ? name_utf8(objs[index - 1].param.name) : strdup("");
+    qchar *r = utf8_to_utf16(name);
+    free(name);
+    return r;
+}
+
+EXPORT uint32_t DispObjGetType(uint32_t index) { return index >= 1 && index <= obj_count ? objs[index - 1].param.visible : 0; }
+
+EXPORT void *DispObjGetParam(uint32_t index)
+{
+    if (index == 0 || !obj_valid("DispObjGetParam", index)) return NULL;
+    return objs[index - 1].block;
+}
+
+EXPORT int32_t DispObjSetParam(uint32_t index, void *param)
+{
+    clear_msg();
+    if (!obj_valid("DispObjSetParam", index)) return -1;
+    memcpy(objs[index - 1].block, param, BLOCK_SIZE);
+    return 0;
+}
+
+EXPORT int32_t DispObjExportStyle(uint32_t index, const qchar *fileName)
+{
+    char *path = utf16_to_utf8(fileName);
+    clear_msg();
+    if (!obj_valid("DispObjExportStyle", index)) { free(path); return -1; }
+    FILE *f = fopen(path, "wb");
+    if (!f || fwrite("QPS1\n", 1, 5, f) != 5 || fwrite(objs[index - 1].block, 1, BLOCK_SIZE, f) != BLOCK_SIZE) {
+        set_msg("DispObjExportStyle", "%s can't be written: %s", path, strerror(errno));
+        if (f) fclose(f);
+        free(path);
+        return -1;
+    }
+    fclose(f);
+    char stem[256];
+    part_stem(path, stem, sizeof stem, 0);
+    set_name(objs[index - 1].param.tag, stem);
+    free(path);
+    return 0;
+}
+
+/* the style files of a folder (those that start with "QPS1\n"), by name */
+static char **style_names;
+static int style_count;
+
+EXPORT int32_t DispObjListStyleInit(uint32_t index, const qchar *stylesDir)
+{
+    char *dir = utf16_to_utf8(stylesDir), path[4400], head[5], stem[256];
+    struct dirent *entry;
+    (void)index;
+    for (int i = 0; i < style_count; i++) free(style_names[i]);
+    free(style_names);
+    style_names = NULL;
+    style_count = 0;
+    DIR *d = opendir(dir);
+    while (d && (entry = readdir(d))) {
+        snprintf(path, sizeof path, "%s/%s", dir, entry->d_name);
+        FILE *f = fopen(path, "rb");
+        size_t got = f ? fread(head, 1, sizeof head, f) : 0;
+        if (f) fclose(f);
+        if (got != sizeof head || memcmp(head, "QPS1\n", sizeof head) != 0) continue;
+        part_stem(entry->d_name, stem, sizeof stem, 0);
+        style_names = realloc(style_names, (style_count + 1) * sizeof *style_names);
+        style_names[style_count++] = strdup(stem);
+    }
+    if (d) closedir(d);
+    free(dir);
+    qsort(style_names, style_count, sizeof *style_names, compare_paths);
+    return style_count;
+}
+
+EXPORT qchar *DispObjListStyleGet(uint32_t ownerID)
+{
+    return utf8_to_utf16((int)ownerID < style_count ? style_names[ownerID] : "");
+}
+
+/* ---------- display objects: the embedded bitmap ---------- */
+
+EXPORT int32_t DispObjBitmapClear(uint32_t index)
+{
+    clear_msg();
+    if (!obj_valid("DispObjBitmapClear", index)) return -1;
+    free(objs[index - 1].bitmap);
+    objs[index - 1].bitmap = NULL;
+    objs[index - 1].bitmap_len = 0;
+    return 0;
+}
+
+EXPORT int32_t DispObjBitmapImport(uint32_t index, const qchar *fileName)
+{
+    char *path = utf16_to_utf8(fileName);
+    clear_msg();
+    if (!obj_valid("DispObjBitmapImport", index)) { free(path); return -1; }
+    FILE *f = fopen(path, "rb");
+    if (!f) {
+        set_msg("DispObjBitmapImport", "%s: %s", path, strerror(errno));
+        free(path);
+        return -1;
+    }
+    unsigned char *data = NULL, chunk[65536];
+    size_t len = 0, got;
+    while ((got = fread(chunk, 1, sizeof chunk, f)) > 0) {
+        data = realloc(data, len + got);
+        memcpy(data + len, chunk, got);
+        len += got;
+    }
+    fclose(f);
+    free(path);
+    free(objs[index - 1].bitmap);
+    objs[index - 1].bitmap = data;
+    objs[index - 1].bitmap_len = len;
+    return 0;
+}
+
+/* 1 when the object has no bitmap to write */
+EXPORT int32_t DispObjBitmapExport(uint32_t index, const qchar *fileName)
+{
+    char *path = utf16_to_utf8(fileName);
+    clear_msg();
+    if (!obj_valid("DispObjBitmapExport", index)) { free(path); return -1; }
+    Obj *o = &objs[index - 1];
+    if (!o->bitmap_len) { free(path); return 1; }
+    FILE *f = fopen(path, "wb");
+    if (!f || fwrite(o->bitmap, 1, o->bitmap_len, f) != o->bitmap_len) {
+        set_msg("DispObjBitmapExport", "%s can't be written: %s", path, strerror(errno));
+        if (f) fclose(f);
+        free(path);
+        return -1;
+    }
+    fclose(f);
+    free(path);
+    return 0;
+}
+
+EXPORT uint8_t DispObjBitmapGetOptions(uint32_t index) { return index >= 1 && index <= obj_count ? objs[index - 1].bitmap_options : 0; }
+
+EXPORT int32_t DispObjBitmapSetOptions(uint32_t index, uint8_t bmpFlags)
+{
+    clear_msg();
+    if (!obj_valid("DispObjBitmapSetOptions", index)) return -1;
+    objs[index - 1].bitmap_options = bmpFlags;
+    return 0;
+}
+
+EXPORT uint32_t DispObjBitmapSimplePreview(uint32_t index, void *handle, uint32_t width, uint32_t height)
+{
+    (void)handle; (void)width; (void)height;
+    clear_msg();
+    return obj_valid("DispObjBitmapSimplePreview", index) ? ++last_preview : 0;
+}
+
+EXPORT uint32_t SimplePreviewCreateForDispObj(uint32_t index, void *handle, uint32_t width, uint32_t height, uint32_t preserveAspect)
+{
+    (void)handle; (void)width; (void)height; (void)preserveAspect;
+    clear_msg();
+    return obj_valid("SimplePreviewCreateForDispObj", index) ? ++last_preview : 0;
+}
+
+/* ---------- change points of a display object (index 0 is its first point) ---------- */
+
+static ChangePoint *point_of(const char *func, uint32_t obj, uint32_t index)
+{
+    if (!obj_valid(func, obj)) return NULL;
+    if (index >= objs[obj - 1].point_count) {
+        set_msg(func, "The display object has no change point %u.", index);
+        return NULL;
+    }
+    return &objs[obj - 1].points[index];
+}
+
+EXPORT uint32_t TimelineDispObjGetCount(uint32_t cconst) { return cconst >= 1 && cconst <= obj_count ? objs[cconst - 1].point_count : 0; }
+
+EXPORT float TimelineDispObjGetStart(uint32_t cconst, uint32_t index)
+{
+    ChangePoint *pt = index == 0xFFFFFFFFu ? NULL : point_of("TimelineDispObjGetStart", cconst, index);
+    return pt ? pt->start : 0;
+}
+
+/* moves a point within its neighbours */
+EXPORT int32_t TimelineDispObjSetStart(uint32_t cconst, uint32_t index, float seconds)
+{
+    clear_msg();
+    ChangePoint *pt = point_of("TimelineDispObjSetStart", cconst, index);
+    if (!pt) return -1;
+    Obj *o = &objs[cconst - 1];
+    if (index == 0 || seconds <= o->points[index - 1].start || (index + 1 < o->point_count && seconds >= o->points[index + 1].start)) {
+        set_msg("TimelineDispObjSetStart", index == 0 ? "The first change point stays at the start." :
+                "A change point must stay between the points before and after it.");
+        return -1;
+    }
+    pt->start = seconds;
+    return 0;
+}
+
+/* moves a point and all the points after it */
+EXPORT int32_t TimelineDispObjShift(uint32_t cconst, uint32_t index, float delta)
+{
+    clear_msg();
+    if (!point_of("TimelineDispObjShift", cconst, index)) return -1;
+    Obj *o = &objs[cconst - 1];
+    if (index == 0 || o->points[index].start + delta <= o->points[index - 1].start) {
+        set_msg("TimelineDispObjShift", "The change points can't move before the point ahead of them.");
+        return -1;
+    }
+    for (uint32_t i = index; i < o->point_count; i++) o->points[i].start += delta;
+    return 0;
+}
+
+EXPORT uint32_t TimelineDispObjAdd(uint32_t cconst, float seconds)
+{
+    clear_msg();
+    if (!obj_valid("TimelineDispObjAdd", cconst)) return 0;
+    Obj *o = &objs[cconst - 1];
+    uint32_t at = 0;
+    while (at < o->point_count && o->points[at].start < seconds) at++;
+    if (at == 0 || (at < o->point_count && o->points[at].start == seconds) || o->point_count == MAX_POINTS) {
+        set_msg("TimelineDispObjAdd", "A change point needs a time of its own after the first point.");
+        return 0;
+    }
+    memmove(&o->points[at + 1], &o->points[at], (o->point_count - at) * sizeof(ChangePoint));
+    o->points[at] = o->points[at - 1];
+    o->points[at].start = seconds;
+    o->points[at].changed = 0;
+    o->point_count++;
+    return at;
+}
+
+EXPORT int32_t TimelineDispObjRemove(uint32_t cconst, uint32_t index)
+{
+    clear_msg();
+    if (!point_of("TimelineDispObjRemove", cconst, index)) return -1;
+    Obj *o = &objs[cconst - 1];
+    if (index == 0) {
+        set_msg("TimelineDispObjRemove", "The first change point can't be removed.");
+        return -1;
+    }
+    memmove(&o->points[index], &o->points[index + 1], (o->point_count - index - 1) * sizeof(ChangePoint));
+    o->point_count--;
+    return 0;
+}
+
+EXPORT uint32_t TimelineDispObjGetInput(uint32_t cconst, uint32_t index)
+{
+    ChangePoint *pt = point_of("TimelineDispObjGetInput", cconst, index);
+    return pt ? (pt->input ? pt->input : objs[cconst - 1].param.selected) : 0;
+}
+
+EXPORT uint32_t TimelineDispObjGetChanged(uint32_t cconst, uint32_t index)
+{
+    ChangePoint *pt = point_of("TimelineDispObjGetChanged", cconst, index);
+    return pt ? pt->changed : 0;
+}
+
+/* field holds the properties that change at the point */
+EXPORT int32_t TimelineDispObjSetChanged(uint32_t cconst, uint32_t index, uint32_t field, uint32_t flags)
+{
+    (void)flags;
+    clear_msg();
+    ChangePoint *pt = point_of("TimelineDispObjSetChanged", cconst, index);
+    if (!pt) return -1;
+    pt->changed = field;
+    return 0;
+}
 
 /* ---------- project length and main preview (a clock; it draws nothing) ---------- */
 

@@ -24,12 +24,13 @@ namespace App.Tests
             Environment.SetEnvironmentVariable("QUICKPIPC_DIR", DataFolder);
         }
 
-        // Starts as Program.Main does, with no stored settings and no recovery copy.
+        // Starts as Program.Main does, with no stored settings, no recovery copy and no files of earlier tests.
         public static void Start()
         {
             Assert(NativeSettings.LoadSettings() > 0, "LoadSettings");
             Microsoft.Win32.Registry.CurrentUser.DeleteSubKeyTree(@"Software\QuickPIP", false);
-            File.Delete(Path.Combine(DataFolder, "recovery.qpc"));
+            Directory.Delete(DataFolder, true);
+            Directory.CreateDirectory(DataFolder);
         }
 
         public static string WriteFile(string name, string text)

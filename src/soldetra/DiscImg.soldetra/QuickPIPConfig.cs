@@ -125,7 +125,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				}
 			}
 			
-			bool showDocument = ConstantTable.GetInt(21036)!=0;
+			bool showDocument = objectType == DispObjType.Overlay;
 			
 			documentButton.Visible = showDocument;
 			
@@ -216,7 +216,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			styleLabel.Visible = styleVisible;
 			
 			if(inputVisible) {
-				FormHeight=inputComboBox.Top+inputComboBox.Height+host.ScaleValue(ConstantTable.GetInt(21192));
+				FormHeight=inputComboBox.Top+inputComboBox.Height+host.ScaleHeight(ConstantTable.GetInt(21192));
 			} else if(styleVisible) {
 				FormHeight=inputComboBox.Top;
 			} else {
@@ -325,7 +325,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				if(NativeSettings.DispObjApi.DispObjRename(objectId,nameTextBox.Text)!=0) {
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}
-				host.RefreshObject(objectId);
+				host.RefreshSourceList(objectId);
 				handle=NativeSettings.DispObjApi.DispObjGet(objectId);
 				param=(DispObjParam)Marshal.PtrToStructure(handle, typeof(DispObjParam));
 			}
@@ -446,7 +446,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			
 			CommitChanges();
-			host.RefreshObject((uint)ConstantTable.GetInt(21372)); 
+			host.RefreshSourceList((uint)ConstantTable.GetInt(21372)); 
 		}
 		
 		void styleComboBox_SelectedIndexChanged(object sender, EventArgs e) {

@@ -44,12 +44,12 @@ namespace App
                     NativeSettings.DispObjApi.DispObjParam structure = (NativeSettings.DispObjApi.DispObjParam) Marshal.PtrToStructure(ptr, typeof(NativeSettings.DispObjApi.DispObjParam));
                     this.isReady = false;
                     bool enabled = true;
-                    if (NativeSettings.AppInfo.GetAppEdition() < 2)
+                    if (NativeSettings.AppInfo.GetAppEdition() < NativeSettings.AppInfo.EditionInfo.Basic)
                     {
                         enabled = false;
                     }
                     this.groupBoxAdjust.Enabled = enabled;
-                    NativeSettings.ClampNumericValue(this.numericValue, structure.Highlighted);
+                    NativeSettings.ClampNumericValue(this.numericValue, structure.Layer);
                     this.scrollBarLevel.Value = structure.Readonly;
                     this.isReady = true;
                 }
@@ -70,10 +70,10 @@ namespace App
                     NativeSettings.ProjectApi.ProjectSetUndoPoint();
                     this.host.IsDirty = true;
                     NativeSettings.DispObjApi.DispObjParam structure = (NativeSettings.DispObjApi.DispObjParam) Marshal.PtrToStructure(ptr, typeof(NativeSettings.DispObjApi.DispObjParam));
-                    structure.Highlighted = (byte) this.numericValue.Value;
+                    structure.Layer = (ushort) this.numericValue.Value;
                     structure.Readonly = (byte) this.scrollBarLevel.Value;
                     NativeSettings.DispObjApi.DispObjSet(this.handle, ref structure);
-                    this.host.cd046bb247c60b3f53df90f3d6c1e1d62();
+                    this.host.RefreshPreview();
                 }
             }
         }
@@ -88,15 +88,15 @@ namespace App
         {
             if (this.scrollBarLevel.Value == 6)
             {
-                this.labelOffset.Text = "\u6b63\u4e2d";
+                this.labelOffset.Text = "Centre";
             }
             else if (this.scrollBarLevel.Value < 6)
             {
-                this.labelOffset.Text = (6 - this.scrollBarLevel.Value) + " \x987e\x55dc";
+                this.labelOffset.Text = (6 - this.scrollBarLevel.Value) + " darker";
             }
             else if (this.scrollBarLevel.Value > 6)
             {
-                this.labelOffset.Text = (this.scrollBarLevel.Value - 6) + " \x500d\x987e";
+                this.labelOffset.Text = (this.scrollBarLevel.Value - 6) + " brighter";
             }
             else
             {
@@ -147,7 +147,7 @@ namespace App
 
         private void labelMax_Click(object sender, EventArgs e)
         {
-            NativeSettings.ClampNumericValue(this.numericValue, (decimal) 0x198);
+            this.scrollBarLevel.Value = 12;
         }
 
         protected override void Dispose(bool disposing)
@@ -182,50 +182,50 @@ namespace App
             this.groupBoxAdjust.Font = new Font("\u65b0\u7d30\u660e\u9ad4", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.groupBoxAdjust.Location = new Point(8, 8);
             this.groupBoxAdjust.Name = "GroupBox_vfADJ";
-            this.groupBoxAdjust.Size = new Size(0xd8, 0x8c);
+            this.groupBoxAdjust.Size = new Size(280, 0x8c);
             this.groupBoxAdjust.TabIndex = 0;
             this.groupBoxAdjust.TabStop = false;
-            this.groupBoxAdjust.Text = "vf \u6307\u793a\u7167\u660e";
+            this.groupBoxAdjust.Text = "Level";
             this.labelOffset.Cursor = Cursors.Hand;
             this.labelOffset.Font = new Font("\u65b0\u7d30\u660e\u9ad4", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.labelOffset.Location = new Point(200, 80);
             this.labelOffset.Name = "Label2_vfADJ";
             this.labelOffset.Size = new Size(0x30, 0x10);
             this.labelOffset.TabIndex = 5;
-            this.labelOffset.Text = "\u6b63\u4e2d";
-            this.toolTip.SetToolTip(this.labelOffset, "\u5fa9\u5e30");
+            this.labelOffset.Text = "Centre";
+            this.toolTip.SetToolTip(this.labelOffset, "Back to the centre");
             this.labelOffset.Click += new EventHandler(this.labelOffset_Click);
             this.scrollBarLevel.Location = new Point(0x4c, 0x22);
             this.scrollBarLevel.Maximum = 0x1a;
             this.scrollBarLevel.Name = "HScrollBar_vfADJ";
             this.scrollBarLevel.Size = new Size(0x98, 0x10);
             this.scrollBarLevel.TabIndex = 1;
-            this.toolTip.SetToolTip(this.scrollBarLevel, "\u8abf\u6574\u5149\u7dda\u68af\u5ea6[-6 ~ +6]");
+            this.toolTip.SetToolTip(this.scrollBarLevel, "Level from -6 to +6");
             this.scrollBarLevel.Value = 6;
             this.scrollBarLevel.ValueChanged += new EventHandler(this.scrollBarLevel_ValueChanged);
             this.labelMin.Cursor = Cursors.Hand;
             this.labelMin.Font = new Font("\u65b0\u7d30\u660e\u9ad4", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.labelMin.Location = new Point(8, 0x24);
             this.labelMin.Name = "Label_vfADJ_Min";
-            this.labelMin.Size = new Size(0x18, 0x10);
+            this.labelMin.Size = new Size(0x40, 0x10);
             this.labelMin.TabIndex = 2;
-            this.labelMin.Text = "\u6687";
+            this.labelMin.Text = "Dark";
             this.labelMin.Click += new EventHandler(this.labelMin_Click);
             this.labelMax.Cursor = Cursors.Hand;
             this.labelMax.Font = new Font("\u65b0\u7d30\u660e\u9ad4", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.labelMax.Location = new Point(0xec, 0x24);
+            this.labelMax.Location = new Point(232, 0x24);
             this.labelMax.Name = "Label_vfADJ_Max";
-            this.labelMax.Size = new Size(0x10, 0x10);
+            this.labelMax.Size = new Size(44, 0x10);
             this.labelMax.TabIndex = 3;
-            this.labelMax.Text = "\u660e";
+            this.labelMax.Text = "Bright";
             this.labelMax.Click += new EventHandler(this.labelMax_Click);
             this.checkBoxShort.Font = new Font("\u65b0\u7d30\u660e\u9ad4", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
             this.checkBoxShort.Location = new Point(8, 0x34);
             this.checkBoxShort.Name = "CheckBox_vfADJ_LessT";
             this.checkBoxShort.Size = new Size(0xd0, 0x14);
             this.checkBoxShort.TabIndex = 3;
-            this.checkBoxShort.Text = "\u7e2e\u77ed\u8abf\u6574\u6642\u9593";
-            this.toolTip.SetToolTip(this.checkBoxShort, "\u8abf\u6574\u6642\u9593\u8f03\u77ed\u3002");
+            this.checkBoxShort.Text = "Short adjustment time";
+            this.toolTip.SetToolTip(this.checkBoxShort, "The adjustment takes less time.");
             this.checkBoxShort.UseVisualStyleBackColor = true;
             this.checkBoxShort.CheckedChanged += new EventHandler(this.checkBoxShort_CheckedChanged);
             this.numericValue.Font = new Font("\u65b0\u7d30\u660e\u9ad4", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
@@ -236,20 +236,20 @@ namespace App
             this.numericValue.Size = new Size(0xd0, 0x16);
             this.numericValue.TabIndex = 5;
             this.numericValue.TextAlign = HorizontalAlignment.Center;
-            this.toolTip.SetToolTip(this.numericValue, "\u8abf\u6574\u65b9\u6cd5[0 ~ FFFF]");
+            this.toolTip.SetToolTip(this.numericValue, "Adjustment value from 0 to 65535");
             this.numericValue.Value = new decimal(new int[] { 0xffff, 0, 0, 0 });
             this.numericValue.ValueChanged += new EventHandler(this.numericValue_ValueChanged);
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0xec, 0x9b);
+            base.ClientSize = new Size(296, 0x9b);
             base.ControlBox = false;
             base.Controls.Add(this.groupBoxAdjust);
             base.FormBorderStyle = FormBorderStyle.FixedToolWindow;
             base.Name = "Form_VFADJ";
             base.ShowIcon = false;
             base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
-            this.Text = "\u641c\u5c0b\u5149\u7dda\u8abf\u6574";
+            base.StartPosition = FormStartPosition.Manual;
+            this.Text = "Level";
             base.Load += new EventHandler(this.DeviceSettingsForm_Load);
             this.groupBoxAdjust.ResumeLayout(false);
             ((ISupportInitialize) this.numericValue).EndInit();

@@ -220,19 +220,19 @@ namespace App
             }
 
             this.clientHeight = currentHeightElem + verticalFormExtra
-                + host.ScaleVertical(ConstantTable.GetInt32(30960));
+                + host.ScaleHeight(ConstantTable.GetInt32(30960));
             System.Drawing.Rectangle desktopAreaProperties = System.Windows.Forms.Screen.GetWorkingArea(this);
 
             if (this.clientHeight > (desktopAreaProperties.Height
-                - host.ScaleVertical(ConstantTable.GetInt32(30964))))
+                - host.ScaleHeight(ConstantTable.GetInt32(30964))))
             {
                 this.clientHeight = desktopAreaProperties.Height
-                    - host.ScaleVertical(ConstantTable.GetInt32(30968));
-                horizontalFormExtra += host.ScaleHorizontal(ConstantTable.GetInt32(30972));
+                    - host.ScaleHeight(ConstantTable.GetInt32(30968));
+                horizontalFormExtra += host.ScaleWidth(ConstantTable.GetInt32(30972));
             }
 
             this.clientWidth = inventoryForm.Width
-                + horizontalFormExtra + host.ScaleHorizontal(ConstantTable.GetInt32(30976));
+                + horizontalFormExtra + host.ScaleWidth(ConstantTable.GetInt32(30976));
 
             this.Height = clientHeight;
             this.Width = clientWidth;

@@ -95,7 +95,7 @@ namespace App
 			}
 
 			// Set the "double density" value to checkbox.
-			if ((diskType & 0x0F) > 0xC)
+			if ((diskType & 0xF0) == 0xC0)
 			{
 				chkDD.Checked = true;
 			}
