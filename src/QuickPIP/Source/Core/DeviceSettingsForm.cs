@@ -188,9 +188,9 @@ namespace App
             this.groupBoxAdjust.Text = "Level";
             this.labelOffset.Cursor = Cursors.Hand;
             this.labelOffset.Font = new Font("\u65b0\u7d30\u660e\u9ad4", 9f, FontStyle.Bold, GraphicsUnit.Point, 0);
-            this.labelOffset.Location = new Point(200, 80);
+            this.labelOffset.Location = new Point(196, 80);
             this.labelOffset.Name = "Label2_vfADJ";
-            this.labelOffset.Size = new Size(0x30, 0x10);
+            this.labelOffset.Size = new Size(76, 0x10);
             this.labelOffset.TabIndex = 5;
             this.labelOffset.Text = "Centre";
             this.toolTip.SetToolTip(this.labelOffset, "Back to the centre");
