@@ -61,6 +61,7 @@ namespace App
 			this.addImageMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.addObjectMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.objectPropertiesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.timelineMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.timingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.projectMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.projectSettingsMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -184,6 +185,7 @@ namespace App
 			// 
 			this.viewMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
 			this.menuItemPreview,
+			this.timelineMenuItem,
 			this.menuItemDetails,
 			this.viewSeparator,
 			this.menuItemSmallIcons,
@@ -390,6 +392,12 @@ namespace App
 			this.objectPropertiesMenuItem.Name = "objectPropertiesMenuItem";
 			this.objectPropertiesMenuItem.Text = "&Properties...";
 			this.objectPropertiesMenuItem.Click += new System.EventHandler(this.EditDisplayObject);
+			// 
+			// timelineMenuItem
+			// 
+			this.timelineMenuItem.Name = "timelineMenuItem";
+			this.timelineMenuItem.Text = "&Timeline";
+			this.timelineMenuItem.Click += new System.EventHandler(this.timelineMenuItem_Click);
 			// 
 			// projectMenu
 			// 
@@ -605,6 +613,7 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem addImageMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem addObjectMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem objectPropertiesMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem timelineMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem timingMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem projectMenu;
 		internal System.Windows.Forms.ToolStripMenuItem projectSettingsMenuItem;

@@ -31,6 +31,7 @@ namespace App
 		internal ColorEditorForm inputSettingsForm;
 		internal TunerForm tunerForm;
 		internal MainForm3 dispObjForm;
+		internal ImageViewerForm timelineForm;
 
 		internal static class DialogCache
 		{
@@ -307,6 +308,7 @@ namespace App
 			IsDirty = changed;
 			AppStartup.SaveSetting(StringTable.Get(14621), System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fileName)));
 			LoadStartupData();
+			UpdateTimelineSelection();
 			UpdateTitle();
 		}
 
@@ -481,8 +483,17 @@ namespace App
 			NativeSettings.MessageApi.MessageDisplayLast();
 			RefreshInputList(0);
 			RefreshSourceList(0);
+			UpdateTimelineSelection();
 			IsDirty = true;
 			UpdateTitle();
+		}
+
+		void UpdateTimelineSelection()
+		{
+			if (timelineForm != null && !timelineForm.IsDisposed)
+			{
+				timelineForm.UpdateSelection();
+			}
 		}
 
 		public void ShowInputSettings(uint inputId)
@@ -556,6 +567,19 @@ namespace App
 			tunerForm.SelectId(SelectedInputId(unchecked((uint)-1)));
 			tunerForm.ShowDialog();
 			UpdateTitle();
+		}
+
+		void timelineMenuItem_Click(object sender, EventArgs e)
+		{
+			if (timelineForm == null || timelineForm.IsDisposed)
+			{
+				timelineForm = new ImageViewerForm(this);
+				timelineForm.FormClosed += (s, args) => NativeSettings.TimelineViewApi.TimelineViewEnd();
+				AddOwnedForm(timelineForm);
+			}
+			timelineForm.Show();
+			timelineForm.InitializeDialog();
+			timelineForm.Activate();
 		}
 
 		public void EditDisplayObject(object sender, EventArgs e)
@@ -651,6 +675,10 @@ namespace App
 				item.Selected = id == selectId;
 			}
 			SourceList.EndUpdate();
+			if (timelineForm != null && !timelineForm.IsDisposed)
+			{
+				timelineForm.ResetScrollRange();
+			}
 		}
 
 		void exitMenuItem_Click(object sender, EventArgs e)

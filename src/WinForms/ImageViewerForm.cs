@@ -634,7 +634,7 @@ namespace App
                 if (requestedMaximumScroll < ConstantTable.GetFloat(3972))
                 {
                     float current_level = NativeSettings.TimelineDispObjApi.
-                        TimelineDispObjGetStart(selectedObject, selectedItem) - requestedMaximumScroll;
+                        TimelineDispObjGetStart(selectedObject, selectedItem) + requestedMaximumScroll;
                     uint new_color_tex = (uint)ConstantTable.GetInt(3976);
                     if (selectedItem > (uint)ConstantTable.GetInt(3980)) { new_color_tex = selectedItem - (uint)ConstantTable.GetInt(3984); }
                     float new_level =
@@ -709,7 +709,7 @@ namespace App
                     if (NativeSettings.DispObjApi.DispObjRemove(
                         selectedObject, (uint)ConstantTable.GetInt(4048)) != 0)
                     { NativeSettings.MessageApi.MessageDisplayLast(); }
-                    host.UpdateDisplayObjectList(
+                    host.RefreshSourceList(
                         (uint)ConstantTable.GetInt(4052));
                     selectedObject = (uint)ConstantTable.GetInt(4056);
                     selectedItem = (uint)ConstantTable.GetInt(4060);

@@ -1965,3 +1965,64 @@ EXPORT void RenderEnd(void)
     free(render.path);
     render.path = NULL;
 }
+
+/* ---------- the timeline view: it draws nothing but keeps its geometry ----------
+ * One row of TIMELINE_ROW pixels per display object from the first row shown; the view's width
+ * spans 1/zoom seconds from its left time. */
+#define TIMELINE_ROW 20
+
+static struct { uint32_t width, height, first_row, selected_obj, selected_item; float left, zoom; } view = { .zoom = 1 };
+
+EXPORT int32_t TimelineViewInit(void *handle, uint32_t width, uint32_t height)
+{
+    (void)handle;
+    view.width = width;
+    view.height = height;
+    return 0;
+}
+
+EXPORT void TimelineViewEnd(void) { view.width = view.height = 0; }
+
+EXPORT void TimelineViewRefresh(uint32_t finishEditMode) { (void)finishEditMode; }
+
+EXPORT uint32_t TimelineViewGetMaxY(void)
+{
+    uint32_t rows = view.height / TIMELINE_ROW;
+    return obj_count > rows ? obj_count - rows : 0;
+}
+
+EXPORT void TimelineViewSetPosition(float posX, uint32_t newY, float zoom)
+{
+    view.left = posX;
+    view.first_row = newY;
+    view.zoom = zoom > 0 ? zoom : 1;
+}
+
+/* the object of the row at y and its change point at the time at x; < 0 when no object is there */
+EXPORT int32_t TimelineViewFindXY(uint32_t x, uint32_t y, uint32_t *idObj, uint32_t *idItem, float *atSeconds)
+{
+    uint32_t obj = view.first_row + y / TIMELINE_ROW + 1;
+    *atSeconds = view.width ? view.left + (float)x / (view.width * view.zoom) : -1;
+    *idObj = 0;
+    *idItem = 0xFFFFFFFFu;
+    if (obj > obj_count || x >= view.width || y >= view.height) return -1;
+    *idObj = obj;
+    for (uint32_t i = 0; i < objs[obj - 1].point_count && objs[obj - 1].points[i].start <= *atSeconds; i++) *idItem = i;
+    return 0;
+}
+
+EXPORT void TimelineViewSetSelection(uint32_t inputID, uint32_t objID)
+{
+    view.selected_obj = inputID;
+    view.selected_item = objID;
+}
+
+EXPORT qchar *InputGetName(uint32_t index)
+{
+    char *name = index >= 1 && index <= input_count ? name_utf8(inputs[index - 1].info.name) : strdup("");
+    qchar *r = utf8_to_utf16(name);
+    free(name);
+    return r;
+}
+
+EXPORT float InputGetOffset(uint32_t index) { return index >= 1 && index <= input_count ? inputs[index - 1].info.offset : 0; }
