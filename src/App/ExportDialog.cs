@@ -89,7 +89,7 @@ namespace App
 			NativeSettings.ClampNumericValue(this.copiesUpDown, FloatToDecimal.Convert(this.ratio));
 			NativeSettings.ClampNumericValue(this.rightMarginUpDown, this.fourthValue);
 			NativeSettings.ClampNumericValue(this.heightBox, this.heightPixels);
-			this.qualityTrack.Value = (uint)this.compressionLevel == 5 ? 0 : (int)this.compressionLevel + 1;
+			this.qualityTrack.Value = (uint)this.compressionLevel == (uint)ConstantTable.GetInt(10796) ? 0 : (int)this.compressionLevel + ConstantTable.GetInt(10800);
 			this.embedFontsCheck.Checked = this.pageCount > 0;
 			this.rangeLabel.Text = this.marginLeft + " x " + this.firstValue;
 			this.headerText.Enabled = this.includeHeadersCheck.Checked;

@@ -230,6 +230,15 @@ static char *name_utf8(const uint8_t *field)
     return r;
 }
 
+/* a name field as a fresh UTF-16 string; "" when there is no field */
+static qchar *name_utf16(const uint8_t *field)
+{
+    char *name = field ? name_utf8(field) : strdup("");
+    qchar *r = utf8_to_utf16(name);
+    free(name);
+    return r;
+}
+
 /* ---------- project model ---------- */
 
 static void project_clear(void)
@@ -1161,26 +1170,38 @@ static int image_size(const unsigned char *d, size_t n, uint32_t *w, uint32_t *h
     return 0;
 }
 
+/* the whole file into *data; -1 with a message for func when it can't be read */
+static int read_file(const char *func, const char *path, unsigned char **data, size_t *len)
+{
+    unsigned char chunk[65536];
+    size_t got;
+    FILE *f = fopen(path, "rb");
+    *data = NULL;
+    *len = 0;
+    if (!f) {
+        set_msg(func, "%s: %s", path, strerror(errno));
+        return -1;
+    }
+    while ((got = fread(chunk, 1, sizeof chunk, f)) > 0) {
+        *data = realloc(*data, *len + got);
+        memcpy(*data + *len, chunk, got);
+        *len += got;
+    }
+    fclose(f);
+    return 0;
+}
+
 EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
 {
     char *path = utf16_to_utf8(name);
     uint32_t w, h;
+    unsigned char *data;
+    size_t len;
     clear_msg();
-    FILE *f = fopen(path, "rb");
-    if (!f) {
-        set_msg("DispObjAddEImageFromFile", "%s: %s", path, strerror(errno));
+    if (read_file("DispObjAddEImageFromFile", path, &data, &len) != 0) {
         free(path);
         return 0;
     }
-    unsigned char *data = NULL;
-    size_t len = 0, got;
-    unsigned char chunk[65536];
-    while ((got = fread(chunk, 1, sizeof chunk, f)) > 0) {
-        data = realloc(data, len + got);
-        memcpy(data + len, chunk, got);
-        len += got;
-    }
-    fclose(f);
     if (!image_size(data, len, &w, &h)) {
         set_msg("DispObjAddEImageFromFile", "%s is not a PNG, GIF, BMP or JPEG image.", path);
         free(data);
@@ -1522,10 +1543,7 @@ EXPORT void TemplateImportEnd(void) { template_clear(); }
 
 EXPORT qchar *DispObjGetName(uint32_t index)
 {
-    char *name = index >= 1 && index <= obj_count ? name_utf8(objs[index - 1].param.name) : strdup("");
-    qchar *r = utf8_to_utf16(name);
-    free(name);
-    return r;
+    return name_utf16(index >= 1 && index <= obj_count ? objs[index - 1].param.name : NULL);
 }
 
 EXPORT uint32_t DispObjGetType(uint32_t index) { return index >= 1 && index <= obj_count ? objs[index - 1].param.visible : 0; }
@@ -1614,22 +1632,13 @@ EXPORT int32_t DispObjBitmapClear(uint32_t index)
 EXPORT int32_t DispObjBitmapImport(uint32_t index, const qchar *fileName)
 {
     char *path = utf16_to_utf8(fileName);
+    unsigned char *data;
+    size_t len;
     clear_msg();
-    if (!obj_valid("DispObjBitmapImport", index)) { free(path); return -1; }
-    FILE *f = fopen(path, "rb");
-    if (!f) {
-        set_msg("DispObjBitmapImport", "%s: %s", path, strerror(errno));
+    if (!obj_valid("DispObjBitmapImport", index) || read_file("DispObjBitmapImport", path, &data, &len) != 0) {
         free(path);
         return -1;
     }
-    unsigned char *data = NULL, chunk[65536];
-    size_t len = 0, got;
-    while ((got = fread(chunk, 1, sizeof chunk, f)) > 0) {
-        data = realloc(data, len + got);
-        memcpy(data + len, chunk, got);
-        len += got;
-    }
-    fclose(f);
     free(path);
     free(objs[index - 1].bitmap);
     objs[index - 1].bitmap = data;
@@ -2019,10 +2028,7 @@ EXPORT void TimelineViewSetSelection(uint32_t inputID, uint32_t objID)
 
 EXPORT qchar *InputGetName(uint32_t index)
 {
-    char *name = index >= 1 && index <= input_count ? name_utf8(inputs[index - 1].info.name) : strdup("");
-    qchar *r = utf8_to_utf16(name);
-    free(name);
-    return r;
+    return name_utf16(index >= 1 && index <= input_count ? inputs[index - 1].info.name : NULL);
 }
 
 EXPORT float InputGetOffset(uint32_t index) { return index >= 1 && index <= input_count ? inputs[index - 1].info.offset : 0; }

@@ -33,19 +33,6 @@ namespace App.Tests
             button.BeginInvoke((Action)button.PerformClick);
         }
 
-        private static bool Press(Form form, string text)
-        {
-            foreach (Control control in form.Controls)
-            {
-                if (control is Button && control.Text == text)
-                {
-                    ((Button)control).PerformClick();
-                    return true;
-                }
-            }
-            return false;
-        }
-
         // Exports as a user does: set acts on the dialog before Create, file answers the save dialog, other answers
         // the windows that follow (progress, the program dialog); each message is noted and answered with OK.
         private List<string> Export(Action<ExportDialog> set, string file, Func<Form, bool> other = null)

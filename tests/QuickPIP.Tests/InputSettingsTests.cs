@@ -240,11 +240,7 @@ namespace App.Tests
                 using (Program.Answering(form =>
                 {
                     NativeSettings.ColorPicker.Color = Color.FromArgb(10, 20, 30);
-                    foreach (Control control in form.Controls)
-                    {
-                        if (control is Button && control.Text == "OK") { ((Button)control).PerformClick(); return true; }
-                    }
-                    return false;
+                    return Press(form, "OK");
                 }))
                 {
                     Get<Button>(settings, "helpButton").PerformClick();

@@ -39,11 +39,6 @@ namespace App.Tests
             window.Dispose();
         }
 
-        private static NativeSettings.DispObjApi.DispObjParam Object(uint id)
-        {
-            return (NativeSettings.DispObjApi.DispObjParam)Marshal.PtrToStructure(NativeSettings.DispObjApi.DispObjGet(id), typeof(NativeSettings.DispObjApi.DispObjParam));
-        }
-
         // Opens the properties of the object in row index as a user does and returns the window.
         private MainForm3 Open(int index)
         {
@@ -91,10 +86,7 @@ namespace App.Tests
                 if (form.GetType().Name == "MessageBoxForm")
                 {
                     messages.Add(Get<string>(form, "msgbox_text"));
-                    foreach (Control control in form.Controls)
-                    {
-                        if (control is Button && (control.Text == "OK" || control.Text == "Yes")) { ((Button)control).PerformClick(); return true; }
-                    }
+                    if (Press(form, "OK") || Press(form, "Yes")) return true;
                 }
                 if (form is InputDialog && form.Visible)
                 {
@@ -211,8 +203,7 @@ namespace App.Tests
             {
                 if (form.GetType().Name == "MessageBoxForm")
                 {
-                    foreach (Control control in form.Controls) if (control is Button && (control.Text == "OK" || control.Text == "Yes")) { ((Button)control).PerformClick(); return true; }
-                    return false;
+                    return Press(form, "OK") || Press(form, "Yes");
                 }
                 if (form is MainForm4)
                 {

@@ -110,6 +110,25 @@ namespace App.Tests
             return (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(NativeSettings.InputApi.InputGetMain(id), typeof(NativeSettings.InputApi.InputInfo));
         }
 
+        public static NativeSettings.DispObjApi.DispObjParam Object(uint id)
+        {
+            return (NativeSettings.DispObjApi.DispObjParam)Marshal.PtrToStructure(NativeSettings.DispObjApi.DispObjGet(id), typeof(NativeSettings.DispObjApi.DispObjParam));
+        }
+
+        // Clicks the form's button with this text, as a user answers a message box.
+        public static bool Press(Form form, string text)
+        {
+            foreach (Control control in form.Controls)
+            {
+                if (control is Button && control.Text == text)
+                {
+                    ((Button)control).PerformClick();
+                    return true;
+                }
+            }
+            return false;
+        }
+
         public static void SelectInput(MainForm window, int index)
         {
             foreach (ListViewItem item in window.TargetList.Items) item.Selected = item.Index == index;

@@ -1,6 +1,5 @@
 using System;
 using System.Reflection;
-using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,11 +31,6 @@ namespace App.Tests
 
 
 
-
-        private static NativeSettings.DispObjApi.DispObjParam Object(uint id)
-        {
-            return (NativeSettings.DispObjApi.DispObjParam)Marshal.PtrToStructure(NativeSettings.DispObjApi.DispObjGet(id), typeof(NativeSettings.DispObjApi.DispObjParam));
-        }
 
 
 

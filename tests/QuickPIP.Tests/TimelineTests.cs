@@ -77,7 +77,7 @@ namespace App.Tests
                 if (form.GetType().Name == "MessageBoxForm")
                 {
                     messages.Add(Get<string>(form, "msgbox_text"));
-                    foreach (Control control in form.Controls) if (control is Button && (control.Text == "OK" || control.Text == "Yes")) { ((Button)control).PerformClick(); return true; }
+                    if (Press(form, "OK") || Press(form, "Yes")) return true;
                 }
                 return false;
             }))
