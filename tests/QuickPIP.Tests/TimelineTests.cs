@@ -100,6 +100,16 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TheScrollBarsLieInsideTheWindowBesideTheView()
+        {
+            VScrollBar rows = Get<VScrollBar>(timeline, "vScrollBar");
+            HScrollBar time = Get<HScrollBar>(timeline, "hScrollBar");
+            Assert.True(timeline.ClientRectangle.Contains(rows.Bounds));
+            Assert.True(timeline.ClientRectangle.Contains(time.Bounds));
+            Assert.Equal(new[] { view.Right, view.Bottom }, new[] { rows.Left, time.Top });
+        }
+
+        [Fact]
         public void ZoomAndScrollChangeTheVisibleRange()
         {
             float whole = Get<float>(timeline, "zoom");
