@@ -358,6 +358,7 @@ namespace App {
 
 		private void BCancel_Click(object sender, System.EventArgs e)
 		{
+			DialogResult = DialogResult.Cancel;
 			Hide();
 		}
 
@@ -409,6 +410,7 @@ namespace App {
 
 			NativeSettings.TemplateApi.TemplateExportClose();
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
+			DialogResult = DialogResult.OK;
 			Hide();
 		}
 

@@ -5,9 +5,11 @@
  * renderer, previews, export) can't be had, so this plain C library exports
  * the functions that the C# program calls, with the least real behaviour:
  * it keeps a project in memory, reads and writes it in a plain text project
- * file of its own, and keeps a recovery copy at each undo point that a normal
- * exit removes. It draws nothing; previews are ids and the main preview is a
- * clock. An export copies the main input's file while its time runs. The eyedropper reads a screen pixel through libX11, and the edition
+ * file of its own, and keeps a recovery copy that follows the project from its
+ * first undo point on and that a normal exit removes. It draws nothing; previews
+ * are ids and the main preview is a clock. An export copies the main input's
+ * file while its time runs. The eyedropper reads a screen pixel and Paste
+ * image the clipboard through libX11, and the edition
  * is Free. It is built with gcc into an ELF shared
  * library named QuickPIPc.dll, which Mono loads through [DllImport].
  *
@@ -19,6 +21,7 @@
 #include <dirent.h>
 #include <dlfcn.h>
 #include <errno.h>
+#include <limits.h>
 #include <math.h>
 #include <stddef.h>
 #include <locale.h>
@@ -90,6 +93,7 @@ typedef struct {
 } Input;
 
 #define BLOCK_SIZE 800          /* an object's style block (DispObjListStyle) */
+#define PIP_OPTIONS_SIZE 12     /* a PiP window's options (OptionsForm3.DeviceState), at the block's start */
 #define MAX_POINTS 64
 
 typedef struct {
@@ -119,6 +123,8 @@ static float wiz_width, wiz_height, wiz_fps;
 
 static char data_dir[4096];
 static int recovery_found;
+static int recovery_kept;           /* from the first undo point on, the recovery copy follows the project */
+static uint64_t recovery_hash;      /* the project_hash() of the copy last written */
 static uint32_t media_lib_flags;
 
 #define UNDO_DEPTH 32
@@ -277,7 +283,7 @@ static Obj *obj_append(void)
 /*
  * Project file (plain text, UTF-8, one item a line, fields separated by tabs):
  *   QuickPIP project 1
- *   input   NAME  PATH  KIND  LEVEL  WIDTHpx  HEIGHTpx  LENGTHs  TRIM-IN  TRIM-OUT  OFFSET  [SETTINGS-IN-HEX]
+ *   input   NAME  PATH  KIND  LEVEL  WIDTHpx  HEIGHTpx  LENGTHs  TRIM-IN  TRIM-OUT  OFFSET  [SETTINGS-IN-HEX  [OVERLAPs]]
  *   object  NAME  TYPE  INPUT-ID  X  Y  WIDTH  HEIGHT  ACTIVE  [IMAGE-BYTES-IN-HEX]
  *   wizard  MODE  WIDTH  HEIGHT  FRAMES-PER-SECOND
  */
@@ -294,7 +300,7 @@ static int project_write(FILE *f)
         fprintf(f, "input\t%s\t%s\t%u\t%u\t%u\t%u\t%g\t%g\t%g\t%g\t", name, inputs[i].path, in->flags, in->level,
                 in->posx, in->posy, in->width, in->start_time, in->duration, in->offset);
         for (size_t b = 0; b < sizeof(QpInputAdjust); b++) fprintf(f, "%02x", ((unsigned char *)&inputs[i].adjust)[b]);
-        fputc('\n', f);
+        fprintf(f, "\t%g\n", in->height);
         free(name);
     }
     for (uint32_t i = 0; i < obj_count; i++) {
@@ -354,6 +360,7 @@ static int project_read(FILE *f)
             in->info.offset = strtof(fl[10], NULL);
             if (n >= 12 && strlen(fl[11]) == 2 * sizeof(QpInputAdjust))
                 for (size_t b = 0; b < sizeof(QpInputAdjust); b++) sscanf(fl[11] + 2 * b, "%2hhx", (unsigned char *)&in->adjust + b);
+            if (n >= 13) in->info.height = strtof(fl[12], NULL);
         } else if (strcmp(fl[0], "object") == 0 && n >= 9) {
             Obj *o = obj_append();
             set_name(o->param.name, fl[1]);
@@ -453,6 +460,34 @@ static const char *recovery_path(void)
     return path;
 }
 
+/* a checksum of the project in memory, to see whether it changed since the last recovery copy */
+static uint64_t project_hash(void)
+{
+    uint64_t h = 14695981039346656037ull;
+#define HASH(p, n) for (size_t b = 0; b < (size_t)(n); b++) h = (h ^ ((const unsigned char *)(p))[b]) * 1099511628211ull
+    HASH(inputs, input_count * sizeof(Input));
+    for (uint32_t i = 0; i < input_count; i++) HASH(inputs[i].path, strlen(inputs[i].path));
+    HASH(objs, obj_count * sizeof(Obj));
+    HASH(&wiz_set, sizeof wiz_set);
+    HASH(&wiz_mode, sizeof wiz_mode);
+    HASH(&wiz_width, sizeof wiz_width);
+    HASH(&wiz_height, sizeof wiz_height);
+    HASH(&wiz_fps, sizeof wiz_fps);
+#undef HASH
+    return h;
+}
+
+/* writes the recovery copy when the project changed since the last one; -1 when it can't be written */
+static int recovery_update(void)
+{
+    if (!recovery_kept || !data_dir[0]) return 0;
+    uint64_t h = project_hash();
+    if (h == recovery_hash) return 0;
+    if (project_save_file(recovery_path()) != 0) return -1;
+    recovery_hash = h;
+    return 0;
+}
+
 __attribute__((destructor)) static void engine_end(void)
 {
     if (data_dir[0]) unlink(recovery_path());
@@ -481,6 +516,7 @@ EXPORT int32_t AppInit(uint32_t action)
         return -2;
     }
     recovery_found = stat(recovery_path(), &st) == 0;
+    recovery_kept = 0;
     project_clear();
     while (undo_count > 0) free(undo_stack[--undo_count]);
     return 1;
@@ -514,13 +550,10 @@ EXPORT uint32_t GetAppEdition(void) { return app_edition; }
 
 EXPORT void TestSetAppEdition(uint32_t edition) { app_edition = edition; }
 
-/* ---------- eyedropper: the colour of the screen pixel the user clicks, under X11 ---------- */
+/* ---------- libX11, loaded on first use: the eyedropper and the clipboard ---------- */
 
 static struct {
     void *lib;
-    Display *display;
-    Window root;
-    Cursor cursor;
     Display *(*open)(const char *);
     int (*close)(Display *);
     Window (*root_window)(Display *);
@@ -531,14 +564,55 @@ static struct {
     int (*pending)(Display *);
     int (*next_event)(Display *, XEvent *);
     XImage *(*get_image)(Display *, Drawable, int, int, unsigned int, unsigned int, unsigned long, int);
+    Atom (*intern_atom)(Display *, const char *, Bool);
+    Window (*create_window)(Display *, Window, int, int, unsigned int, unsigned int, unsigned int, unsigned long, unsigned long);
+    int (*select_input)(Display *, Window, long);
+    int (*convert_selection)(Display *, Atom, Atom, Atom, Window, Time);
+    Bool (*check_event)(Display *, Window, int, XEvent *);
+    int (*get_property)(Display *, Window, Atom, long, long, Bool, Atom, Atom *, int *, unsigned long *, unsigned long *,
+                        unsigned char **);
+    int (*free)(void *);
+} x11;
+
+/* a connection to the X display, or NULL */
+static Display *x11_open(void)
+{
+    if (!x11.lib && (x11.lib = dlopen("libX11.so.6", RTLD_NOW))) {
+        *(void **)&x11.open = dlsym(x11.lib, "XOpenDisplay");
+        *(void **)&x11.close = dlsym(x11.lib, "XCloseDisplay");
+        *(void **)&x11.root_window = dlsym(x11.lib, "XDefaultRootWindow");
+        *(void **)&x11.font_cursor = dlsym(x11.lib, "XCreateFontCursor");
+        *(void **)&x11.free_cursor = dlsym(x11.lib, "XFreeCursor");
+        *(void **)&x11.grab = dlsym(x11.lib, "XGrabPointer");
+        *(void **)&x11.ungrab = dlsym(x11.lib, "XUngrabPointer");
+        *(void **)&x11.pending = dlsym(x11.lib, "XPending");
+        *(void **)&x11.next_event = dlsym(x11.lib, "XNextEvent");
+        *(void **)&x11.get_image = dlsym(x11.lib, "XGetImage");
+        *(void **)&x11.intern_atom = dlsym(x11.lib, "XInternAtom");
+        *(void **)&x11.create_window = dlsym(x11.lib, "XCreateSimpleWindow");
+        *(void **)&x11.select_input = dlsym(x11.lib, "XSelectInput");
+        *(void **)&x11.convert_selection = dlsym(x11.lib, "XConvertSelection");
+        *(void **)&x11.check_event = dlsym(x11.lib, "XCheckTypedWindowEvent");
+        *(void **)&x11.get_property = dlsym(x11.lib, "XGetWindowProperty");
+        *(void **)&x11.free = dlsym(x11.lib, "XFree");
+    }
+    return x11.lib && x11.open ? x11.open(NULL) : NULL;
+}
+
+/* ---------- eyedropper: the colour of the screen pixel the user clicks, under X11 ---------- */
+
+static struct {
+    Display *display;
+    Window root;
+    Cursor cursor;
 } eye;
 
 EXPORT void EyedropperCancel(void)
 {
     if (!eye.display) return;
-    eye.ungrab(eye.display, CurrentTime);
-    eye.free_cursor(eye.display, eye.cursor);
-    eye.close(eye.display);
+    x11.ungrab(eye.display, CurrentTime);
+    x11.free_cursor(eye.display, eye.cursor);
+    x11.close(eye.display);
     eye.display = NULL;
 }
 
@@ -546,25 +620,13 @@ EXPORT int32_t EyedropperStart(void)
 {
     clear_msg();
     EyedropperCancel();
-    if (!eye.lib && (eye.lib = dlopen("libX11.so.6", RTLD_NOW))) {
-        *(void **)&eye.open = dlsym(eye.lib, "XOpenDisplay");
-        *(void **)&eye.close = dlsym(eye.lib, "XCloseDisplay");
-        *(void **)&eye.root_window = dlsym(eye.lib, "XDefaultRootWindow");
-        *(void **)&eye.font_cursor = dlsym(eye.lib, "XCreateFontCursor");
-        *(void **)&eye.free_cursor = dlsym(eye.lib, "XFreeCursor");
-        *(void **)&eye.grab = dlsym(eye.lib, "XGrabPointer");
-        *(void **)&eye.ungrab = dlsym(eye.lib, "XUngrabPointer");
-        *(void **)&eye.pending = dlsym(eye.lib, "XPending");
-        *(void **)&eye.next_event = dlsym(eye.lib, "XNextEvent");
-        *(void **)&eye.get_image = dlsym(eye.lib, "XGetImage");
-    }
-    if (!eye.lib || !eye.open || !(eye.display = eye.open(NULL))) {
+    if (!(eye.display = x11_open())) {
         set_msg("EyedropperStart", "The screen can't be read: no X display.");
         return -2;
     }
-    eye.root = eye.root_window(eye.display);
-    eye.cursor = eye.font_cursor(eye.display, 34 /* XC_crosshair */);
-    if (eye.grab(eye.display, eye.root, False, ButtonPressMask, GrabModeAsync, GrabModeAsync, None, eye.cursor,
+    eye.root = x11.root_window(eye.display);
+    eye.cursor = x11.font_cursor(eye.display, 34 /* XC_crosshair */);
+    if (x11.grab(eye.display, eye.root, False, ButtonPressMask, GrabModeAsync, GrabModeAsync, None, eye.cursor,
                  CurrentTime) != GrabSuccess) {
         EyedropperCancel();
         set_msg("EyedropperStart", "The mouse can't be taken for the eyedropper.");
@@ -588,10 +650,10 @@ EXPORT int32_t EyedropperGet(void)
         set_msg("EyedropperGet", "The eyedropper is not picking.");
         return -2;
     }
-    while (eye.pending(eye.display)) {
-        eye.next_event(eye.display, &event);
+    while (x11.pending(eye.display)) {
+        x11.next_event(eye.display, &event);
         if (event.type != ButtonPress) continue;
-        XImage *image = eye.get_image(eye.display, eye.root, event.xbutton.x_root, event.xbutton.y_root, 1, 1, AllPlanes, ZPixmap);
+        XImage *image = x11.get_image(eye.display, eye.root, event.xbutton.x_root, event.xbutton.y_root, 1, 1, AllPlanes, ZPixmap);
         EyedropperCancel();
         if (!image) {
             set_msg("EyedropperGet", "The screen can't be read.");
@@ -690,7 +752,9 @@ EXPORT void ProjectSetUndoPoint(void)
     }
     undo_stack[undo_count] = buf;
     undo_size[undo_count++] = len;
-    if (data_dir[0] && project_save_file(recovery_path()) != 0)
+    recovery_kept = 1;
+    recovery_hash = 0;
+    if (recovery_update() != 0)
         set_msg("ProjectSetUndoPoint", "The recovery copy could not be written.");
 }
 
@@ -707,7 +771,8 @@ EXPORT void ProjectUndo(void)
 
 /* ---------- exported: inputs and display objects ---------- */
 
-EXPORT uint32_t InputCount(void) { return input_count + 1; }
+/* the lists and the preview read the project after each change: the recovery copy follows it there */
+EXPORT uint32_t InputCount(void) { recovery_update(); return input_count + 1; }
 
 EXPORT void *InputGetMain(uint32_t index)
 {
@@ -719,7 +784,7 @@ EXPORT void *InputGetMain(uint32_t index)
     return &inputs[index - 1].info;
 }
 
-EXPORT uint32_t DispObjCount(void) { return obj_count + 1; }
+EXPORT uint32_t DispObjCount(void) { recovery_update(); return obj_count + 1; }
 
 EXPORT void *DispObjGet(uint32_t index)
 {
@@ -1142,13 +1207,6 @@ EXPORT int32_t DispObjRemove(uint32_t index, uint32_t unLink)
     return 0;
 }
 
-EXPORT uint32_t DispObjAddEImageFromClipboard(void)
-{
-    clear_msg();
-    set_msg("DispObjAddEImageFromClipboard", "The clipboard can't be read by the stand-in engine.");
-    return 0;
-}
-
 static uint32_t be16(const unsigned char *p) { return (p[0] << 8) | p[1]; }
 static uint32_t be32(const unsigned char *p) { return ((uint32_t)p[0] << 24) | (p[1] << 16) | (p[2] << 8) | p[3]; }
 static uint32_t le16(const unsigned char *p) { return p[0] | (p[1] << 8); }
@@ -1191,6 +1249,21 @@ static int read_file(const char *func, const char *path, unsigned char **data, s
     return 0;
 }
 
+/* a new bitmap object of the image's pixel size that holds the image's bytes, named after stem */
+static uint32_t obj_add_image(const char *stem, unsigned char *data, size_t len, uint32_t w, uint32_t h)
+{
+    Obj *o = obj_append();
+    obj_set_unique_name(o, stem);
+    o->param.visible = 76;
+    o->param.locked = 1;
+    o->param.scale = (float)w;
+    o->param.rotation = (float)h;
+    o->param.color = 0xFFFFFFFFu;
+    o->bitmap = data;
+    o->bitmap_len = len;
+    return obj_count;
+}
+
 EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
 {
     char *path = utf16_to_utf8(name);
@@ -1213,17 +1286,75 @@ EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
     char stem[256];
     snprintf(stem, sizeof stem, "%s", base);
     if (strrchr(stem, '.')) *strrchr(stem, '.') = 0;
-    Obj *o = obj_append();
-    obj_set_unique_name(o, stem);
-    o->param.visible = 76;
-    o->param.locked = 1;
-    o->param.scale = (float)w;
-    o->param.rotation = (float)h;
-    o->param.color = 0xFFFFFFFFu;
-    o->bitmap = data;
-    o->bitmap_len = len;
     free(path);
-    return obj_count;
+    return obj_add_image(stem, data, len, w, h);
+}
+
+/* ---------- the clipboard's image, read from the CLIPBOARD selection under X11 ---------- */
+
+#define CLIPBOARD_WAIT_MS 500
+
+/* the next event of this type for window w; 0 when none came within CLIPBOARD_WAIT_MS */
+static int x11_wait(Display *d, Window w, int type, XEvent *event)
+{
+    for (int ms = 0; ms < CLIPBOARD_WAIT_MS; ms += 5) {
+        if (x11.check_event(d, w, type, event)) return 1;
+        usleep(5000);
+    }
+    return 0;
+}
+
+/* the clipboard converted to target into *data (malloc'd); -1 when its owner gives none */
+static int clipboard_read(Display *d, Window w, Atom target, unsigned char **data, size_t *len)
+{
+    Atom prop = x11.intern_atom(d, "QUICKPIPC_CLIPBOARD", False), incr = x11.intern_atom(d, "INCR", False), type;
+    XEvent event;
+    int format, parts = 0;
+    unsigned long count, after;
+    unsigned char *bytes;
+    *data = NULL;
+    *len = 0;
+    x11.convert_selection(d, x11.intern_atom(d, "CLIPBOARD", False), target, prop, w, CurrentTime);
+    if (!x11_wait(d, w, SelectionNotify, &event) || event.xselection.property == None) return -1;
+    for (;;) {
+        if (x11.get_property(d, w, prop, 0, LONG_MAX / 4, True, AnyPropertyType, &type, &format, &count, &after, &bytes) != Success)
+            return -1;
+        if (type != incr && count) {
+            *data = realloc(*data, *len + count * format / 8);
+            memcpy(*data + *len, bytes, count * format / 8);
+            *len += count * format / 8;
+        }
+        if (bytes) x11.free(bytes);
+        /* INCR: the data comes in parts, each a new value of the property, the last one empty */
+        if (type == incr) parts = 1;
+        else if (!parts || (type != None && count == 0)) return 0;
+        do
+            if (!x11_wait(d, w, PropertyNotify, &event)) return -1;
+        while (event.xproperty.state != PropertyNewValue || event.xproperty.atom != prop);
+    }
+}
+
+EXPORT uint32_t DispObjAddEImageFromClipboard(void)
+{
+    static const char *targets[] = { "image/png", "image/gif", "image/bmp", "image/jpeg" };
+    unsigned char *data;
+    size_t len;
+    uint32_t w, h, id = 0;
+    Display *d = x11_open();
+    clear_msg();
+    if (d) {
+        Window window = x11.create_window(d, x11.root_window(d), 0, 0, 1, 1, 0, 0, 0);
+        x11.select_input(d, window, PropertyChangeMask);
+        for (size_t t = 0; !id && t < sizeof targets / sizeof targets[0]; t++) {
+            if (clipboard_read(d, window, x11.intern_atom(d, targets[t], False), &data, &len) == 0 && image_size(data, len, &w, &h))
+                id = obj_add_image("Clipboard image", data, len, w, h);
+            else
+                free(data);
+        }
+        x11.close(d);
+    }
+    if (!id) set_msg("DispObjAddEImageFromClipboard", "The clipboard holds no PNG, GIF, BMP or JPEG image.");
+    return id;
 }
 
 /* ---------- adding media files as inputs ---------- */
@@ -1558,7 +1689,7 @@ EXPORT int32_t DispObjSetParam(uint32_t index, void *param)
 {
     clear_msg();
     if (!obj_valid("DispObjSetParam", index)) return -1;
-    memcpy(objs[index - 1].block, param, BLOCK_SIZE);
+    memcpy(objs[index - 1].block, param, objs[index - 1].param.visible == 10 ? PIP_OPTIONS_SIZE : BLOCK_SIZE);
     return 0;
 }
 
@@ -1839,7 +1970,7 @@ EXPORT int32_t MainPreviewInit(void *handle, uint32_t width, uint32_t height, ui
     return 0;
 }
 
-EXPORT void MainPreviewRedraw(void) { }
+EXPORT void MainPreviewRedraw(void) { recovery_update(); }
 
 EXPORT void MainPreviewRun(float startSeconds, float framesPerSecond, uint32_t level)
 {

@@ -114,12 +114,30 @@ namespace App.Tests
             Assert.Equal(200f, Object("logo").Scale);
         }
 
-        [Fact]
-        public void PasteImageShowsTheEngineMessageAndAddsNothing()
+        // Puts the file on the X clipboard from another program, as a user's copy does.
+        private static void Copy(string type, string file)
         {
+            using (var xclip = System.Diagnostics.Process.Start("xclip", "-selection clipboard -t " + type + " -i \"" + file + "\""))
+            {
+                xclip.WaitForExit();
+            }
+        }
+
+        [Fact]
+        public void PasteImageAddsTheClipboardImageAndAddsNothingForText()
+        {
+            Copy("UTF8_STRING", Program.WriteFile("note.txt", "not an image"));
             window.pasteImageMenuItem.PerformClick();
             Assert.Equal(2, window.SourceList.Items.Count);
             Assert.False(window.IsDirty);
+
+            string image = Path.Combine(Program.DataFolder, "red.png");
+            using (var bitmap = new System.Drawing.Bitmap(64, 48)) bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
+            Copy("image/png", image);
+            window.pasteImageMenuItem.PerformClick();
+            Assert.Equal(new[] { "Main", "Corner", "Clipboard image" }, Program.Items(window.SourceList));
+            Assert.True(window.SourceList.Items[2].Selected);
+            Assert.Equal(new[] { 76f, 64f, 48f }, new[] { Object("Clipboard image").Visible, Object("Clipboard image").Scale, Object("Clipboard image").Rotation });
         }
 
         [Fact]

@@ -65,6 +65,21 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TheRecoveryCopyHoldsEachChangeThatTheListsShow()
+        {
+            using (MainForm window = Program.ShowMainWindow(Program.WriteFile("two inputs.qpc", Program.Project)))
+            {
+                window.SourceList.Items[1].Selected = true;
+                window.deleteObjectMenuItem.PerformClick();
+                Program.SelectInput(window, 0);
+                window.moveDownMenuItem.PerformClick();
+                string copy = File.ReadAllText(Path.Combine(Program.DataFolder, "recovery.qpc"));
+                Assert.DoesNotContain("object\tCorner", copy);
+                Assert.True(copy.IndexOf("input\tScreen") < copy.IndexOf("input\tCamera"));
+            }
+        }
+
+        [Fact]
         public void DecliningRecoveryStartsWithAnEmptyProject()
         {
             Program.WriteFile("recovery.qpc", Program.Project);

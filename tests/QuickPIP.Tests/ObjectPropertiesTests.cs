@@ -137,11 +137,13 @@ namespace App.Tests
             Get<NumericUpDown>(geometry, "widthBox").Value = 640;
             Assert.Equal(new[] { 100f, 640f }, new[] { Object(1).PosX, Object(1).Scale });
             var pip = Get<OptionsForm3>(properties, "optionsForm");
+            byte[] before = new byte[800], block = new byte[800];
+            Marshal.Copy(NativeSettings.DispObjApi.DispObjGetParam(1), before, 0, 800);
             Get<ComboBox>(pip, "PipMode_Dropdown").SelectedIndex = 1;
             Get<NumericUpDown>(pip, "FPSLimit_Limiter").Value = 25;
-            byte[] block = new byte[12];
-            Marshal.Copy(NativeSettings.DispObjApi.DispObjGetParam(1), block, 0, 12);
+            Marshal.Copy(NativeSettings.DispObjApi.DispObjGetParam(1), block, 0, 800);
             Assert.Equal(new byte[] { 1, 25 }, new[] { block[8], block[9] });
+            Assert.Equal(before.Skip(12), block.Skip(12));
 
             foreach (ListViewItem item in window.SourceList.Items) item.Selected = item.Index == 3;
             Application.DoEvents();
@@ -232,6 +234,7 @@ namespace App.Tests
             Assert.Equal("badge bytes", File.ReadAllText(copy));
             Assert.Equal(1, cleared);
             Assert.EndsWith("*", window.Text);
+            Assert.True(TakesInput(window));
         }
 
         private static void Click(Button button)

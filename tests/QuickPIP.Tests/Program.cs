@@ -129,6 +129,13 @@ namespace App.Tests
             return false;
         }
 
+        // Whether the window takes the user's mouse and keys, as it must again once a modal window that it opened has ended.
+        public static bool TakesInput(Form window)
+        {
+            Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+            return (bool)xplat.GetMethod("IsEnabled", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).Invoke(null, new object[] { window.Handle });
+        }
+
         public static void SelectInput(MainForm window, int index)
         {
             foreach (ListViewItem item in window.TargetList.Items) item.Selected = item.Index == index;

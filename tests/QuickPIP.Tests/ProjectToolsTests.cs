@@ -148,6 +148,7 @@ namespace App.Tests
             Assert.Equal(4f, Info(1).StartTime);
             Assert.Equal(1.5f, Info(1).Height);
             Assert.EndsWith("*", window.Text);
+            Assert.True(TakesInput(window));
 
             using (Answering<TunerForm>(tuner =>
             {
@@ -159,6 +160,12 @@ namespace App.Tests
                 window.timingMenuItem.PerformClick();
             }
             Assert.Equal(4f, Info(1).StartTime);
+
+            window.saveMenuItem.PerformClick();
+            using (ShowMainWindow(System.IO.Path.Combine(DataFolder, "tools.qpc")))
+            {
+                Assert.Equal(1.5f, Info(1).Height);
+            }
         }
     }
 }

@@ -67,6 +67,7 @@ namespace App.Tests
                 "input\tMusic\t1\n" +
                 "object\tSound\t11\t2\t0\t0\t0\t0\t1\n" +
                 "object\tMain\t10\t1\t0\t0\t1920\t1080\t1\n", File.ReadAllText(file));
+            Assert.True(TakesInput(window));
         }
 
         // Imports a template file as a user does; answer acts on each dialog the import opens after the file is chosen.

@@ -187,12 +187,14 @@ namespace App
         {
             Cancel_Setting();
             host.RefreshPreview();
+            this.DialogResult = DialogResult.Cancel;
             this.Hide();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
             Apply_Setting();
+            this.DialogResult = DialogResult.OK;
             this.Hide();
         }
 

@@ -189,6 +189,7 @@ namespace App
 
 		private void CmdClose_Click(object sender, System.EventArgs e)
 		{
+			this.DialogResult = DialogResult.Cancel;
 			this.Hide();
 		}
 
