@@ -517,7 +517,7 @@ namespace App
 		{
 			if (TargetList.SelectedItems.Count > 0)
 			{
-				ShowInputSettings(NativeSettings.InputApi.InputFind(TargetList.SelectedItems[0].Text));
+				ShowInputSettings(SelectedInputId(0));
 			}
 		}
 

@@ -245,6 +245,16 @@ static qchar *name_utf16(const uint8_t *field)
     return r;
 }
 
+static const char *file_base(const char *path) { return strrchr(path, '/') ? strrchr(path, '/') + 1 : path; }
+
+/* a file's stem without its extension and, for a numbered part of a medium, without the trailing number */
+static void part_stem(const char *path, char *stem, size_t size, int strip_number)
+{
+    snprintf(stem, size, "%s", file_base(path));
+    if (strrchr(stem, '.')) *strrchr(stem, '.') = 0;
+    for (size_t n = strlen(stem); strip_number && n > 0 && stem[n - 1] >= '0' && stem[n - 1] <= '9'; n--) stem[n - 1] = 0;
+}
+
 /* ---------- project model ---------- */
 
 static void project_clear(void)
@@ -1102,10 +1112,10 @@ EXPORT int32_t DispObjImportStyle(uint32_t index, const qchar *fileName, uint32_
         free(path);
         return -1;
     }
-    const char *base = strrchr(path, '/') ? strrchr(path, '/') + 1 : path;
+    char stem[256];
+    part_stem(path, stem, sizeof stem, 0);
     memcpy(objs[index - 1].block, block, sizeof block);
-    set_name(objs[index - 1].param.tag, base);
-    if (strrchr((char *)objs[index - 1].param.tag, '.')) *strrchr((char *)objs[index - 1].param.tag, '.') = 0;
+    set_name(objs[index - 1].param.tag, stem);
     free(path);
     return 0;
 }
@@ -1166,9 +1176,7 @@ EXPORT uint32_t DispObjFind(const qchar *id)
     char *utf8 = utf16_to_utf8(id);
     set_name(wanted, utf8);
     free(utf8);
-    for (uint32_t i = 0; i < obj_count; i++)
-        if (strcmp((char *)objs[i].param.name, (char *)wanted) == 0) return i + 1;
-    return 0;
+    return (uint32_t)(obj_named(wanted) + 1);
 }
 
 EXPORT int32_t DispObjSet(uint32_t index, QpDispObjParam *param)
@@ -1282,10 +1290,8 @@ EXPORT uint32_t DispObjAddEImageFromFile(const qchar *name)
         return 0;
     }
     /* named after the file, made unique */
-    const char *base = strrchr(path, '/') ? strrchr(path, '/') + 1 : path;
     char stem[256];
-    snprintf(stem, sizeof stem, "%s", base);
-    if (strrchr(stem, '.')) *strrchr(stem, '.') = 0;
+    part_stem(path, stem, sizeof stem, 0);
     free(path);
     return obj_add_image(stem, data, len, w, h);
 }
@@ -1358,16 +1364,6 @@ EXPORT uint32_t DispObjAddEImageFromClipboard(void)
 }
 
 /* ---------- adding media files as inputs ---------- */
-
-static const char *file_base(const char *path) { return strrchr(path, '/') ? strrchr(path, '/') + 1 : path; }
-
-/* a media file's stem without its extension and, for a numbered part, without the trailing number */
-static void part_stem(const char *path, char *stem, size_t size, int strip_number)
-{
-    snprintf(stem, size, "%s", file_base(path));
-    if (strrchr(stem, '.')) *strrchr(stem, '.') = 0;
-    for (size_t n = strlen(stem); strip_number && n > 0 && stem[n - 1] >= '0' && stem[n - 1] <= '9'; n--) stem[n - 1] = 0;
-}
 
 /* a new input for the file: an image's kind and size come from its header, a sound's from its extension */
 static uint32_t input_add_file(const char *path, uint8_t level, const char *name)
