@@ -470,21 +470,30 @@ static const char *recovery_path(void)
     return path;
 }
 
+/* FNV-style hashing a word at a time: each step is a bijection, so one changed word always changes the result */
+static uint64_t hash_bytes(uint64_t h, const void *data, size_t n)
+{
+    const unsigned char *p = data;
+    uint64_t word;
+    for (; n >= sizeof word; n -= sizeof word, p += sizeof word) {
+        memcpy(&word, p, sizeof word);
+        h = (h ^ word) * 1099511628211ull;
+    }
+    while (n--) h = (h ^ *p++) * 1099511628211ull;
+    return h;
+}
+
 /* a checksum of the project in memory, to see whether it changed since the last recovery copy */
 static uint64_t project_hash(void)
 {
-    uint64_t h = 14695981039346656037ull;
-#define HASH(p, n) for (size_t b = 0; b < (size_t)(n); b++) h = (h ^ ((const unsigned char *)(p))[b]) * 1099511628211ull
-    HASH(inputs, input_count * sizeof(Input));
-    for (uint32_t i = 0; i < input_count; i++) HASH(inputs[i].path, strlen(inputs[i].path));
-    HASH(objs, obj_count * sizeof(Obj));
-    HASH(&wiz_set, sizeof wiz_set);
-    HASH(&wiz_mode, sizeof wiz_mode);
-    HASH(&wiz_width, sizeof wiz_width);
-    HASH(&wiz_height, sizeof wiz_height);
-    HASH(&wiz_fps, sizeof wiz_fps);
-#undef HASH
-    return h;
+    uint64_t h = hash_bytes(14695981039346656037ull, inputs, input_count * sizeof(Input));
+    for (uint32_t i = 0; i < input_count; i++) h = hash_bytes(h, inputs[i].path, strlen(inputs[i].path));
+    h = hash_bytes(h, objs, obj_count * sizeof(Obj));
+    h = hash_bytes(h, &wiz_set, sizeof wiz_set);
+    h = hash_bytes(h, &wiz_mode, sizeof wiz_mode);
+    h = hash_bytes(h, &wiz_width, sizeof wiz_width);
+    h = hash_bytes(h, &wiz_height, sizeof wiz_height);
+    return hash_bytes(h, &wiz_fps, sizeof wiz_fps);
 }
 
 /* writes the recovery copy when the project changed since the last one; -1 when it can't be written */
