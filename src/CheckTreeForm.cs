@@ -41,6 +41,7 @@ namespace App {
 		private void AddItemDialog_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile(StringTable.GetString(17909));
+			e.Cancel = true;
 		}
 
 		public void RefreshLists()
@@ -332,6 +333,7 @@ namespace App {
 					for (i = num - ConstantTable.GetInt32(8404); i >= ConstantTable.GetInt32(8416); i -= ConstantTable.GetInt32(8412)) {
 						if (LStore.Items[i].IndentCount < e.Item.IndentCount) {
 							LStore.Items[i].Checked = ConstantTable.GetInt32(8408) != 0;
+							break;
 						}
 					}
 				} else {

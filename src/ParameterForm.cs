@@ -168,6 +168,7 @@ namespace App
 		void HelpButtonClickedHandler(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile("win98qp.chm::/docs/58_Other.html#popup_ver1_1");
+			e.Cancel = true;
 
 		}
 
@@ -469,6 +470,7 @@ namespace App
 				}
 			}
 
+			SimCls();
 			DialogResult = DialogResult.OK;
 			Hide();
 		}

@@ -105,6 +105,7 @@ namespace App
 		private void HandleFormClosing(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile("QuickPIP.chm::/export.html");
+			e.Cancel = true;
 		}
 
 		private void PresetChanged(object sender, EventArgs e)
@@ -331,7 +332,7 @@ namespace App
 			float value = ConstantTable.GetSingle(10588);
 			try
 			{
-				value = Convert.ToSingle(s);
+				value = Convert.ToSingle(s, System.Globalization.CultureInfo.InvariantCulture);
 			}
 			catch (Exception)
 			{

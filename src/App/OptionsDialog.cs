@@ -123,7 +123,7 @@ namespace App
 				start.CreateNoWindow = !NoHide;
 				try
 				{
-					Process.Start(start);
+					Process.Start(start)?.Dispose();
 				}
 				catch (Exception ex)
 				{

@@ -301,6 +301,7 @@ namespace App
 		{
 			//Open help
 			AppStartup.OpenFile("https://help.example/quickpip/wiki#optional-settings");
+			e.Cancel = true;
 		}
 
 		private void TrimDialog_Load(object sender, EventArgs e)
@@ -455,6 +456,11 @@ namespace App
 		private void butOK_Click(object sender, EventArgs e)
 		{
 			int result = NativeSettings.InputApi.InputSetMain(inputId, ref inputInfo);
+			if (result < 0)
+			{
+				NativeSettings.MessageApi.MessageDisplayLast();
+				return;
+			}
 			
 			ClosePreviews();
 			

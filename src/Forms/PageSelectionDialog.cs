@@ -979,7 +979,7 @@ namespace App {
 
 
         private void PageSelectionDialog_Load(object sender, EventArgs e) { }
-        private void PageSelectionDialog_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e) { AppStartup.OpenFile(StringTable.Get(31018)); }
+        private void PageSelectionDialog_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e) { AppStartup.OpenFile(StringTable.Get(31018)); e.Cancel = true; }
 
         private void OkButtonClick(object sender, EventArgs e)
         {

@@ -183,7 +183,19 @@ namespace App
             AppStartup.SaveSetting(StringTable.Get(1341), Path.GetDirectoryName(OpenDialog.FileName));
             Cursor.Current = Cursors.WaitCursor;
             NativeSettings.ProjectApi.ProjectSetUndoPoint();
-            uint objectId = NativeSettings.DispObjApi.DispObjAddEImageFromFile(OpenDialog.FileName);
+            uint objectId = 0;
+            foreach (string fileName in OpenDialog.FileNames)
+            {
+                uint addedId = NativeSettings.DispObjApi.DispObjAddEImageFromFile(fileName);
+                if (addedId == 0)
+                {
+                    NativeSettings.MessageApi.MessageDisplayLast();
+                }
+                else
+                {
+                    objectId = addedId;
+                }
+            }
             Cursor.Current = Cursors.Default;
             if (objectId == 0)
             {

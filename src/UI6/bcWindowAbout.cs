@@ -95,7 +95,8 @@ namespace App
 	
 		private void Form_HelpButtonClicked(System.Object sender, System.ComponentModel.CancelEventArgs e)
 		{
-			AppStartup.OpenFile("Sorry, no help is available for this dialog.");
+			MessageBox.Show("Sorry, no help is available for this dialog.", Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			e.Cancel = true;
 		}
 	
 		private void InputComboBox_SelectedIndexChanged(System.Object sender, System.EventArgs e)

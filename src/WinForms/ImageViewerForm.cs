@@ -154,6 +154,7 @@ namespace App
         {
             AppStartup.OpenFile(
                 StringTable.GetString(10127));
+            e.Cancel = true;
         }
 
         private void timelinePictureBox_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
@@ -194,7 +195,7 @@ namespace App
         private void vScrollBar_Scroll(object sender, System.Windows.Forms.ScrollEventArgs e)
         {
             if (inUpdate) { return; }
-            firstRow = (uint)vScrollBar.Value;
+            firstRow = (uint)e.NewValue;
 
             NativeSettings.TimelineViewApi.
                 TimelineViewSetPosition(timePosition, 
@@ -208,7 +209,7 @@ namespace App
                 NativeSettings.ProjectApi.
                 ProjectGetLength((uint)ConstantTable.GetInt(3632));
             timePosition =
-                ((float)hScrollBar.Value / (float)hScrollBar.Maximum) * zmax;
+                ((float)e.NewValue / (float)hScrollBar.Maximum) * zmax;
             if (timePosition < ConstantTable.GetFloat(3636)) { timePosition = ConstantTable.GetFloat(3640); }
             else
             if (timePosition > zmax) { timePosition = zmax; }
@@ -605,6 +606,7 @@ namespace App
                     host.SelectDisplayObject(selectedObject);
                     Select();
                 }
+                dlg.Dispose();
             }
         }
 

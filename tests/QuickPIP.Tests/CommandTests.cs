@@ -100,16 +100,19 @@ namespace App.Tests
         }
 
         [Fact]
-        public void AddImageFromFileListsAndSelectsTheNewObject()
+        public void AddImageFromFileListsAndSelectsTheNewObjects()
         {
-            string image = Path.Combine(Program.DataFolder, "logo.bmp");
+            // in a folder of their own: Mono's file dialog can hang while it makes thumbnails of the folder it shows
+            string image = Path.Combine(Directory.CreateDirectory(Path.Combine(Program.DataFolder, "images")).FullName, "logo.bmp");
             using (var bitmap = new System.Drawing.Bitmap(200, 100)) bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Bmp);
-            using (var answered = Program.Answering(dialog => Program.ChooseFile(window.OpenDialog, image)))
+            string badge = Path.Combine(Path.GetDirectoryName(image), "badge.bmp");
+            File.Copy(image, badge, true);
+            using (var answered = Program.Answering(dialog => Program.ChooseFile(window.OpenDialog, "\"" + image + "\" \"" + badge + "\"")))
             {
                 window.addImageMenuItem.PerformClick();
             }
-            Assert.Equal(new[] { "Main", "Corner", "logo" }, Program.Items(window.SourceList));
-            Assert.True(window.SourceList.Items[2].Selected);
+            Assert.Equal(new[] { "Main", "Corner", "logo", "badge" }, Program.Items(window.SourceList));
+            Assert.True(window.SourceList.Items[3].Selected);
             Assert.Equal(76, Object("logo").Visible);
             Assert.Equal(200f, Object("logo").Scale);
         }

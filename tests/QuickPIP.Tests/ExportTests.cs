@@ -153,6 +153,9 @@ namespace App.Tests
         [Fact]
         public void TheChosenSettingsAndTheNtscFrameRateAreKeptForTheNextExport()
         {
+            // a system whose decimal separator is a comma
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             Export(dialog =>
             {
                 Get<ComboBox>(dialog, "formatCombo").SelectedIndex = 1;
@@ -170,6 +173,7 @@ namespace App.Tests
                 Assert.Equal("29.97" + StringTable.GetString(22909), Get<ComboBox>(next, "paperSizeCombo").SelectedItem);
                 Assert.Equal("480", Get<ComboBox>(next, "levelCombo").SelectedItem);
             }
+            Thread.CurrentThread.CurrentCulture = culture;
         }
     }
 }

@@ -48,6 +48,10 @@ namespace App.Tests
         {
             string file = Path.Combine(DataFolder, "layout.qpt");
             File.Delete(file);
+            // Main is in Sound's group: ticking Main ticks Sound and not Badge above it
+            var main = Object(1);
+            main.ParentId = 2;
+            NativeSettings.DispObjApi.DispObjSet(1, ref main);
             bool ticked = false;
             using (Answering(form =>
             {
@@ -55,7 +59,9 @@ namespace App.Tests
                 if (export == null) return ChooseFile(Get<SaveFileDialog>(MainForm.DialogCache.TemplateExportForm, "SaveFileDialog_1"), file);
                 if (ticked || !export.Visible) return false;
                 ticked = true;
-                foreach (ListViewItem item in Get<ListView>(export, "LStore").Items) item.Checked = item.SubItems[2].Text != "Badge";
+                Raise(Get<ListView>(export, "LStore"), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+                foreach (ListViewItem item in Get<ListView>(export, "LStore").Items) item.Checked = false;
+                foreach (ListViewItem item in Get<ListView>(export, "LStore").Items) item.Checked = item.SubItems[2].Text == "Main";
                 Click(Get<Button>(export, "BDownload"));
                 return true;
             }))

@@ -231,7 +231,7 @@ namespace App
 			}
 				
 			float allSpeed = elapsed * 100f / cpuUsageInterval;
-			if (allSpeed < 0)
+			if (allSpeed < 0 || float.IsNaN(allSpeed))
 			{
 				allSpeed = 0;
 			}

@@ -189,12 +189,14 @@ namespace App
                     appPath = StringTable.Get(68954);
                 }
 
-                Microsoft.Win32.RegistryKey appKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(appPath, false);
-                if (appKey.GetValueKind(settingName) == Microsoft.Win32.RegistryValueKind.DWord)
+                using (Microsoft.Win32.RegistryKey appKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(appPath, false))
                 {
-                    mySaveString = System.Convert.ToInt32(appKey.GetValue(settingName, defaultValue));
+                    if (appKey.GetValueKind(settingName) == Microsoft.Win32.RegistryValueKind.DWord)
+                    {
+                        mySaveString = System.Convert.ToInt32(appKey.GetValue(settingName, defaultValue));
+                    }
+                    appKey.Close();
                 }
-                appKey.Close();
             }
             catch (Exception)
             {
@@ -244,12 +246,14 @@ namespace App
                     appPath = StringTable.Get(68954);
                 }
 
-                Microsoft.Win32.RegistryKey appKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(appPath, false);
-                if (appKey.GetValueKind(settingName) == Microsoft.Win32.RegistryValueKind.String)
+                using (Microsoft.Win32.RegistryKey appKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(appPath, false))
                 {
-                    mySaveString = System.Convert.ToString(appKey.GetValue(settingName, defaultValue));
+                    if (appKey.GetValueKind(settingName) == Microsoft.Win32.RegistryValueKind.String)
+                    {
+                        mySaveString = System.Convert.ToString(appKey.GetValue(settingName, defaultValue));
+                    }
+                    appKey.Close();
                 }
-                appKey.Close();
             }
             catch (Exception)
             {
@@ -348,19 +352,19 @@ namespace App
 
         public static class NativeWindow
         {
-            private static int EM_SHOWBALLOONTIP = 0x1503;
+            private static int WM_SETREDRAW = 0x000B;
 
             [DllImport("user32.dll")]
             public extern static int SendMessage(IntPtr hwnd, int msg, bool param, int balloonDuration);
 
             public static void SuspendRedraw(Control control)
             {
-                SendMessage(control.Handle, EM_SHOWBALLOONTIP, true, 60000);
+                SendMessage(control.Handle, WM_SETREDRAW, false, 0);
             }
 
             public static void ResumeRedraw(Control control)
             {
-                int returnVal = SendMessage(control.Handle, EM_SHOWBALLOONTIP, false, 0);
+                int returnVal = SendMessage(control.Handle, WM_SETREDRAW, true, 0);
                 control.Refresh();
             }
         }

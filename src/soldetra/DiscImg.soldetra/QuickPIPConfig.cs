@@ -345,11 +345,11 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				} else {
 					param.Selected = (byte)ConstantTable.GetInt(21292); 
 				}
-				UpdateInputLabelColor();
 				RefreshStyles(ConstantTable.GetInt(21296)!=0);
 			}
 			
 			NativeSettings.DispObjApi.DispObjSet(objectId, ref param);
+			UpdateInputLabelColor();
 			
 			inputSettingsButton.Enabled = ConstantTable.GetInt(21300)!=0;
 			if(param.Selected!=ConstantTable.GetInt(21304)) {
@@ -690,6 +690,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				objectId=(uint)ConstantTable.GetInt(21512);
 				ShowRecord(previousObjectId);
 			}
+			dialog.Dispose();
 		}
 		
 		void documentButton_Click(object sender, EventArgs e) {
@@ -700,6 +701,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			MainForm4 documentForm=new MainForm4();
 			documentForm.SetDocument(objectId);
 			documentForm.ShowDialog();
+			documentForm.Dispose();
 			
 			host.IsDirty = ConstantTable.GetInt(21516)!=0;
 			

@@ -221,6 +221,7 @@ namespace App
 		private void OnQueryClose(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile(StringTable.GetString(42624));
+			e.Cancel = true;
 		}
 		
 		private void OnApplyClicked(object sender, System.EventArgs e)

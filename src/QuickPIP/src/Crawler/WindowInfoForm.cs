@@ -153,6 +153,7 @@ namespace App
         void WindowInfoForm_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             AppStartup.OpenFile("");
+            e.Cancel = true;
         }
 
         private void WindowInfoForm_Load(object sender, EventArgs e)

@@ -185,6 +185,7 @@ namespace App
 		private void MainForm4_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile("QuickPIP.chm");
+			e.Cancel = true;
 		}
 
 		private void CmdClose_Click(object sender, System.EventArgs e)
@@ -355,6 +356,7 @@ namespace App
 			}
 			
 			updateDisplay();
+			lblMessage.Visible = false;
 			
 			// Show normal cursor
 			Cursor.Current = Cursors.Default;
@@ -382,6 +384,10 @@ namespace App
 			}
 
 			int resulting = NativeSettings.DispObjApi.DispObjBitmapSetOptions(qip, diskType);
+			if (resulting != 0)
+			{
+				NativeSettings.MessageApi.MessageDisplayLast();
+			}
 			
 			updateDisplay();
 		}
@@ -467,6 +473,7 @@ namespace App
 		{
 			if (disposing)
 			{
+				closePreview();
 				if (components != null)
 				{
 					components.Dispose();

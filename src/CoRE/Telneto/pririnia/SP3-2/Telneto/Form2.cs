@@ -194,6 +194,7 @@ namespace App
         private void FlagSelectionDialog_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             AppStartup.OpenFile(StringTable.Get(7763));
+            e.Cancel = true;
         }
 
         private void buttonCancel_Click(object sender, EventArgs e)
