@@ -16,8 +16,14 @@ namespace App
             }
             NativeSettings.ProjectApi.ProjectSetUndoPoint();
             uint inputId;
+            int top = 0;
             foreach (ListViewItem item in TargetList.SelectedItems)
             {
+                if (item.Index == top)
+                {
+                    top += 1;
+                    continue;
+                }
                 inputId = NativeSettings.InputApi.InputFind(item.Text);
                 int orderResult = NativeSettings.InputApi.InputChangeOrder(inputId, -1);
             }
@@ -33,8 +39,14 @@ namespace App
                 return;
             }
             NativeSettings.ProjectApi.ProjectSetUndoPoint();
+            int bottom = TargetList.Items.Count - 1;
             for (int index = TargetList.SelectedItems.Count - 1; index >= 0; index -= 1)
             {
+                if (TargetList.SelectedItems[index].Index == bottom)
+                {
+                    bottom -= 1;
+                    continue;
+                }
                 uint inputId = NativeSettings.InputApi.InputFind(TargetList.SelectedItems[index].Text);
                 int orderResult = NativeSettings.InputApi.InputChangeOrder(inputId, 1);
             }
@@ -79,11 +91,11 @@ namespace App
                     info = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(infoPtr, typeof(NativeSettings.InputApi.InputInfo));
                     if (info.Flags == 0 || info.Flags == 32)
                     {
-                        joinId = inputId;
+                        joinId = info.Level;
                     }
                     else
                     {
-                        joinId = info.Level;
+                        joinId = inputId;
                     }
                 }
             }

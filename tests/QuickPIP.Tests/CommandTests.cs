@@ -54,16 +54,23 @@ namespace App.Tests
             window.moveDownMenuItem.PerformClick();
             Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.TargetList));
             Assert.Equal(2, window.TargetList.SelectedItems.Count);
+
+            // a selection at the edge stays in its order
+            Select(window.TargetList, 0, 1);
+            window.moveUpMenuItem.PerformClick();
+            Select(window.TargetList, 2, 3);
+            window.moveDownMenuItem.PerformClick();
+            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.TargetList));
         }
 
         [Fact]
         public void JoinPartAppendsAPartInputJoinedToTheSelectedOne()
         {
-            Select(window.TargetList, 0);
+            Select(window.TargetList, 2);
             window.joinPartMenuItem.PerformClick();
             Assert.Equal(new[] { "A", "B", "C", "D", "Part 1" }, Program.Items(window.TargetList));
             var part = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(NativeSettings.InputApi.InputGetMain(5), typeof(NativeSettings.InputApi.InputInfo));
-            Assert.Equal(1, part.Level);
+            Assert.Equal(3, part.Level);
         }
 
         [Fact]
