@@ -156,24 +156,30 @@ namespace App.Tests
             // a system whose decimal separator is a comma
             var culture = Thread.CurrentThread.CurrentCulture;
             Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
-            Export(dialog =>
+            try
             {
-                Get<ComboBox>(dialog, "formatCombo").SelectedIndex = 1;
-                Assert.Equal("1920 x 1080", Get<Label>(dialog, "rangeLabel").Text);
-                Get<ComboBox>(dialog, "levelCombo").SelectedItem = "480";
-                Get<ComboBox>(dialog, "modeCombo").SelectedIndex = 0;
-                Assert.Equal("640 x 480", Get<Label>(dialog, "rangeLabel").Text);
-                Assert.Equal(StringTable.GetString(20825), Get<ComboBox>(dialog, "formatCombo").SelectedItem);
-                Get<ComboBox>(dialog, "paperSizeCombo").SelectedItem = "29.97" + StringTable.GetString(22909);
-            }, Path.Combine(DataFolder, "kept.mp4"));
-            Assert.Equal(2997, AppStartup.ReadIntSetting(StringTable.Get(20650), 0));
-            using (ExportDialog next = new ExportDialog(window))
-            {
-                next.Show();
-                Assert.Equal("29.97" + StringTable.GetString(22909), Get<ComboBox>(next, "paperSizeCombo").SelectedItem);
-                Assert.Equal("480", Get<ComboBox>(next, "levelCombo").SelectedItem);
+                Export(dialog =>
+                {
+                    Get<ComboBox>(dialog, "formatCombo").SelectedIndex = 1;
+                    Assert.Equal("1920 x 1080", Get<Label>(dialog, "rangeLabel").Text);
+                    Get<ComboBox>(dialog, "levelCombo").SelectedItem = "480";
+                    Get<ComboBox>(dialog, "modeCombo").SelectedIndex = 0;
+                    Assert.Equal("640 x 480", Get<Label>(dialog, "rangeLabel").Text);
+                    Assert.Equal(StringTable.GetString(20825), Get<ComboBox>(dialog, "formatCombo").SelectedItem);
+                    Get<ComboBox>(dialog, "paperSizeCombo").SelectedItem = "29.97" + StringTable.GetString(22909);
+                }, Path.Combine(DataFolder, "kept.mp4"));
+                Assert.Equal(2997, AppStartup.ReadIntSetting(StringTable.Get(20650), 0));
+                using (ExportDialog next = new ExportDialog(window))
+                {
+                    next.Show();
+                    Assert.Equal("29.97" + StringTable.GetString(22909), Get<ComboBox>(next, "paperSizeCombo").SelectedItem);
+                    Assert.Equal("480", Get<ComboBox>(next, "levelCombo").SelectedItem);
+                }
             }
-            Thread.CurrentThread.CurrentCulture = culture;
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
     }
 }

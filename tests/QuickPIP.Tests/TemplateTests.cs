@@ -59,9 +59,10 @@ namespace App.Tests
                 if (export == null) return ChooseFile(Get<SaveFileDialog>(MainForm.DialogCache.TemplateExportForm, "SaveFileDialog_1"), file);
                 if (ticked || !export.Visible) return false;
                 ticked = true;
-                Raise(Get<ListView>(export, "LStore"), "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
-                foreach (ListViewItem item in Get<ListView>(export, "LStore").Items) item.Checked = false;
-                foreach (ListViewItem item in Get<ListView>(export, "LStore").Items) item.Checked = item.SubItems[2].Text == "Main";
+                var objects = Get<ListView>(export, "LStore");
+                Raise(objects, "OnMouseMove", new MouseEventArgs(MouseButtons.None, 0, 10, 10, 0));
+                foreach (ListViewItem item in objects.Items) item.Checked = false;
+                foreach (ListViewItem item in objects.Items) item.Checked = item.SubItems[2].Text == "Main";
                 Click(Get<Button>(export, "BDownload"));
                 return true;
             }))
