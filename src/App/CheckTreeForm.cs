@@ -448,7 +448,7 @@ namespace App {
 			array3[ConstantTable.GetInt32(8520)] = StringTable.GetString(989);
 			array3[ConstantTable.GetInt32(8524)] = StringTable.GetString(18557);
 			listViewItem3 = new System.Windows.Forms.ListViewItem(array3, ConstantTable.GetInt32(8528));
-			componentResourceManager = new System.ComponentModel.ComponentResourceManager(System.Type.GetTypeFromHandle(DependencyTypeCHandle.GetHandle()));
+			componentResourceManager = new System.ComponentModel.ComponentResourceManager(typeof(CheckTreeForm));
 			string[] array4 = new string[ConstantTable.GetInt32(8532)];
 			array4[ConstantTable.GetInt32(8536)] = StringTable.GetString(18602);
 			array4[ConstantTable.GetInt32(8540)] = StringTable.GetString(761);

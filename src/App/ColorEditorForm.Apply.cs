@@ -50,45 +50,45 @@ namespace App
 				imageHeader.Sharpen = colorSwatch.BackColor.G;
 				imageHeader.Blur = colorSwatch.BackColor.B;
 				updateDepth += ConstantTable.GetInt(26624);
-				if (DecimalGreaterOrEqual.IsGreaterOrEqual(DecimalAddition.Add(maxYInput.Value, minYInput.Value), UShortToDecimal.Convert(channelRange.PosY)))
+				if (maxYInput.Value + minYInput.Value >= channelRange.PosY)
 				{
 					int verticalLimit = channelRange.PosY / ConstantTable.GetInt(26628) - ConstantTable.GetInt(26632);
 					if (verticalLimit < ConstantTable.GetInt(26636))
 					{
 						verticalLimit = ConstantTable.GetInt(26640);
 					}
-					NativeSettings.ClampNumericValue(maxYInput, IntToDecimal.Convert(verticalLimit));
-					NativeSettings.ClampNumericValue(minYInput, IntToDecimal.Convert(verticalLimit));
+					NativeSettings.ClampNumericValue(maxYInput, verticalLimit);
+					NativeSettings.ClampNumericValue(minYInput, verticalLimit);
 				}
-				if (DecimalGreaterOrEqual.IsGreaterOrEqual(DecimalAddition.Add(hueUpDown.Value, marginLeftUpDown.Value), UShortToDecimal.Convert(channelRange.PosX)))
+				if (hueUpDown.Value + marginLeftUpDown.Value >= channelRange.PosX)
 				{
 					int horizontalLimit = channelRange.PosX / ConstantTable.GetInt(26644) - ConstantTable.GetInt(26648);
 					if (horizontalLimit < ConstantTable.GetInt(26652))
 					{
 						horizontalLimit = ConstantTable.GetInt(26656);
 					}
-					NativeSettings.ClampNumericValue(hueUpDown, IntToDecimal.Convert(horizontalLimit));
-					NativeSettings.ClampNumericValue(marginLeftUpDown, IntToDecimal.Convert(horizontalLimit));
+					NativeSettings.ClampNumericValue(hueUpDown, horizontalLimit);
+					NativeSettings.ClampNumericValue(marginLeftUpDown, horizontalLimit);
 				}
 				updateDepth -= ConstantTable.GetInt(26660);
-				imageHeader.Crop.Bottom = DecimalConverter.ToInt(maxYInput.Value);
-				imageHeader.Crop.Top = DecimalConverter.ToInt(minYInput.Value);
-				imageHeader.Crop.Right = DecimalConverter.ToInt(hueUpDown.Value);
-				imageHeader.Crop.Left = DecimalConverter.ToInt(marginLeftUpDown.Value);
+				imageHeader.Crop.Bottom = (int)maxYInput.Value;
+				imageHeader.Crop.Top = (int)minYInput.Value;
+				imageHeader.Crop.Right = (int)hueUpDown.Value;
+				imageHeader.Crop.Left = (int)marginLeftUpDown.Value;
 				string selectedMode = "";
 				if (colorModeComboBox.SelectedItem != null)
 				{
 					selectedMode = colorModeComboBox.SelectedItem.ToString();
 				}
-				if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34764)))
+				if (selectedMode == StringTable.GetString(34764))
 				{
 					imageHeader.ChannelRed = (byte)ConstantTable.GetInt(26664);
 				}
-				else if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34785)))
+				else if (selectedMode == StringTable.GetString(34785))
 				{
 					imageHeader.ChannelRed = (byte)ConstantTable.GetInt(26668);
 				}
-				else if (StringEquality.AreEqual(selectedMode, StringTable.GetString(34802)))
+				else if (selectedMode == StringTable.GetString(34802))
 				{
 					imageHeader.ChannelRed = (byte)ConstantTable.GetInt(26672);
 				}
@@ -98,7 +98,7 @@ namespace App
 				}
 				if (lockRadio.Checked)
 				{
-					imageHeader.Opacity = (float)DecimalToFloat.Convert(blueUpDown.Value);
+					imageHeader.Opacity = (float)blueUpDown.Value;
 				}
 				else if (centerAlignRadio.Checked)
 				{
@@ -173,7 +173,7 @@ namespace App
 			{
 				while (enumerator.MoveNext())
 				{
-					System.Windows.Forms.Control control = ControlCast.ToControl(enumerator.Current);
+					System.Windows.Forms.Control control = (System.Windows.Forms.Control)enumerator.Current;
 					if (showGridCheckBox.Checked)
 					{
 						control.Enabled = ConstantTable.GetInt(26732) != 0;
@@ -186,7 +186,7 @@ namespace App
 			}
 			finally
 			{
-				System.IDisposable disposable = DisposableCast.TryAsDisposable(enumerator);
+				System.IDisposable disposable = enumerator as System.IDisposable;
 				if (disposable != null)
 				{
 					disposable.Dispose();
@@ -226,7 +226,7 @@ namespace App
 		
 		private void OnApplyClicked(object sender, System.EventArgs e)
 		{
-			if (StringInequality.IsNotEqual(titleTextBox.Text, NativeSettings.ReadNullTerminated(channelRange.Name)))
+			if (titleTextBox.Text != NativeSettings.ReadNullTerminated(channelRange.Name))
 			{
 				int renameResult = NativeSettings.InputApi.InputRename(minWidth, titleTextBox.Text);
 				if (renameResult != 0)
@@ -238,7 +238,7 @@ namespace App
 				}
 				NativeSettings.InputApi.InputInfo inputInfo;
 				nint infoPointer = NativeSettings.InputApi.InputGetMain(minWidth);
-				if (PointerComparer.IsSameHandle(infoPointer, IntToIntPtr.Convert(ConstantTable.GetInt(26804))))
+				if (infoPointer == (System.IntPtr)ConstantTable.GetInt(26804))
 				{
 					NativeSettings.MessageApi.MessageDisplayLast();
 					return;
@@ -268,7 +268,7 @@ namespace App
 		{
 			if ((int)e.CloseReason == ConstantTable.GetInt(26824))
 			{
-				OnCancelClicked(sender, EventSlots.LastEvent);
+				OnCancelClicked(sender, System.EventArgs.Empty);
 			}
 		}
 		
@@ -291,7 +291,7 @@ namespace App
 		private void UpdateCheckBoxState(object sender, System.EventArgs e)
 		{
 			updateDepth += ConstantTable.GetInt(26840);
-			if (DecimalEquality.AreEqual(minimumUpDown.Value, new decimal(ConstantTable.GetInt(26844))))
+			if (minimumUpDown.Value == new decimal(ConstantTable.GetInt(26844)))
 			{
 				enableCheckBox.Checked = ConstantTable.GetInt(26848) != 0;
 			}

@@ -11,10 +11,10 @@ namespace App
 {
     public partial class ColorEditorForm : System.Windows.Forms.Form
     {
-        private void OnValueScrollChanged(object sender,EventArgs e){if(hueScrollBar.Value==ConstantTable.GetInt(26860))opacityLabel.Text=StringTable.Get(29918);else if(hueScrollBar.Value<ConstantTable.GetInt(26864))opacityLabel.Text=ObjectConcatTwo.Concat(ConstantTable.GetInt(26868)-hueScrollBar.Value,StringTable.Get(33681));else if(hueScrollBar.Value>ConstantTable.GetInt(26872))opacityLabel.Text=ObjectConcatTwo.Concat(hueScrollBar.Value-ConstantTable.GetInt(26876),StringTable.Get(33694));else opacityLabel.Text="";}
-        private void OnRedScrollChanged(object sender,EventArgs e){redValueLabel.Text=ObjectConcatTwo.Concat(redScrollBar.Value,StringTable.Get(20203));redValueLabel.Refresh();OnPollTick();}private void OnBlueScrollChanged(object sender,EventArgs e){blueValueLabel.Text=ObjectConcatTwo.Concat(blueScrollBar.Value,StringTable.Get(20203));blueValueLabel.Refresh();OnPollTick();}
-        private void OnGreenScrollChanged(object sender,EventArgs e){greenValueLabel.Text=ObjectConcatTwo.Concat(greenScrollBar.Value,StringTable.Get(20203));greenValueLabel.Refresh();OnPollTick();}private void OnHueScrollChanged(object sender,EventArgs e){depthValueLabel.Text=ObjectConcatTwo.Concat(blueScrollBar2.Value,StringTable.Get(42671));depthValueLabel.Refresh();OnPollTick();}
-        private void OnAlphaScrollChanged(object sender,EventArgs e){alphaValueLabel.Text=ObjectConcatTwo.Concat(alphaScrollBar.Value,StringTable.Get(20203));alphaValueLabel.Refresh();OnPollTick();}private void OnSwatchRangeChanged(object sender,EventArgs e){SetControlsEnabled();OnPollTick();}
+        private void OnValueScrollChanged(object sender,EventArgs e){if(hueScrollBar.Value==ConstantTable.GetInt(26860))opacityLabel.Text=StringTable.Get(29918);else if(hueScrollBar.Value<ConstantTable.GetInt(26864))opacityLabel.Text=string.Concat(ConstantTable.GetInt(26868)-hueScrollBar.Value,StringTable.Get(33681));else if(hueScrollBar.Value>ConstantTable.GetInt(26872))opacityLabel.Text=string.Concat(hueScrollBar.Value-ConstantTable.GetInt(26876),StringTable.Get(33694));else opacityLabel.Text="";}
+        private void OnRedScrollChanged(object sender,EventArgs e){redValueLabel.Text=string.Concat(redScrollBar.Value,StringTable.Get(20203));redValueLabel.Refresh();OnPollTick();}private void OnBlueScrollChanged(object sender,EventArgs e){blueValueLabel.Text=string.Concat(blueScrollBar.Value,StringTable.Get(20203));blueValueLabel.Refresh();OnPollTick();}
+        private void OnGreenScrollChanged(object sender,EventArgs e){greenValueLabel.Text=string.Concat(greenScrollBar.Value,StringTable.Get(20203));greenValueLabel.Refresh();OnPollTick();}private void OnHueScrollChanged(object sender,EventArgs e){depthValueLabel.Text=string.Concat(blueScrollBar2.Value,StringTable.Get(42671));depthValueLabel.Refresh();OnPollTick();}
+        private void OnAlphaScrollChanged(object sender,EventArgs e){alphaValueLabel.Text=string.Concat(alphaScrollBar.Value,StringTable.Get(20203));alphaValueLabel.Refresh();OnPollTick();}private void OnSwatchRangeChanged(object sender,EventArgs e){SetControlsEnabled();OnPollTick();}
         private void OnPickColorClicked(object sender,EventArgs e)
         {
             NativeSettings.ColorPicker.Color=colorSwatch.BackColor;
@@ -30,8 +30,8 @@ namespace App
         private void OnColorModeChanged(object sender,EventArgs e){if(updateDepth>ConstantTable.GetInt(26904))return;OnPollTick();}
         private void OnMinYChanged(object sender,EventArgs e){if(updateDepth>ConstantTable.GetInt(26908))return;OnPollTick();}private void OnHueUpDownChanged(object sender,EventArgs e){if(updateDepth>ConstantTable.GetInt(26912))return;OnPollTick();}private void OnMaxYChanged(object sender,EventArgs e){if(updateDepth>ConstantTable.GetInt(26916))return;OnPollTick();}
         private void OnMarginLeftChanged(object sender,EventArgs e){if(updateDepth>ConstantTable.GetInt(26920))return;OnPollTick();}
-        private void ShiftRanges(object sender,EventArgs e){int CX=channelRange.PosX-DecimalConverter.ToInt(DecimalAddition.Add(hueUpDown.Value,marginLeftUpDown.Value));int CY=channelRange.PosY-DecimalConverter.ToInt(DecimalAddition.Add(maxYInput.Value,minYInput.Value));int NX=CX*ConstantTable.GetInt(26924)/ConstantTable.GetInt(26928);int NY=CY*ConstantTable.GetInt(26932)/ConstantTable.GetInt(26936);updateDepth+=ConstantTable.GetInt(26940);NativeSettings.ClampNumericValue(hueUpDown,DecimalAddition.Add(hueUpDown.Value,IntToDecimal.Convert(NX)));NativeSettings.ClampNumericValue(marginLeftUpDown,DecimalAddition.Add(marginLeftUpDown.Value,IntToDecimal.Convert(NX)));NativeSettings.ClampNumericValue(maxYInput,DecimalAddition.Add(maxYInput.Value,IntToDecimal.Convert(NY)));NativeSettings.ClampNumericValue(minYInput,DecimalAddition.Add(minYInput.Value,IntToDecimal.Convert(NY)));updateDepth-=ConstantTable.GetInt(26944);OnPollTick();}
-        private void ScaleRanges(object sender,EventArgs e){int V=channelRange.PosX*ConstantTable.GetInt(26948)/ConstantTable.GetInt(26952);int W=channelRange.PosY*ConstantTable.GetInt(26956)/ConstantTable.GetInt(26960);updateDepth+=ConstantTable.GetInt(26964);NativeSettings.ClampNumericValue(hueUpDown,DecimalSubtraction.Subtract(hueUpDown.Value,IntToDecimal.Convert(V)));NativeSettings.ClampNumericValue(marginLeftUpDown,DecimalSubtraction.Subtract(marginLeftUpDown.Value,IntToDecimal.Convert(V)));NativeSettings.ClampNumericValue(maxYInput,DecimalSubtraction.Subtract(maxYInput.Value,IntToDecimal.Convert(W)));NativeSettings.ClampNumericValue(minYInput,DecimalSubtraction.Subtract(minYInput.Value,IntToDecimal.Convert(W)));updateDepth-=ConstantTable.GetInt(26968);OnPollTick();}
+        private void ShiftRanges(object sender,EventArgs e){int CX=channelRange.PosX-(int)(hueUpDown.Value + marginLeftUpDown.Value);int CY=channelRange.PosY-(int)(maxYInput.Value + minYInput.Value);int NX=CX*ConstantTable.GetInt(26924)/ConstantTable.GetInt(26928);int NY=CY*ConstantTable.GetInt(26932)/ConstantTable.GetInt(26936);updateDepth+=ConstantTable.GetInt(26940);NativeSettings.ClampNumericValue(hueUpDown,hueUpDown.Value + NX);NativeSettings.ClampNumericValue(marginLeftUpDown,marginLeftUpDown.Value + NX);NativeSettings.ClampNumericValue(maxYInput,maxYInput.Value + NY);NativeSettings.ClampNumericValue(minYInput,minYInput.Value + NY);updateDepth-=ConstantTable.GetInt(26944);OnPollTick();}
+        private void ScaleRanges(object sender,EventArgs e){int V=channelRange.PosX*ConstantTable.GetInt(26948)/ConstantTable.GetInt(26952);int W=channelRange.PosY*ConstantTable.GetInt(26956)/ConstantTable.GetInt(26960);updateDepth+=ConstantTable.GetInt(26964);NativeSettings.ClampNumericValue(hueUpDown,hueUpDown.Value - V);NativeSettings.ClampNumericValue(marginLeftUpDown,marginLeftUpDown.Value - V);NativeSettings.ClampNumericValue(maxYInput,maxYInput.Value - W);NativeSettings.ClampNumericValue(minYInput,minYInput.Value - W);updateDepth-=ConstantTable.GetInt(26968);OnPollTick();}
         private void OnShowPreviewClicked(object sender,EventArgs e)
         {
             if(previewForm==null||previewForm.IsDisposed){
@@ -40,7 +40,7 @@ namespace App
             SaveControlValues();NativeSettings.InputApi.InputSetAdjust(minWidth,ref imageHeader);
             previewForm.Initialize(minWidth,opacity);DialogResult di=previewForm.ShowDialog();
             if((int)di==ConstantTable.GetInt(26972)){
-                IntPtr B=NativeSettings.InputApi.InputGetAdjust(minWidth);if(IntPtrInequality.IsNotEqual(B,IntToIntPtr.Convert(ConstantTable.GetInt(26976)))){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}ApplyNativeParameters((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
+                IntPtr B=NativeSettings.InputApi.InputGetAdjust(minWidth);if(B != (IntPtr)ConstantTable.GetInt(26976)){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}ApplyNativeParameters((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
             }
         }
         private void OnOpenImageClicked(object sender, EventArgs e)
@@ -48,7 +48,7 @@ namespace App
             openFileDialog.Title = StringTable.Get(42674);openFileDialog.Filter = NativeSettings.BuildCommandLine(ConstantTable.GetInt(26988) != 0);openFileDialog.FilterIndex = ConstantTable.GetInt(26992);
             openFileDialog.Multiselect = ConstantTable.GetInt(26996) != 0;
             openFileDialog.InitialDirectory = AppStartup.FindExistingFolder(StringTable.Get(1341));openFileDialog.FileName = NativeSettings.ReadNullTerminated(channelRange.Text);
-            if ((int)openFileDialog.ShowDialog() == ConstantTable.GetInt(27000) || StringEquality.AreEqual(openFileDialog.FileName, ""))
+            if ((int)openFileDialog.ShowDialog() == ConstantTable.GetInt(27000) || openFileDialog.FileName == "")
                 return;
             AppStartup.SaveSetting(StringTable.Get(1341), Path.GetDirectoryName(openFileDialog.FileName));
             SaveControlValues();
@@ -78,7 +78,7 @@ namespace App
             if ((int)di == ConstantTable.GetInt(27004))
             {
                 IntPtr B = NativeSettings.InputApi.InputGetMain(minWidth);
-                if (IntPtrInequality.IsNotEqual(B, IntToIntPtr.Convert(ConstantTable.GetInt(27008))))
+                if (B != (IntPtr)ConstantTable.GetInt(27008))
                 {
                     channelRange = (NativeSettings.InputApi.InputInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(B, typeof(NativeSettings.InputApi.InputInfo));
                 }

@@ -17,20 +17,20 @@ namespace App {
                 this.opacity = opacityValue;
                 this.isProfileLoaded = this.isDirty = (this.useDefaults = ConstantTable.GetInt(26280) != 0);
                 ptr = NativeSettings.InputApi.InputGetMain(this.minWidth);
-                if(PointerComparer.IsSameHandle(ptr,IntToIntPtr.Convert(ConstantTable.GetInt(26284)))) {
+                if(ptr == (IntPtr)ConstantTable.GetInt(26284)) {
                     NativeSettings.MessageApi.MessageDisplayLast();
                     Close();
                     return;
                 }
                 ptr2 = NativeSettings.InputApi.InputGetAdjust(this.minWidth);
-                if(PointerComparer.IsSameHandle(ptr2,IntToIntPtr.Convert(ConstantTable.GetInt(26288)))) {
+                if(ptr2 == (IntPtr)ConstantTable.GetInt(26288)) {
                     NativeSettings.MessageApi.MessageDisplayLast();
                     Close();
                     return;
                 }
                 this.channelRange = (NativeSettings.InputApi.InputInfo) Marshal.PtrToStructure(ptr,typeof(NativeSettings.InputApi.InputInfo));
                 this.imageHeader = (NativeSettings.InputApi.InputAdjust) Marshal.PtrToStructure(ptr2,typeof(NativeSettings.InputApi.InputAdjust));
-                this.Text = StringConcat.Concat(StringTable.Get(42381),NativeSettings.ReadNullTerminated(this.channelRange.Name));
+                this.Text = string.Concat(StringTable.Get(42381),NativeSettings.ReadNullTerminated(this.channelRange.Name));
                 this.FreeHandle();
                 if(this.channelRange.Flags == ConstantTable.GetInt(26292) || this.channelRange.Flags == ConstantTable.GetInt(26296) || this.channelRange.Flags == ConstantTable.GetInt(26300)) {
                     this.lastSample = NativeSettings.SimplePreviewApi.SimplePreviewCreateForInput(this.minWidth,this.previewPictureBox.Handle,(uint) this.previewPictureBox.Width,(uint) this.previewPictureBox.Height,(uint) ConstantTable.GetInt(26304),(uint) ConstantTable.GetInt(26308));
@@ -42,9 +42,9 @@ namespace App {
             UpdateControlStates();
             this.nameLabel.Text = StringTable.Get(42426);
             if(this.channelRange.Order > ConstantTable.GetInt(26324)) {
-                this.nameLabel.Text = StringConcat.Concat(this.nameLabel.Text,StringTable.Get(42449));
+                this.nameLabel.Text = string.Concat(this.nameLabel.Text,StringTable.Get(42449));
             }
-            this.nameLabel.Text = StringConcat.Concat(this.nameLabel.Text,NativeSettings.ReadNullTerminated(this.channelRange.Text));
+            this.nameLabel.Text = string.Concat(this.nameLabel.Text,NativeSettings.ReadNullTerminated(this.channelRange.Text));
             this.titleTextBox.Text = NativeSettings.ReadNullTerminated(this.channelRange.Name);
             if(this.channelRange.Flags < ConstantTable.GetInt(26328) || this.channelRange.Flags >= ConstantTable.GetInt(26332)) {
                 this.channelRange.Flags = (byte) ConstantTable.GetInt(26336);
@@ -71,16 +71,16 @@ namespace App {
                     this.useDefaults = (ConstantTable.GetInt(26384) != 0);
                     break;
             }
-            this.versionLabel.Text = StringJoiner.Concat3(StringTable.Get(7736),NativeSettings.InputApi.InputKindNames[(int) this.channelRange.Flags],StringTable.Get(7733));
+            this.versionLabel.Text = string.Concat(StringTable.Get(7736),NativeSettings.InputApi.InputKindNames[(int) this.channelRange.Flags],StringTable.Get(7733));
             this.authorLabel.Text = "";
             if(this.useDefaults) {
-                this.versionLabel.Text = StringConcatFour.Concat(this.versionLabel.Text,StringTable.Get(10224),NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.Width),StringTable.Get(7733));
-                this.authorLabel.Text = StringConcatFour.Concat(this.authorLabel.Text,StringTable.Get(42478),NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.StartTime),StringTable.Get(7733));
+                this.versionLabel.Text = string.Concat(this.versionLabel.Text,StringTable.Get(10224),NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.Width),StringTable.Get(7733));
+                this.authorLabel.Text = string.Concat(this.authorLabel.Text,StringTable.Get(42478),NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.StartTime),StringTable.Get(7733));
                 num = this.channelRange.Duration;
                 if(num > this.channelRange.Width) {
                     num = this.channelRange.Width;
                 }
-                this.authorLabel.Text = StringConcatFour.Concat(this.authorLabel.Text,StringTable.Get(42509),NativeSettings.TimeConvertApi.TimeSecondsToString(num),StringTable.Get(7733));
+                this.authorLabel.Text = string.Concat(this.authorLabel.Text,StringTable.Get(42509),NativeSettings.TimeConvertApi.TimeSecondsToString(num),StringTable.Get(7733));
                 this.testButton.Visible = (ConstantTable.GetInt(26388) != 0);
             }
             else {
@@ -90,7 +90,7 @@ namespace App {
                 Label obj;
                 object[] parts;
                 obj = this.versionLabel;
-                parts = ObjectArrayFactory.Create(ConstantTable.GetInt(26396));
+                parts = new object[ConstantTable.GetInt(26396)];
                 parts[ConstantTable.GetInt(26400)] = obj.Text;
                 parts[ConstantTable.GetInt(26404)] = StringTable.Get(38355);
                 parts[ConstantTable.GetInt(26408)] = this.channelRange.PosX;
@@ -100,12 +100,12 @@ namespace App {
             }
             if(this.useDefaults || this.channelRange.Height > ConstantTable.GetFloat(26420)) {
                 if(this.channelRange.Level != ConstantTable.GetInt(26424)) {
-                    this.authorLabel.Text = StringConcat.Concat(this.authorLabel.Text,StringTable.Get(42536));
+                    this.authorLabel.Text = string.Concat(this.authorLabel.Text,StringTable.Get(42536));
                 }
                 else {
-                    this.authorLabel.Text = StringConcat.Concat(this.authorLabel.Text,StringTable.Get(42577));
+                    this.authorLabel.Text = string.Concat(this.authorLabel.Text,StringTable.Get(42577));
                 }
-                this.authorLabel.Text = StringConcat.Concat(this.authorLabel.Text,NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.Height));
+                this.authorLabel.Text = string.Concat(this.authorLabel.Text,NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.Height));
             }
             if((int) inputId != ConstantTable.GetInt(26428)) {
                 //
@@ -145,7 +145,7 @@ namespace App {
             //
             // setup text boxes etc
             //
-            NativeSettings.ClampNumericValue(this.minimumUpDown,ByteToDecimal.Convert(this.imageHeader.Brightness));		this.hueScrollBar.Value = (int) this.imageHeader.Contrast;
+            NativeSettings.ClampNumericValue(this.minimumUpDown,this.imageHeader.Brightness);		this.hueScrollBar.Value = (int) this.imageHeader.Contrast;
             switch(this.imageHeader.Saturation) {
                 case (byte) 1:
                     this.italicFontRadio.Checked = (ConstantTable.GetInt(26476) != 0);
@@ -174,27 +174,27 @@ namespace App {
                 this.showGridCheckBox.Checked = (ConstantTable.GetInt(26504) != 0);
             }
             this.colorSwatch.BackColor = Color.FromArgb((int) this.imageHeader.Invert,(int) this.imageHeader.Sharpen,(int) this.imageHeader.Blur);
-            NativeSettings.ClampNumericValue(this.greenUpDown,ByteToDecimal.Convert(this.imageHeader.Glow));
-            NativeSettings.ClampNumericValue(this.alphaUpDown,ByteToDecimal.Convert(this.imageHeader.Shadow));
+            NativeSettings.ClampNumericValue(this.greenUpDown,this.imageHeader.Glow);
+            NativeSettings.ClampNumericValue(this.alphaUpDown,this.imageHeader.Shadow);
             //
             // setup some limits
             //
             if(this.channelRange.PosY > ConstantTable.GetInt(26508)) {
-                this.maxYInput.Maximum = (this.minYInput.Maximum = IntToDecimal.Convert(this.channelRange.PosY - ConstantTable.GetInt(26512)));
+                this.maxYInput.Maximum = (this.minYInput.Maximum = this.channelRange.PosY - ConstantTable.GetInt(26512));
             }
             else {
                 this.maxYInput.Maximum = (this.minYInput.Maximum = new decimal(ConstantTable.GetInt(26516)));
             }
             if(this.channelRange.PosX > ConstantTable.GetInt(26520)) {
-                this.hueUpDown.Maximum = (this.marginLeftUpDown.Maximum = IntToDecimal.Convert(this.channelRange.PosX - ConstantTable.GetInt(26524)));
+                this.hueUpDown.Maximum = (this.marginLeftUpDown.Maximum = this.channelRange.PosX - ConstantTable.GetInt(26524));
             }
             else {
                 this.hueUpDown.Maximum = (this.marginLeftUpDown.Maximum = new decimal(ConstantTable.GetInt(26528)));
             }
-            NativeSettings.ClampNumericValue(this.maxYInput,IntToDecimal.Convert(this.imageHeader.Crop.Bottom));
-            NativeSettings.ClampNumericValue(this.minYInput,IntToDecimal.Convert(this.imageHeader.Crop.Top));
-            NativeSettings.ClampNumericValue(this.hueUpDown,IntToDecimal.Convert(this.imageHeader.Crop.Right));
-            NativeSettings.ClampNumericValue(this.marginLeftUpDown,IntToDecimal.Convert(this.imageHeader.Crop.Left));
+            NativeSettings.ClampNumericValue(this.maxYInput,this.imageHeader.Crop.Bottom);
+            NativeSettings.ClampNumericValue(this.minYInput,this.imageHeader.Crop.Top);
+            NativeSettings.ClampNumericValue(this.hueUpDown,this.imageHeader.Crop.Right);
+            NativeSettings.ClampNumericValue(this.marginLeftUpDown,this.imageHeader.Crop.Left);
             this.colorModeComboBox.Items.Clear();
             this.colorModeComboBox.Items.Add(StringTable.Get(719));
             this.colorModeComboBox.Items.Add(StringTable.Get(34764));
@@ -214,7 +214,7 @@ namespace App {
                     this.colorModeComboBox.SelectedItem = StringTable.Get(719);
                     break;
             }
-            NativeSettings.ClampNumericValue(this.blueUpDown,FloatToDecimal.Convert((float) this.imageHeader.Opacity));
+            NativeSettings.ClampNumericValue(this.blueUpDown,(decimal)this.imageHeader.Opacity);
             if(this.imageHeader.Opacity > ConstantTable.GetFloat(26540) && this.imageHeader.Opacity < ConstantTable.GetFloat(26544)) {
                 this.leftAlignRadio.Checked = (ConstantTable.GetInt(26548) != 0);
             }

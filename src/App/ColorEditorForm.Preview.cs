@@ -48,7 +48,7 @@ namespace App {
                 return;
             }
             if (autoRefreshCheckBox.Checked) {
-                ApplyCurrentSample(null, EventSlots.LastEvent);
+                ApplyCurrentSample(null, EventArgs.Empty);
             }
         }
         private void BeginPickingColor (object sender, System.EventArgs e) {
@@ -124,7 +124,7 @@ namespace App {
             }
         }
         private void OnPreviewMouseEnter (object sender, System.Windows.Forms.MouseEventArgs e) {
-            OnShowPreviewClicked(sender, EventSlots.LastEvent);
+            OnShowPreviewClicked(sender, EventArgs.Empty);
         }
         private void ReleaseDrag (object sender, System.Windows.Forms.MouseEventArgs e) {
             if (isAdvancedMode) {

@@ -123,54 +123,54 @@ namespace App
 		
 		public ColorEditorForm(MainForm mainForm)
 		{
-			minWidth = (uint)ConstantTable.Get(int.Parse("30300"));
-			lastSample = (uint)ConstantTable.Get(int.Parse("30304"));
-			fillColor = (uint)ConstantTable.Get(int.Parse("30308"));
-			isAdvancedMode = ConstantTable.Get(int.Parse("30312")) != 0;
+			minWidth = (uint)ConstantTable.Get(30300);
+			lastSample = (uint)ConstantTable.Get(30304);
+			fillColor = (uint)ConstantTable.Get(30308);
+			isAdvancedMode = ConstantTable.Get(30312) != 0;
 			context = mainForm;
 			InitializeComponent();
-			this.SetStyle((ControlStyles)ConstantTable.Get(int.Parse("30316")), ConstantTable.Get(int.Parse("30320")) != 0);
-			this.SetStyle((ControlStyles)ConstantTable.Get(int.Parse("30324")), ConstantTable.Get(int.Parse("30328")) != 0);
+			this.SetStyle((ControlStyles)ConstantTable.Get(30316), ConstantTable.Get(30320) != 0);
+			this.SetStyle((ControlStyles)ConstantTable.Get(30324), ConstantTable.Get(30328) != 0);
 		}
 	
 		private void UpdateControlStates()
 		{
-			bool isEnabled = ConstantTable.Get(int.Parse("26144")) != 0;
-			if ((uint)NativeSettings.AppInfo.GetAppEdition() < (uint)ConstantTable.Get(int.Parse("26148")))
+			bool isEnabled = ConstantTable.Get(26144) != 0;
+			if ((uint)NativeSettings.AppInfo.GetAppEdition() < (uint)ConstantTable.Get(26148))
 			{
-				isEnabled = ConstantTable.Get(int.Parse("26152")) != 0;
+				isEnabled = ConstantTable.Get(26152) != 0;
 			}
-			Control[] controls = ControlArrayFactory.Create(ConstantTable.Get(int.Parse("26156")));
-			controls[ConstantTable.Get(int.Parse("26160"))] = titleLabel;
-			controls[ConstantTable.Get(int.Parse("26164"))] = minimumUpDown;
-			controls[ConstantTable.Get(int.Parse("26168"))] = enableCheckBox;
-			controls[ConstantTable.Get(int.Parse("26172"))] = sizeLabel;
-			controls[ConstantTable.Get(int.Parse("26176"))] = hueScrollBar;
-			controls[ConstantTable.Get(int.Parse("26180"))] = opacityLabel;
-			controls[ConstantTable.Get(int.Parse("26184"))] = spacingPanel;
-			controls[ConstantTable.Get(int.Parse("26188"))] = marginPanel;
-			controls[ConstantTable.Get(int.Parse("26192"))] = thicknessLabel;
-			controls[ConstantTable.Get(int.Parse("26196"))] = redScrollBar;
-			controls[ConstantTable.Get(int.Parse("26200"))] = redValueLabel;
-			controls[ConstantTable.Get(int.Parse("26204"))] = shadowValueLabel;
-			controls[ConstantTable.Get(int.Parse("26208"))] = blueScrollBar;
-			controls[ConstantTable.Get(int.Parse("26212"))] = blueValueLabel;
-			controls[ConstantTable.Get(int.Parse("26216"))] = thicknessLabel;
-			controls[ConstantTable.Get(int.Parse("26220"))] = redScrollBar;
-			controls[ConstantTable.Get(int.Parse("26224"))] = redValueLabel;
-			controls[ConstantTable.Get(int.Parse("26228"))] = paddingValueLabel;
-			controls[ConstantTable.Get(int.Parse("26232"))] = greenScrollBar;
-			controls[ConstantTable.Get(int.Parse("26236"))] = greenValueLabel;
-			controls[ConstantTable.Get(int.Parse("26240"))] = offsetValueLabel;
-			controls[ConstantTable.Get(int.Parse("26244"))] = blueScrollBar2;
-			controls[ConstantTable.Get(int.Parse("26248"))] = depthValueLabel;
-			controls[ConstantTable.Get(int.Parse("26252"))] = borderValueLabel;
-			controls[ConstantTable.Get(int.Parse("26256"))] = alphaScrollBar;
-			controls[ConstantTable.Get(int.Parse("26260"))] = alphaValueLabel;
-			for (int i = ConstantTable.Get(int.Parse("26264")); i < (int)ControlArrayLength.GetLength(controls); i += ConstantTable.Get(int.Parse("26272")))
+			Control[] controls = new Control[ConstantTable.Get(26156)];
+			controls[ConstantTable.Get(26160)] = titleLabel;
+			controls[ConstantTable.Get(26164)] = minimumUpDown;
+			controls[ConstantTable.Get(26168)] = enableCheckBox;
+			controls[ConstantTable.Get(26172)] = sizeLabel;
+			controls[ConstantTable.Get(26176)] = hueScrollBar;
+			controls[ConstantTable.Get(26180)] = opacityLabel;
+			controls[ConstantTable.Get(26184)] = spacingPanel;
+			controls[ConstantTable.Get(26188)] = marginPanel;
+			controls[ConstantTable.Get(26192)] = thicknessLabel;
+			controls[ConstantTable.Get(26196)] = redScrollBar;
+			controls[ConstantTable.Get(26200)] = redValueLabel;
+			controls[ConstantTable.Get(26204)] = shadowValueLabel;
+			controls[ConstantTable.Get(26208)] = blueScrollBar;
+			controls[ConstantTable.Get(26212)] = blueValueLabel;
+			controls[ConstantTable.Get(26216)] = thicknessLabel;
+			controls[ConstantTable.Get(26220)] = redScrollBar;
+			controls[ConstantTable.Get(26224)] = redValueLabel;
+			controls[ConstantTable.Get(26228)] = paddingValueLabel;
+			controls[ConstantTable.Get(26232)] = greenScrollBar;
+			controls[ConstantTable.Get(26236)] = greenValueLabel;
+			controls[ConstantTable.Get(26240)] = offsetValueLabel;
+			controls[ConstantTable.Get(26244)] = blueScrollBar2;
+			controls[ConstantTable.Get(26248)] = depthValueLabel;
+			controls[ConstantTable.Get(26252)] = borderValueLabel;
+			controls[ConstantTable.Get(26256)] = alphaScrollBar;
+			controls[ConstantTable.Get(26260)] = alphaValueLabel;
+			for (int i = ConstantTable.Get(26264); i < controls.Length; i += ConstantTable.Get(26272))
 			{
 				Control control = controls[i];
-				control.Enabled = ((isEnabled) ? (1) : (0)) == ConstantTable.Get(int.Parse("26268"));
+				control.Enabled = ((isEnabled) ? (1) : (0)) == ConstantTable.Get(26268);
 			}
 		}
 	}

@@ -185,7 +185,7 @@ namespace App
             // 
             copiesUpDown.DecimalPlaces = ConstantTable.GetInt32(11104);
             copiesUpDown.Location = new System.Drawing.Point(ConstantTable.GetInt32(11108), ConstantTable.GetInt32(11112));
-            int[] copiesMaximum = IntArrayFactory.Create(ConstantTable.GetInt32(11116));
+            int[] copiesMaximum = new int[ConstantTable.GetInt32(11116)];
             copiesMaximum[ConstantTable.GetInt32(11120)] = ConstantTable.GetInt32(11124);
             copiesUpDown.Maximum = new decimal(copiesMaximum);
             copiesUpDown.Name = StringTable.Get(24395);
@@ -234,42 +234,42 @@ namespace App
             // 
             // heightBox
             // 
-            int[] heightIncrement = IntArrayFactory.Create(ConstantTable.GetInt32(11236));
+            int[] heightIncrement = new int[ConstantTable.GetInt32(11236)];
             heightIncrement[ConstantTable.GetInt32(11240)] = ConstantTable.GetInt32(11244);
             heightBox.Increment = new decimal(heightIncrement);
             heightBox.Location = new System.Drawing.Point(ConstantTable.GetInt32(11248), ConstantTable.GetInt32(11252));
-            int[] heightMaximum = IntArrayFactory.Create(ConstantTable.GetInt32(11256));
+            int[] heightMaximum = new int[ConstantTable.GetInt32(11256)];
             heightMaximum[ConstantTable.GetInt32(11260)] = ConstantTable.GetInt32(11264);
             heightBox.Maximum = new decimal(heightMaximum);
-            int[] heightMinimum = IntArrayFactory.Create(ConstantTable.GetInt32(11268));
+            int[] heightMinimum = new int[ConstantTable.GetInt32(11268)];
             heightMinimum[ConstantTable.GetInt32(11272)] = ConstantTable.GetInt32(11276);
             heightBox.Minimum = new decimal(heightMinimum);
             heightBox.Name = StringTable.Get(24803);
             heightBox.Size = new System.Drawing.Size(ConstantTable.GetInt32(11280), ConstantTable.GetInt32(11284));
             heightBox.TabIndex = ConstantTable.GetInt32(11288);
             toolTip.SetToolTip(heightBox, StringTable.Get(24834));
-            int[] heightValue = IntArrayFactory.Create(ConstantTable.GetInt32(11292));
+            int[] heightValue = new int[ConstantTable.GetInt32(11292)];
             heightValue[ConstantTable.GetInt32(11296)] = ConstantTable.GetInt32(11300);
             heightBox.Value = new decimal(heightValue);
             heightBox.ValueChanged += OnHeightChanged;
             // 
             // rightMarginUpDown
             // 
-            int[] widthIncrement = IntArrayFactory.Create(ConstantTable.GetInt32(11304));
+            int[] widthIncrement = new int[ConstantTable.GetInt32(11304)];
             widthIncrement[ConstantTable.GetInt32(11308)] = ConstantTable.GetInt32(11312);
             rightMarginUpDown.Increment = new decimal(widthIncrement);
             rightMarginUpDown.Location = new System.Drawing.Point(ConstantTable.GetInt32(11316), ConstantTable.GetInt32(11320));
-            int[] widthMaximum = IntArrayFactory.Create(ConstantTable.GetInt32(11324));
+            int[] widthMaximum = new int[ConstantTable.GetInt32(11324)];
             widthMaximum[ConstantTable.GetInt32(11328)] = ConstantTable.GetInt32(11332);
             rightMarginUpDown.Maximum = new decimal(widthMaximum);
-            int[] widthMinimum = IntArrayFactory.Create(ConstantTable.GetInt32(11336));
+            int[] widthMinimum = new int[ConstantTable.GetInt32(11336)];
             widthMinimum[ConstantTable.GetInt32(11340)] = ConstantTable.GetInt32(11344);
             rightMarginUpDown.Minimum = new decimal(widthMinimum);
             rightMarginUpDown.Name = StringTable.Get(24899);
             rightMarginUpDown.Size = new System.Drawing.Size(ConstantTable.GetInt32(11348), ConstantTable.GetInt32(11352));
             rightMarginUpDown.TabIndex = ConstantTable.GetInt32(11356);
             toolTip.SetToolTip(rightMarginUpDown, StringTable.Get(24930));
-            int[] widthValue = IntArrayFactory.Create(ConstantTable.GetInt32(11360));
+            int[] widthValue = new int[ConstantTable.GetInt32(11360)];
             widthValue[ConstantTable.GetInt32(11364)] = ConstantTable.GetInt32(11368);
             rightMarginUpDown.Value = new decimal(widthValue);
             rightMarginUpDown.ValueChanged += OnWidthChanged;

@@ -19,14 +19,14 @@ namespace App {
 
 		void OnWidthChanged(object sender, System.EventArgs e) {
 			if( isLoading) return;
-			fourthValue = DecimalToUInt.Convert( rightMarginUpDown.Value);
+			fourthValue = (uint)rightMarginUpDown.Value;
 			formatCombo.SelectedItem = StringTable.Get( 20825);
 			UpdatePreview();
 		}
 
 		void OnHeightChanged(object sender, System.EventArgs e) {
 			if( isLoading) return;
-			heightPixels = DecimalToUInt.Convert( heightBox.Value);
+			heightPixels = (uint)heightBox.Value;
 			formatCombo.SelectedItem = StringTable.Get( 20825);
 			UpdatePreview();
 		}
@@ -93,7 +93,7 @@ namespace App {
 			}
 			saveDialog.DefaultExt = ext;
 			saveDialog.InitialDirectory = AppStartup.FindExistingFolder( StringTable.Get( 3544));
-			saveDialog.FileName = StringConcat.Concat( document.BaseFileName, ext);
+			saveDialog.FileName = string.Concat( document.BaseFileName, ext);
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 			if( saveDialog.ShowDialog() == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10696) || saveDialog.FileName.Length == 0) return;
 			AppStartup.SaveSetting( StringTable.Get( 3544), System.IO.Path.GetDirectoryName( saveDialog.FileName));

@@ -21,6 +21,7 @@ namespace App
 		private float ratio;
 		private NativeSettings.OutputState category;
 		private NativeSettings.ProjectFlag compressionLevel;
+		private static Dictionary<string, int> presetIndexes;
 
 		public ExportDialog(MainForm owner)
 		{
@@ -86,7 +87,7 @@ namespace App
 			}
 			this.categoryCombo.SelectedIndex = (int)Math.Min((uint)this.category, 3u);
 			this.colorModeCombo.SelectedItem = this.dpi + StringTable.GetString(22859);
-			NativeSettings.ClampNumericValue(this.copiesUpDown, FloatToDecimal.Convert(this.ratio));
+			NativeSettings.ClampNumericValue(this.copiesUpDown, (decimal)this.ratio);
 			NativeSettings.ClampNumericValue(this.rightMarginUpDown, this.fourthValue);
 			NativeSettings.ClampNumericValue(this.heightBox, this.heightPixels);
 			this.qualityTrack.Value = (uint)this.compressionLevel == (uint)ConstantTable.GetInt(10796) ? 0 : (int)this.compressionLevel + ConstantTable.GetInt(10800);
@@ -116,7 +117,7 @@ namespace App
 				return;
 			}
 			string text = selectedItem.ToString();
-			if (StringEquality.AreEqual(text, StringTable.GetString(20825)))
+			if (text == StringTable.GetString(20825))
 			{
 				return;
 			}
@@ -130,7 +131,7 @@ namespace App
 			this.ratio = ConstantTable.GetSingle(10224);
 			if (text != null)
 			{
-				if (NameIndex.Indexes == null)
+				if (presetIndexes == null)
 				{
 					Dictionary<string, int> dictionary = new Dictionary<string, int>(ConstantTable.GetInt32(10228));
 					dictionary.Add(StringTable.GetString(20838), ConstantTable.GetInt32(10232));
@@ -150,10 +151,10 @@ namespace App
 					dictionary.Add(StringTable.GetString(21696), ConstantTable.GetInt32(10288));
 					dictionary.Add(StringTable.GetString(21773), ConstantTable.GetInt32(10292));
 					dictionary.Add(StringTable.GetString(21852), ConstantTable.GetInt32(10296));
-					NameIndex.Indexes = dictionary;
+					presetIndexes = dictionary;
 				}
 				int num;
-				if (NameIndex.Indexes.TryGetValue(text, out num))
+				if (presetIndexes.TryGetValue(text, out num))
 				{
 					switch (num)
 					{
@@ -278,11 +279,11 @@ namespace App
 				return;
 			}
 			string text = selectedItem.ToString();
-			if (StringEquality.AreEqual(text, StringTable.GetString(21919)))
+			if (text == StringTable.GetString(21919))
 			{
 				this.marginBottom = (uint)ConstantTable.GetInt32(10576);
 			}
-			else if (StringEquality.AreEqual(text, StringTable.GetString(21969)))
+			else if (text == StringTable.GetString(21969))
 			{
 				this.marginBottom = (uint)ConstantTable.GetInt32(10580);
 			}
@@ -348,7 +349,7 @@ namespace App
 			{
 				return;
 			}
-			this.ratio = (float)DecimalToFloat.Convert(this.copiesUpDown.Value);
+			this.ratio = (float)this.copiesUpDown.Value;
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
 			this.UpdatePreview();
 		}
@@ -365,15 +366,15 @@ namespace App
 				return;
 			}
 			string text = selectedItem.ToString();
-			if (StringEquality.AreEqual(text, StringTable.GetString(22281)))
+			if (text == StringTable.GetString(22281))
 			{
 				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10596);
 			}
-			else if (StringEquality.AreEqual(text, StringTable.GetString(22302)))
+			else if (text == StringTable.GetString(22302))
 			{
 				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10600);
 			}
-			else if (StringEquality.AreEqual(text, StringTable.GetString(22327)))
+			else if (text == StringTable.GetString(22327))
 			{
 				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10604);
 			}

@@ -60,8 +60,8 @@ namespace App
             isInitializing = ConstantTable.GetInt(2208) != 0;
 
             uint objectType = NativeSettings.DispObjApi.DispObjGetType(this.objectId);
-            labelObject.Text = StringJoiner.Concat3(StringTable.Get(7716), NativeSettings.DispObjApi.DispObjGetName(this.objectId), StringTable.Get(7733));
-            labelObject.Text = StringJoiner.Concat3(labelObject.Text, StringTable.Get(7736), NativeSettings.DispObjApi.GetTypeDescription(objectType));
+            labelObject.Text = string.Concat(StringTable.Get(7716), NativeSettings.DispObjApi.DispObjGetName(this.objectId), StringTable.Get(7733));
+            labelObject.Text = string.Concat(labelObject.Text, StringTable.Get(7736), NativeSettings.DispObjApi.GetTypeDescription(objectType));
 
             previousTime = ConstantTable.GetFloat(2212);
             previousIndex = (uint)ConstantTable.GetInt(2216);
@@ -99,7 +99,7 @@ namespace App
 
             textBoxTime.Text = NativeSettings.TimeConvertApi.TimeSecondsToString(NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(this.objectId, this.changeIndex));
 
-            CheckBox[] checkBoxes = CheckBoxArrayFactory.Create(ConstantTable.GetInt(2256));
+            CheckBox[] checkBoxes = new CheckBox[ConstantTable.GetInt(2256)];
             checkBoxes[ConstantTable.GetInt(2260)] = checkBoxFlag0;
             checkBoxes[ConstantTable.GetInt(2264)] = checkBoxFlag1;
             checkBoxes[ConstantTable.GetInt(2268)] = checkBoxFlag2;
@@ -114,7 +114,7 @@ namespace App
             checkBoxes[ConstantTable.GetInt(2304)] = checkBoxFlag11;
             checkBoxes[ConstantTable.GetInt(2308)] = checkBoxFlag12;
 
-            for (int i = ConstantTable.GetInt(2312); i < (int)CheckBoxArrayLength.GetLength(checkBoxes); i += ConstantTable.GetInt(2336))
+            for (int i = ConstantTable.GetInt(2312); i < checkBoxes.Length; i += ConstantTable.GetInt(2336))
             {
                 CheckBox checkBox = checkBoxes[i];
                 if ((int)this.changeIndex == ConstantTable.GetInt(2316))
@@ -301,7 +301,7 @@ namespace App
             }
             if ((int)e.KeyCode == ConstantTable.GetInt(2696))
             {
-                buttonCancel_Click(sender, EventSlots.LastEvent);
+                buttonCancel_Click(sender, EventArgs.Empty);
             }
         }
 

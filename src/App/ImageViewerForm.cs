@@ -84,7 +84,7 @@ namespace App
             vScrollBar.Value = (int)firstRow;
             vScrollBar.Maximum = maximumScrollValue;
             UpdateHorizontalScroll();
-            resetZoomButton_Click(null, EventSlots.LastEvent);
+            resetZoomButton_Click(null, EventArgs.Empty);
             if (AppStartup.ReadIntSetting(
                 StringTable.GetString(10096), ConstantTable.GetInt(3564)) > ConstantTable.GetInt(3568))
             { showInfoCheckBox.Checked = true; }
@@ -357,7 +357,7 @@ namespace App
         {
             if ((int)selectedObject != ConstantTable.GetInt(3736))
             {
-                host.EditDisplayObject(null, EventSlots.LastEvent);
+                host.EditDisplayObject(null, EventArgs.Empty);
             }
         }
 
@@ -382,7 +382,7 @@ namespace App
                 }
                 return;
             }
-            string tooltip_text = StringJoiner.Concat3(
+            string tooltip_text = string.Concat(
                 StringTable.GetString(10172),
                 NativeSettings.TimeConvertApi.TimeSecondsToString(cursor_time),
                 StringTable.GetString(7733));
@@ -435,38 +435,38 @@ namespace App
                     NativeSettings.DispObjApi.DispObjGetType(object_id);
                 string object_type_description =
                     NativeSettings.DispObjApi.GetTypeDescription(object_type);
-                tooltip_text = StringConcatFour.Concat(tooltip_text,
+                tooltip_text = string.Concat(tooltip_text,
                     StringTable.GetString(10185),
                     NativeSettings.DispObjApi.DispObjGetName(object_id),
                     StringTable.GetString(7733));
-                string[] time_parts = StringArrayFactory.Create(ConstantTable.GetInt(3792));
+                string[] time_parts = new string[ConstantTable.GetInt(3792)];
                 time_parts[ConstantTable.GetInt(3796)] = tooltip_text;
                 time_parts[ConstantTable.GetInt(3800)] = StringTable.GetString(10198);
                 time_parts[ConstantTable.GetInt(3804)] = item_start_text;
                 time_parts[ConstantTable.GetInt(3808)] = StringTable.GetString(10217);
                 time_parts[ConstantTable.GetInt(3812)] = item_end_text;
                 time_parts[ConstantTable.GetInt(3816)] = StringTable.GetString(7733);
-                tooltip_text = StringArrayConcat.Concat(time_parts);
-                tooltip_text = StringConcatFour.Concat(tooltip_text,
+                tooltip_text = string.Concat(time_parts);
+                tooltip_text = string.Concat(tooltip_text,
                     StringTable.GetString(10224),
                     NativeSettings.TimeConvertApi.TimeSecondsToString(item_length),
                     StringTable.GetString(7733));
-                tooltip_text = StringConcatFour.Concat(tooltip_text,
+                tooltip_text = string.Concat(tooltip_text,
                     StringTable.GetString(10241),
                     object_type_description,
                     StringTable.GetString(7733));
                 if (input_kind != 0u)
                 {
-                    string[] input_parts = StringArrayFactory.Create(ConstantTable.GetInt(3820));
+                    string[] input_parts = new string[ConstantTable.GetInt(3820)];
                     input_parts[ConstantTable.GetInt(3824)] = tooltip_text;
                     input_parts[ConstantTable.GetInt(3828)] = input_kind_name;
                     input_parts[ConstantTable.GetInt(3832)] = StringTable.GetString(10268);
                     input_parts[ConstantTable.GetInt(3836)] = input_name;
                     input_parts[ConstantTable.GetInt(3840)] = StringTable.GetString(7733);
-                    tooltip_text = StringArrayConcat.Concat(input_parts);
+                    tooltip_text = string.Concat(input_parts);
                     if (input_offset > ConstantTable.GetFloat(3844))
                     {
-                        tooltip_text = StringConcatFour.Concat(tooltip_text,
+                        tooltip_text = string.Concat(tooltip_text,
                             StringTable.GetString(10285),
                             NativeSettings.TimeConvertApi.TimeSecondsToString(input_offset),
                             StringTable.GetString(7733));
@@ -492,9 +492,9 @@ namespace App
         private void settingsButton_Click(object sender, System.EventArgs e)
         {
             float saved_level = NativeSettings.ProjectApi.ProjectGetLength((uint)ConstantTable.GetInt(3868));
-            host.ProjectSettings(null, EventSlots.LastEvent);
+            host.ProjectSettings(null, EventArgs.Empty);
             if (saved_level != NativeSettings.ProjectApi.ProjectGetLength((uint)ConstantTable.GetInt(3872)))
-            { resetZoomButton_Click(null, EventSlots.LastEvent); }
+            { resetZoomButton_Click(null, EventArgs.Empty); }
         }
 
         private void addButton_Click(object sender, System.EventArgs e)
@@ -552,7 +552,7 @@ namespace App
                 if ((int)selectedObject != ConstantTable.GetInt(3916))
                 {
                     host.EditDisplayObject(
-                        null, EventSlots.LastEvent);
+                        null, EventArgs.Empty);
                 }
                 Select();
             }
@@ -696,7 +696,7 @@ namespace App
                 if ((int)selectedItem == ConstantTable.GetInt(4028))
                 {
                     attemptResult = System.Windows.Forms.MessageBox.Show(
-                        StringJoiner.Concat3(
+                        string.Concat(
                         StringTable.GetString(11627),
                         NativeSettings.DispObjApi.
                         DispObjGetName(selectedObject),
@@ -719,7 +719,7 @@ namespace App
                 else
                 {
                     attemptResult = System.Windows.Forms.MessageBox.Show(
-                        StringJoiner.Concat3(
+                        string.Concat(
                         StringTable.GetString(11885),
                         NativeSettings.DispObjApi.
                         DispObjGetName(selectedObject),
@@ -751,10 +751,10 @@ namespace App
         private void Control_KeyDown(object sender, KeyEventArgs e)
         {
             if ((int)e.KeyCode == ConstantTable.GetInt(4088))
-            { removeButton_Click(sender, EventSlots.LastEvent); }
+            { removeButton_Click(sender, EventArgs.Empty); }
             else if ((int)e.KeyCode == ConstantTable.GetInt(4092) ||
                 (int)e.KeyCode == ConstantTable.GetInt(4096))
-            { editButton_Click(sender, EventSlots.LastEvent); }
+            { editButton_Click(sender, EventArgs.Empty); }
             else if((int)e.KeyCode == ConstantTable.GetInt(4100))
             {
                 NativeSettings.TimelineViewApi.TimelineViewRefresh((uint)ConstantTable.GetInt(4104));

@@ -64,7 +64,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			
 			DispObjParam param;
 			IntPtr handle=NativeSettings.DispObjApi.DispObjGet(objectId);
-			if(PointerComparer.IsSameHandle(handle,IntToIntPtr.Convert(ConstantTable.GetInt(20944)))) {
+			if(handle == (IntPtr)ConstantTable.GetInt(20944)) {
 				found=ConstantTable.GetInt(20948)!=0;
 				if((int)objectId != ConstantTable.GetInt(20952)) {
 					NativeSettings.MessageApi.MessageDisplayLast();
@@ -114,14 +114,14 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 					}
 				}
 				
-				activeCheckBox_CheckedChanged(null, EventSlots.LastEvent);
+				activeCheckBox_CheckedChanged(null, EventArgs.Empty);
 				
 				if(host.IsVerbose) {
-					typeLabel.Text=ObjectConcatThree.Concat(typeLabel.Text,StringTable.Get(36434),id);
+					typeLabel.Text=string.Concat(typeLabel.Text,StringTable.Get(36434),id);
 					if((int)param.ParentId!=ConstantTable.GetInt(21032)) {
-						typeLabel.Text=ObjectConcatThree.Concat(typeLabel.Text,StringTable.Get(36443),param.ParentId);
+						typeLabel.Text=string.Concat(typeLabel.Text,StringTable.Get(36443),param.ParentId);
 					}
-					typeLabel.Text=StringConcat.Concat(typeLabel.Text,StringTable.Get(17961));
+					typeLabel.Text=string.Concat(typeLabel.Text,StringTable.Get(17961));
 				}
 			}
 			
@@ -151,7 +151,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				string selectedInput="";
 				for(uint inputIndex=(uint)ConstantTable.GetInt(21096);inputIndex<NativeSettings.InputApi.InputCount();inputIndex+=(uint)ConstantTable.GetInt(21152)) {
 					IntPtr inputHandle=NativeSettings.InputApi.InputGetMain(inputIndex);
-					if(!PointerComparer.IsSameHandle(inputHandle,IntToIntPtr.Convert(ConstantTable.GetInt(21100)))) {
+					if(inputHandle != (IntPtr)ConstantTable.GetInt(21100)) {
 						InputInfo info = (InputInfo)Marshal.PtrToStructure(inputHandle, typeof(InputInfo));
 						if(info.Level==ConstantTable.GetInt(21104)) {
 							if((byte)objectType==ConstantTable.GetInt(21108)) {
@@ -267,7 +267,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 					endText=StringTable.Get(7756);
 				}
 				
-				string entry=StringJoiner.Concat3(startText,StringTable.Get(10217),endText);
+				string entry=string.Concat(startText,StringTable.Get(10217),endText);
 				if(!keepItems) {
 					durationComboBox.Items.Add(entry);
 				}
@@ -313,7 +313,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			
 			IntPtr handle=NativeSettings.DispObjApi.DispObjGet(objectId);
-			if(PointerComparer.IsSameHandle(handle,IntToIntPtr.Convert(ConstantTable.GetInt(21268)))) {
+			if(handle == (IntPtr)ConstantTable.GetInt(21268)) {
 				if((int)objectId != ConstantTable.GetInt(21272)) {
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}
@@ -321,7 +321,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			DispObjParam param=(DispObjParam)Marshal.PtrToStructure(handle, typeof(DispObjParam));
 			
-			if(StringInequality.IsNotEqual(NativeSettings.ReadNullTerminated(param.Name),nameTextBox.Text)) {
+			if(NativeSettings.ReadNullTerminated(param.Name) != nameTextBox.Text) {
 				if(NativeSettings.DispObjApi.DispObjRename(objectId,nameTextBox.Text)!=0) {
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}
@@ -364,7 +364,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 
 		void UpdateInputLabelColor() {
 			IntPtr handle=NativeSettings.DispObjApi.DispObjGet(objectId);
-			if(PointerComparer.IsSameHandle(handle,IntToIntPtr.Convert(ConstantTable.GetInt(21320)))) {
+			if(handle == (IntPtr)ConstantTable.GetInt(21320)) {
 				if((int)objectId != ConstantTable.GetInt(21324)) {
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}
@@ -381,7 +381,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 		
 		void RefreshStyles(bool keepItems) {
 			IntPtr handle=NativeSettings.DispObjApi.DispObjGet(objectId);
-			if(PointerComparer.IsSameHandle(handle,IntToIntPtr.Convert(ConstantTable.GetInt(21332)))) {
+			if(handle == (IntPtr)ConstantTable.GetInt(21332)) {
 				if((int)objectId != ConstantTable.GetInt(21336)) {
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}
@@ -459,14 +459,14 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				stylePath=styleComboBox.SelectedItem.ToString();
 			}
 			
-			if(StringEquality.AreEqual(stylePath,StringTable.Get(36450))) {
+			if(stylePath == StringTable.Get(36450)) {
 				openFileDialog.Title = StringTable.Get(36473);
 				openFileDialog.Filter = StringTable.Get(36534);
 				
 				openFileDialog.FilterIndex = ConstantTable.GetInt(21376);
 				
 				if(currentStyle.Length>ConstantTable.GetInt(21380)) {
-					openFileDialog.FileName = StringConcat.Concat(currentStyle,StringTable.Get(36607));
+					openFileDialog.FileName = string.Concat(currentStyle,StringTable.Get(36607));
 				} else {
 					openFileDialog.FileName = "";
 				}
@@ -479,7 +479,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				
 				stylePath = openFileDialog.FileName; 
 			} else {
-				stylePath = Path.Combine(AppStartup.EnsureDataFolder(styleFolder),StringConcat.Concat(stylePath,StringTable.Get(36607)));
+				stylePath = Path.Combine(AppStartup.EnsureDataFolder(styleFolder),string.Concat(stylePath,StringTable.Get(36607)));
 			}
 
 			host.IsDirty = ConstantTable.GetInt(21396)!=0;
@@ -503,7 +503,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			saveFileDialog.FilterIndex = ConstantTable.GetInt(21400);
 			
 			if(currentStyle.Length>ConstantTable.GetInt(21404)) {
-				saveFileDialog.FileName = StringConcat.Concat(currentStyle,StringTable.Get(36607));
+				saveFileDialog.FileName = string.Concat(currentStyle,StringTable.Get(36607));
 			} else {
 				saveFileDialog.FileName = "";
 			}
@@ -534,7 +534,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 		
 		void inputSettingsButton_Click(object sender, EventArgs e) {
 			IntPtr handle=NativeSettings.DispObjApi.DispObjGet(objectId);
-			if(PointerComparer.IsSameHandle(handle,IntToIntPtr.Convert(ConstantTable.GetInt(21416)))) {
+			if(handle == (IntPtr)ConstantTable.GetInt(21416)) {
 				if((int)objectId != ConstantTable.GetInt(21420)) {
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}

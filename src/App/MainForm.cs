@@ -113,7 +113,7 @@ namespace App
 			catch (Exception ex)
 			{
 				isHeadless = 0 != 0;
-				var response = MessageBox.Show(StringJoiner.Concat3(StringTable.Get(51130), ex.Message, StringTable.Get(51245)), StringTable.Get(51336), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				var response = MessageBox.Show(string.Concat(StringTable.Get(51130), ex.Message, StringTable.Get(51245)), StringTable.Get(51336), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				AppStartup.CloseSplash();
 				Application.Exit();
 				return;

@@ -43,7 +43,7 @@ namespace App
             this.dispObjLoaded = (ConstantTable.GetInt32(30872) != 0);
             IntPtr ptrToDispObj = NativeSettings.DispObjApi.DispObjGet(this.currentHandle);
 
-            if (PointerComparer.IsSameHandle(ptrToDispObj, IntToIntPtr.Convert(ConstantTable.GetInt32(30876))))
+            if (ptrToDispObj == (IntPtr)ConstantTable.GetInt32(30876))
             {
                 if ((int)this.currentHandle != ConstantTable.GetInt32(30880))
                 {

@@ -104,20 +104,20 @@ namespace App
             //
             // value1UpDown
             //
-            int[] bits = IntArrayFactory.Create(ConstantTable.GetInt(39792));
+            int[] bits = new int[ConstantTable.GetInt(39792)];
             bits[ConstantTable.GetInt(39796)] = ConstantTable.GetInt(39800);
             this.value1UpDown.Increment = new decimal(bits);
             this.value1UpDown.Location = new Point(ConstantTable.GetInt(39804), ConstantTable.GetInt(39808));
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39812));
+            bits = new int[ConstantTable.GetInt(39812)];
             bits[ConstantTable.GetInt(39816)] = ConstantTable.GetInt(39820);
             this.value1UpDown.Maximum = new decimal(bits);
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39824));
+            bits = new int[ConstantTable.GetInt(39824)];
             bits[ConstantTable.GetInt(39828)] = ConstantTable.GetInt(39832);
             this.value1UpDown.Minimum = new decimal(bits);
             this.value1UpDown.Name = StringTable.Get(67698);
             this.value1UpDown.Size = new Size(ConstantTable.GetInt(39836), ConstantTable.GetInt(39840));
             this.value1UpDown.TabIndex = ConstantTable.GetInt(39844);
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39848));
+            bits = new int[ConstantTable.GetInt(39848)];
             bits[ConstantTable.GetInt(39852)] = ConstantTable.GetInt(39856);
             this.value1UpDown.Value = new decimal(bits);
             this.value1UpDown.ValueChanged += new System.EventHandler(this.value1UpDown_ValueChanged);
@@ -134,20 +134,20 @@ namespace App
             //
             // value2UpDown
             //
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39888));
+            bits = new int[ConstantTable.GetInt(39888)];
             bits[ConstantTable.GetInt(39892)] = ConstantTable.GetInt(39896);
             this.value2UpDown.Increment = new decimal(bits);
             this.value2UpDown.Location = new Point(ConstantTable.GetInt(39900), ConstantTable.GetInt(39904));
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39908));
+            bits = new int[ConstantTable.GetInt(39908)];
             bits[ConstantTable.GetInt(39912)] = ConstantTable.GetInt(39916);
             this.value2UpDown.Maximum = new decimal(bits);
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39920));
+            bits = new int[ConstantTable.GetInt(39920)];
             bits[ConstantTable.GetInt(39924)] = ConstantTable.GetInt(39928);
             this.value2UpDown.Minimum = new decimal(bits);
             this.value2UpDown.Name = StringTable.Get(67736);
             this.value2UpDown.Size = new Size(ConstantTable.GetInt(39932), ConstantTable.GetInt(39936));
             this.value2UpDown.TabIndex = ConstantTable.GetInt(39940);
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39944));
+            bits = new int[ConstantTable.GetInt(39944)];
             bits[ConstantTable.GetInt(39948)] = ConstantTable.GetInt(39952);
             this.value2UpDown.Value = new decimal(bits);
             this.value2UpDown.ValueChanged += new System.EventHandler(this.value2UpDown_ValueChanged);
@@ -163,20 +163,20 @@ namespace App
             //
             // value3UpDown
             //
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(39980));
+            bits = new int[ConstantTable.GetInt(39980)];
             bits[ConstantTable.GetInt(39984)] = ConstantTable.GetInt(39988);
             this.value3UpDown.Increment = new decimal(bits);
             this.value3UpDown.Location = new Point(ConstantTable.GetInt(39992), ConstantTable.GetInt(39996));
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(40000));
+            bits = new int[ConstantTable.GetInt(40000)];
             bits[ConstantTable.GetInt(40004)] = ConstantTable.GetInt(40008);
             this.value3UpDown.Maximum = new decimal(bits);
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(40012));
+            bits = new int[ConstantTable.GetInt(40012)];
             bits[ConstantTable.GetInt(40016)] = ConstantTable.GetInt(40020);
             this.value3UpDown.Minimum = new decimal(bits);
             this.value3UpDown.Name = StringTable.Get(67757);
             this.value3UpDown.Size = new Size(ConstantTable.GetInt(40024), ConstantTable.GetInt(40028));
             this.value3UpDown.TabIndex = ConstantTable.GetInt(40032);
-            bits = IntArrayFactory.Create(ConstantTable.GetInt(40036));
+            bits = new int[ConstantTable.GetInt(40036)];
             bits[ConstantTable.GetInt(40040)] = ConstantTable.GetInt(40044);
             this.value3UpDown.Value = new decimal(bits);
             this.value3UpDown.ValueChanged += new System.EventHandler(this.value3UpDown_ValueChanged);

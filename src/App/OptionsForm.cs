@@ -158,9 +158,9 @@ namespace App
             }
 
             NativeSettings.ProjectApi.ProjectWizSetOpts(flags,
-                                                        (float)DecimalToFloat.Convert(value1UpDown.Value),
-                                                        (float)DecimalToFloat.Convert(value2UpDown.Value),
-                                                        (float)DecimalToFloat.Convert(value3UpDown.Value));
+                                                        (float)value1UpDown.Value,
+                                                        (float)value2UpDown.Value,
+                                                        (float)value3UpDown.Value);
             DialogResult = (DialogResult)ConstantTable.GetInt(39488);
             Hide();
         }
@@ -293,9 +293,9 @@ namespace App
 
             if (applyValues)
             {
-                NativeSettings.ClampNumericValue(value1UpDown, FloatToDecimal.Convert(value1));
-                NativeSettings.ClampNumericValue(value2UpDown, FloatToDecimal.Convert(value2));
-                NativeSettings.ClampNumericValue(value3UpDown, FloatToDecimal.Convert(value3));
+                NativeSettings.ClampNumericValue(value1UpDown, (decimal)value1);
+                NativeSettings.ClampNumericValue(value2UpDown, (decimal)value2);
+                NativeSettings.ClampNumericValue(value3UpDown, (decimal)value3);
             }
 
             if (NativeSettings.OemCode == ConstantTable.GetInt(39648))

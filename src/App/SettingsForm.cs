@@ -73,13 +73,13 @@ namespace App {
                 return;
             }
             System.IntPtr stylePointer = NativeSettings.DispObjApi.DispObjGetParam(this.objectHandle);
-            if ((PointerComparer.IsSameHandle(stylePointer, IntToIntPtr.Convert(ConstantTable.GetInt(13624))))) {
+            if ((stylePointer == (IntPtr)ConstantTable.GetInt(13624))) {
                 NativeSettings.MessageApi.MessageDisplayLast();
                 return;
             }
             this.style = ((NativeSettings.DispObjApi.DispObjListStyle)(System.Runtime.InteropServices.Marshal.PtrToStructure(stylePointer, typeof(NativeSettings.DispObjApi.DispObjListStyle))));
             System.IntPtr paramPointer = NativeSettings.DispObjApi.DispObjGet(this.objectHandle);
-            if ((PointerComparer.IsSameHandle(paramPointer, IntToIntPtr.Convert(ConstantTable.GetInt(13628))))) {
+            if ((paramPointer == (IntPtr)ConstantTable.GetInt(13628))) {
                 NativeSettings.MessageApi.MessageDisplayLast();
                 return;
             }
@@ -140,7 +140,7 @@ namespace App {
             else {
                 autoFitCheckBox.Checked = (ConstantTable.GetInt(13752) != 0);
             }
-            NativeSettings.ClampNumericValue(scaleNumericUpDown, FloatToDecimal.Convert(((float)(this.style.Scale))));
+            NativeSettings.ClampNumericValue(scaleNumericUpDown, (decimal)this.style.Scale);
             this.UpdateControlStates();
             this.loading = (ConstantTable.GetInt(13756) != 0);
         }
@@ -159,14 +159,14 @@ namespace App {
                     locked = (ConstantTable.GetInt(13780) != 0);
                 }
             }
-            System.Windows.Forms.Control[] controls = ControlArrayFactory.Create(ConstantTable.GetInt(13784));
+            System.Windows.Forms.Control[] controls = new System.Windows.Forms.Control[ConstantTable.GetInt(13784)];
             controls[ConstantTable.GetInt(13788)] = this.fontLabel;
             controls[ConstantTable.GetInt(13792)] = this.fontComboBox;
             controls[ConstantTable.GetInt(13796)] = this.boldCheckBox;
             controls[ConstantTable.GetInt(13800)] = this.underlineCheckBox;
             controls[ConstantTable.GetInt(13804)] = this.italicCheckBox;
             controls[ConstantTable.GetInt(13808)] = this.strikeoutCheckBox;
-            for (int i = ConstantTable.GetInt(13812); (i < ((int)(ControlArrayLength.GetLength(controls)))); i = (i + ConstantTable.GetInt(13820))) {
+            for (int i = ConstantTable.GetInt(13812); (i < controls.Length); i = (i + ConstantTable.GetInt(13820))) {
                 System.Windows.Forms.Control control = controls[i];
                 control.Enabled = ((locked ? 1 : 0) == ConstantTable.GetInt(13816));
             }
@@ -237,7 +237,7 @@ namespace App {
             if (this.loading) {
                 return;
             }
-            this.style.Scale = ((float)(DecimalToFloat.Convert(scaleNumericUpDown.Value)));
+            this.style.Scale = ((float)scaleNumericUpDown.Value);
             this.SaveProfile();
         }
         
@@ -331,7 +331,7 @@ namespace App {
             }
             if ((this.autoFitCheckBox.Checked != true)) {
                 System.IntPtr paramPointer = NativeSettings.DispObjApi.DispObjGet(this.objectHandle);
-                if ((PointerComparer.IsSameHandle(paramPointer, IntToIntPtr.Convert(ConstantTable.GetInt(13896))))) {
+                if ((paramPointer == (IntPtr)ConstantTable.GetInt(13896))) {
                     return;
                 }
                 NativeSettings.DispObjApi.DispObjParam objectParam = ((NativeSettings.DispObjApi.DispObjParam)(System.Runtime.InteropServices.Marshal.PtrToStructure(paramPointer, typeof(NativeSettings.DispObjApi.DispObjParam))));
@@ -498,11 +498,11 @@ namespace App {
             // 
             this.scaleNumericUpDown.Location = new System.Drawing.Point(((int)(ConstantTable.GetInt(14188))), ((int)(ConstantTable.GetInt(14192))));
             System.Windows.Forms.NumericUpDown maximumTarget = this.scaleNumericUpDown;
-            int[] maximumBits = IntArrayFactory.Create(((int)(ConstantTable.GetInt(14196))));
+            int[] maximumBits = new int[ConstantTable.GetInt(14196)];
             maximumBits[((int)(ConstantTable.GetInt(14200)))] = ((int)(ConstantTable.GetInt(14204)));
             maximumTarget.Maximum = new decimal(maximumBits);
             System.Windows.Forms.NumericUpDown minimumTarget = this.scaleNumericUpDown;
-            int[] minimumBits = IntArrayFactory.Create(((int)(ConstantTable.GetInt(14208))));
+            int[] minimumBits = new int[ConstantTable.GetInt(14208)];
             minimumBits[((int)(ConstantTable.GetInt(14212)))] = ((int)(ConstantTable.GetInt(14216)));
             minimumTarget.Minimum = new decimal(minimumBits);
             this.scaleNumericUpDown.Name = StringTable.GetString(29682);
@@ -510,7 +510,7 @@ namespace App {
             this.scaleNumericUpDown.TabIndex = ((int)(ConstantTable.GetInt(14228)));
             this.toolTip.SetToolTip(this.scaleNumericUpDown, StringTable.GetString(29697));
             System.Windows.Forms.NumericUpDown valueTarget = this.scaleNumericUpDown;
-            int[] valueBits = IntArrayFactory.Create(((int)(ConstantTable.GetInt(14232))));
+            int[] valueBits = new int[ConstantTable.GetInt(14232)];
             valueBits[((int)(ConstantTable.GetInt(14236)))] = ((int)(ConstantTable.GetInt(14240)));
             valueTarget.Value = new decimal(valueBits);
             this.scaleNumericUpDown.ValueChanged += new System.EventHandler(this.scaleNumericUpDown_ValueChanged);

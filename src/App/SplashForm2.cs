@@ -35,8 +35,7 @@ namespace App
         {
             ComponentResourceManager resources =
 new ComponentResourceManager(
-Type.GetTypeFromHandle(DependencyTypeGHandle.
-           GetHandle()));
+typeof(SplashForm2));
             this.statusLabel = new System.Windows.Forms.Label();
             this.logoPictureBox = new System.Windows.Forms.PictureBox();
             ((System.ComponentModel.ISupportInitialize)(this.logoPictureBox)).BeginInit();
@@ -51,8 +50,7 @@ Type.GetTypeFromHandle(DependencyTypeGHandle.
             this.statusLabel.TabIndex = ConstantTable.GetInt(956);
             this.statusLabel.Text = StringTable.GetString(2613);
             this.statusLabel.Visible = ConstantTable.GetInt(960) != 0;
-            this.logoPictureBox.Image = ImageCast.
-ToImage(resources.GetObject(StringTable.GetString(2638)));
+            this.logoPictureBox.Image = ((System.Drawing.Image)(resources.GetObject(StringTable.GetString(2638))));
             this.logoPictureBox.Location = new System.Drawing.Point(ConstantTable.GetInt(964), ConstantTable.GetInt(968));
             this.logoPictureBox.Name = StringTable.GetString(2673);
             this.logoPictureBox.Size = new System.Drawing.Size(ConstantTable.GetInt(972), ConstantTable.GetInt(976));
@@ -65,8 +63,7 @@ ToImage(resources.GetObject(StringTable.GetString(2638)));
             base.Controls.Add(this.statusLabel);
             base.Controls.Add(this.logoPictureBox);
             this.FormBorderStyle = ((System.Windows.Forms.FormBorderStyle)ConstantTable.GetInt(1012));
-            this.Icon = IconCast.
-ToIcon(resources.GetObject(StringTable.GetString(2696)));
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.GetString(2696))));
             this.MaximizeBox = ConstantTable.GetInt(1016) != 0;
             this.MinimizeBox = ConstantTable.GetInt(1020) != 0;
             this.Name = StringTable.GetString(2717);
