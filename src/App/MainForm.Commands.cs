@@ -7,7 +7,7 @@ namespace App
 {
     public partial class MainForm : Form
     {
-        void RemoveSelectedItems(object sender, EventArgs e)
+        void MoveSelectedInputsUp(object sender, EventArgs e)
         {
             if (TargetList.SelectedItems.Count < 1)
             {
@@ -31,7 +31,7 @@ namespace App
             IsDirty = true;
             UpdateTitle();
         }
-        void RemoveSelectedItemsReverse(object sender, EventArgs e)
+        void MoveSelectedInputsDown(object sender, EventArgs e)
         {
             if (TargetList.SelectedItems.Count < 1)
             {
@@ -58,16 +58,16 @@ namespace App
         {
             DeleteSelectedSource(sender, e);
         }
-        void OnRemoveClick(object sender, EventArgs e)
+        void OnMoveUpClick(object sender, EventArgs e)
         {
-            RemoveSelectedItems(sender, e);
+            MoveSelectedInputsUp(sender, e);
         }
-        void OnRemoveLastClick(object sender, EventArgs e)
+        void OnMoveDownClick(object sender, EventArgs e)
         {
-            RemoveSelectedItemsReverse(sender, e);
+            MoveSelectedInputsDown(sender, e);
         }
         
-        void RebindSelectedEntry(object sender, EventArgs e)
+        void JoinPartToSelectedInput(object sender, EventArgs e)
         {
             if (TargetList.SelectedItems.Count < 1)
             {

@@ -304,19 +304,19 @@ namespace App
 			// 
 			this.moveUpMenuItem.Name = "moveUpMenuItem";
 			this.moveUpMenuItem.Text = "Move &up";
-			this.moveUpMenuItem.Click += new System.EventHandler(this.OnRemoveClick);
+			this.moveUpMenuItem.Click += new System.EventHandler(this.OnMoveUpClick);
 			// 
 			// moveDownMenuItem
 			// 
 			this.moveDownMenuItem.Name = "moveDownMenuItem";
 			this.moveDownMenuItem.Text = "Move &down";
-			this.moveDownMenuItem.Click += new System.EventHandler(this.OnRemoveLastClick);
+			this.moveDownMenuItem.Click += new System.EventHandler(this.OnMoveDownClick);
 			// 
 			// joinPartMenuItem
 			// 
 			this.joinPartMenuItem.Name = "joinPartMenuItem";
 			this.joinPartMenuItem.Text = "&Join part";
-			this.joinPartMenuItem.Click += new System.EventHandler(this.RebindSelectedEntry);
+			this.joinPartMenuItem.Click += new System.EventHandler(this.JoinPartToSelectedInput);
 			// 
 			// inputSettingsMenuItem
 			// 
@@ -449,14 +449,14 @@ namespace App
 			this.moveUpToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
 			this.moveUpToolButton.Name = "moveUpToolButton";
 			this.moveUpToolButton.Text = "Move up";
-			this.moveUpToolButton.Click += new System.EventHandler(this.OnRemoveClick);
+			this.moveUpToolButton.Click += new System.EventHandler(this.OnMoveUpClick);
 			// 
 			// moveDownToolButton
 			// 
 			this.moveDownToolButton.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
 			this.moveDownToolButton.Name = "moveDownToolButton";
 			this.moveDownToolButton.Text = "Move down";
-			this.moveDownToolButton.Click += new System.EventHandler(this.OnRemoveLastClick);
+			this.moveDownToolButton.Click += new System.EventHandler(this.OnMoveDownClick);
 			// 
 			// statusBar
 			// 
