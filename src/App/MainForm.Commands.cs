@@ -56,7 +56,7 @@ namespace App
         }
         void OnDeleteClick(object sender, EventArgs e)
         {
-            DeleteSelectedSource(sender, e);
+            DeleteSelectedObjects(sender, e);
         }
         void OnMoveUpClick(object sender, EventArgs e)
         {
@@ -115,19 +115,19 @@ namespace App
             IsDirty = true;
             UpdateTitle();
         }
-        void ApplyGeometryFirst(object sender, EventArgs e)
+        void CentreHorizontally(object sender, EventArgs e)
         {
-            ApplyGeometry(true, false);
+            CentreSelectedObject(true, false);
         }
-        void ApplyGeometrySecond(object sender, EventArgs e)
+        void CentreVertically(object sender, EventArgs e)
         {
-            ApplyGeometry(false, true);
+            CentreSelectedObject(false, true);
         }
-        void ApplyGeometryThird(object sender, EventArgs e)
+        void CentreBoth(object sender, EventArgs e)
         {
-            ApplyGeometry(true, true);
+            CentreSelectedObject(true, true);
         }
-        void ApplyGeometry(bool centerHorizontally, bool centerVertically)
+        void CentreSelectedObject(bool centerHorizontally, bool centerVertically)
         {
             if (SourceList.SelectedItems.Count < 1)
             {
@@ -155,7 +155,7 @@ namespace App
             IsDirty = true;
             UpdateTitle();
         }
-        void SelectMatchingItem(object sender, EventArgs e)
+        void PasteImageFromClipboard(object sender, EventArgs e)
         {
             NativeSettings.ProjectApi.ProjectSetUndoPoint();
             uint objectId = NativeSettings.DispObjApi.DispObjAddEImageFromClipboard();
@@ -180,7 +180,7 @@ namespace App
                 index += 1;
             }
         }
-        void BrowseAndLoadFile(object sender, EventArgs e)
+        void AddImagesFromFiles(object sender, EventArgs e)
         {
             OpenDialog.Title = StringTable.Get(58985);
             OpenDialog.Filter = NativeSettings.BuildCommandLine(true);

@@ -354,32 +354,32 @@ namespace App
 			// 
 			this.centreHorizontallyMenuItem.Name = "centreHorizontallyMenuItem";
 			this.centreHorizontallyMenuItem.Text = "Centre &horizontally";
-			this.centreHorizontallyMenuItem.Click += new System.EventHandler(this.ApplyGeometryFirst);
+			this.centreHorizontallyMenuItem.Click += new System.EventHandler(this.CentreHorizontally);
 			// 
 			// centreVerticallyMenuItem
 			// 
 			this.centreVerticallyMenuItem.Name = "centreVerticallyMenuItem";
 			this.centreVerticallyMenuItem.Text = "Centre &vertically";
-			this.centreVerticallyMenuItem.Click += new System.EventHandler(this.ApplyGeometrySecond);
+			this.centreVerticallyMenuItem.Click += new System.EventHandler(this.CentreVertically);
 			// 
 			// centreBothMenuItem
 			// 
 			this.centreBothMenuItem.Name = "centreBothMenuItem";
 			this.centreBothMenuItem.Text = "Centre &both";
-			this.centreBothMenuItem.Click += new System.EventHandler(this.ApplyGeometryThird);
+			this.centreBothMenuItem.Click += new System.EventHandler(this.CentreBoth);
 			// 
 			// pasteImageMenuItem
 			// 
 			this.pasteImageMenuItem.Name = "pasteImageMenuItem";
 			this.pasteImageMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.V)));
 			this.pasteImageMenuItem.Text = "&Paste image";
-			this.pasteImageMenuItem.Click += new System.EventHandler(this.SelectMatchingItem);
+			this.pasteImageMenuItem.Click += new System.EventHandler(this.PasteImageFromClipboard);
 			// 
 			// addImageMenuItem
 			// 
 			this.addImageMenuItem.Name = "addImageMenuItem";
 			this.addImageMenuItem.Text = "Add &image from file...";
-			this.addImageMenuItem.Click += new System.EventHandler(this.BrowseAndLoadFile);
+			this.addImageMenuItem.Click += new System.EventHandler(this.AddImagesFromFiles);
 			// 
 			// addObjectMenuItem
 			// 

@@ -326,7 +326,7 @@ namespace App
 			statusLabel.Text = TargetList.Items.Count + " inputs, " + SourceList.Items.Count + " display objects, playhead at " + UiScale.ToString("0.0") + " s";
 		}
 
-		void DeleteSelectedSource(object sender, EventArgs e)
+		void DeleteSelectedObjects(object sender, EventArgs e)
 		{
 			if (SourceList.SelectedItems.Count < 1)
 			{
