@@ -230,9 +230,9 @@ namespace App
                 index += 1;
             }
         }
-        void ToggleAutoSave(object sender, EventArgs e)
+        void ToggleLogging(object sender, EventArgs e)
         {
-            if (AutoSaveMenuItem.Checked)
+            if (loggingMenuItem.Checked)
             {
                 EnableLogging = true;
                 AppStartup.WriteIntSetting(StringTable.Get(51627), 1);
@@ -242,7 +242,7 @@ namespace App
             AppStartup.WriteIntSetting(StringTable.Get(51627), 0);
         }
 
-        void ThrottledRefreshA(object sender, EventArgs e)
+        void menuItemSmallIcons_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {
@@ -251,7 +251,7 @@ namespace App
             ApplyControlValues();
         }
 
-        void ThrottledRefreshB(object sender, EventArgs e)
+        void menuItemLargeIcons_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {
@@ -260,7 +260,7 @@ namespace App
             ApplyControlValues();
         }
 
-        void ThrottledRefreshC(object sender, EventArgs e)
+        void menuItemGridLines_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {
@@ -269,7 +269,7 @@ namespace App
             ApplyControlValues();
         }
 
-        void ThrottledRefreshD(object sender, EventArgs e)
+        void menuItemStatusBar_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {
@@ -278,7 +278,7 @@ namespace App
             ApplyControlValues();
         }
 
-        void ThrottledRefreshE(object sender, EventArgs e)
+        void menuItemToolbar_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {
@@ -287,7 +287,7 @@ namespace App
             ApplyControlValues();
         }
 
-        void ThrottledRefreshF(object sender, EventArgs e)
+        void menuItemSoundOn_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {
@@ -296,7 +296,7 @@ namespace App
             ApplyControlValues();
         }
 
-        void ThrottledRefreshG(object sender, EventArgs e)
+        void menuItemAnimate_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {
@@ -305,7 +305,7 @@ namespace App
             ApplyControlValues();
         }
 
-        void ThrottledRefreshH(object sender, EventArgs e)
+        void menuItemTopMost_CheckedChanged(object sender, EventArgs e)
         {
             if (RefreshCounter > 0)
             {

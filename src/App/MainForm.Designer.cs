@@ -45,7 +45,7 @@ namespace App
 			this.menuItemAnimate = new System.Windows.Forms.ToolStripMenuItem();
 			this.menuItemTopMost = new System.Windows.Forms.ToolStripMenuItem();
 			this.optionsMenu = new System.Windows.Forms.ToolStripMenuItem();
-			this.AutoSaveMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.loggingMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.preferencesMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.inputMenu = new System.Windows.Forms.ToolStripMenuItem();
 			this.moveUpMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -216,72 +216,72 @@ namespace App
 			// 
 			this.menuItemSmallIcons.CheckOnClick = true;
 			this.menuItemSmallIcons.Name = "menuItemSmallIcons";
-			this.menuItemSmallIcons.CheckedChanged += new System.EventHandler(this.ThrottledRefreshA);
+			this.menuItemSmallIcons.CheckedChanged += new System.EventHandler(this.menuItemSmallIcons_CheckedChanged);
 			this.menuItemSmallIcons.Text = "&Small icons";
 			// 
 			// menuItemLargeIcons
 			// 
 			this.menuItemLargeIcons.CheckOnClick = true;
 			this.menuItemLargeIcons.Name = "menuItemLargeIcons";
-			this.menuItemLargeIcons.CheckedChanged += new System.EventHandler(this.ThrottledRefreshB);
+			this.menuItemLargeIcons.CheckedChanged += new System.EventHandler(this.menuItemLargeIcons_CheckedChanged);
 			this.menuItemLargeIcons.Text = "&Large icons";
 			// 
 			// menuItemGridLines
 			// 
 			this.menuItemGridLines.CheckOnClick = true;
 			this.menuItemGridLines.Name = "menuItemGridLines";
-			this.menuItemGridLines.CheckedChanged += new System.EventHandler(this.ThrottledRefreshC);
+			this.menuItemGridLines.CheckedChanged += new System.EventHandler(this.menuItemGridLines_CheckedChanged);
 			this.menuItemGridLines.Text = "&Grid lines";
 			// 
 			// menuItemStatusBar
 			// 
 			this.menuItemStatusBar.CheckOnClick = true;
 			this.menuItemStatusBar.Name = "menuItemStatusBar";
-			this.menuItemStatusBar.CheckedChanged += new System.EventHandler(this.ThrottledRefreshD);
+			this.menuItemStatusBar.CheckedChanged += new System.EventHandler(this.menuItemStatusBar_CheckedChanged);
 			this.menuItemStatusBar.Text = "Status &bar";
 			// 
 			// menuItemToolbar
 			// 
 			this.menuItemToolbar.CheckOnClick = true;
 			this.menuItemToolbar.Name = "menuItemToolbar";
-			this.menuItemToolbar.CheckedChanged += new System.EventHandler(this.ThrottledRefreshE);
+			this.menuItemToolbar.CheckedChanged += new System.EventHandler(this.menuItemToolbar_CheckedChanged);
 			this.menuItemToolbar.Text = "&Toolbar";
 			// 
 			// menuItemSoundOn
 			// 
 			this.menuItemSoundOn.CheckOnClick = true;
 			this.menuItemSoundOn.Name = "menuItemSoundOn";
-			this.menuItemSoundOn.CheckedChanged += new System.EventHandler(this.ThrottledRefreshF);
+			this.menuItemSoundOn.CheckedChanged += new System.EventHandler(this.menuItemSoundOn_CheckedChanged);
 			this.menuItemSoundOn.Text = "S&ound";
 			// 
 			// menuItemAnimate
 			// 
 			this.menuItemAnimate.CheckOnClick = true;
 			this.menuItemAnimate.Name = "menuItemAnimate";
-			this.menuItemAnimate.CheckedChanged += new System.EventHandler(this.ThrottledRefreshG);
+			this.menuItemAnimate.CheckedChanged += new System.EventHandler(this.menuItemAnimate_CheckedChanged);
 			this.menuItemAnimate.Text = "&Animate";
 			// 
 			// menuItemTopMost
 			// 
 			this.menuItemTopMost.CheckOnClick = true;
 			this.menuItemTopMost.Name = "menuItemTopMost";
-			this.menuItemTopMost.CheckedChanged += new System.EventHandler(this.ThrottledRefreshH);
+			this.menuItemTopMost.CheckedChanged += new System.EventHandler(this.menuItemTopMost_CheckedChanged);
 			this.menuItemTopMost.Text = "Always on t&op";
 			// 
 			// optionsMenu
 			// 
 			this.optionsMenu.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-			this.AutoSaveMenuItem,
+			this.loggingMenuItem,
 			this.preferencesMenuItem});
 			this.optionsMenu.Name = "optionsMenu";
 			this.optionsMenu.Text = "&Options";
 			// 
-			// AutoSaveMenuItem
+			// loggingMenuItem
 			// 
-			this.AutoSaveMenuItem.CheckOnClick = true;
-			this.AutoSaveMenuItem.Name = "AutoSaveMenuItem";
-			this.AutoSaveMenuItem.Text = "Enable &logging";
-			this.AutoSaveMenuItem.Click += new System.EventHandler(this.ToggleAutoSave);
+			this.loggingMenuItem.CheckOnClick = true;
+			this.loggingMenuItem.Name = "loggingMenuItem";
+			this.loggingMenuItem.Text = "Enable &logging";
+			this.loggingMenuItem.Click += new System.EventHandler(this.ToggleLogging);
 			// 
 			// preferencesMenuItem
 			// 
@@ -597,7 +597,7 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem menuItemAnimate;
 		internal System.Windows.Forms.ToolStripMenuItem menuItemTopMost;
 		private System.Windows.Forms.ToolStripMenuItem optionsMenu;
-		internal System.Windows.Forms.ToolStripMenuItem AutoSaveMenuItem;
+		internal System.Windows.Forms.ToolStripMenuItem loggingMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem preferencesMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem inputMenu;
 		internal System.Windows.Forms.ToolStripMenuItem moveUpMenuItem;

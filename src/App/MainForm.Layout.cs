@@ -132,7 +132,7 @@ namespace App
             EnableLogging = ConstantTable.GetInt(31936) != 0;
          }
 
-         AutoSaveMenuItem.Checked = EnableLogging;
+         loggingMenuItem.Checked = EnableLogging;
 
          if ((sr < (uint)ConstantTable.GetInt(31940)) || (sr > (uint)ConstantTable.GetInt(31944)))
          {

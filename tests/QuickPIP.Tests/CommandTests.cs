@@ -175,7 +175,7 @@ namespace App.Tests
             window.menuItemToolbar.PerformClick();
             window.menuItemGridLines.PerformClick();
             window.menuItemLargeIcons.PerformClick();
-            window.AutoSaveMenuItem.PerformClick();
+            window.loggingMenuItem.PerformClick();
             Assert.False(window.toolBar.Visible);
             Assert.False(window.TargetList.GridLines);
             Assert.Equal(View.Details, window.TargetList.View);
@@ -188,7 +188,7 @@ namespace App.Tests
                 Assert.False(next.toolBar.Visible);
                 Assert.True(next.menuItemLargeIcons.Checked);
                 Assert.Equal(View.LargeIcon, next.SourceList.View);
-                Assert.True(next.AutoSaveMenuItem.Checked);
+                Assert.True(next.loggingMenuItem.Checked);
                 Assert.True(next.EnableLogging);
             }
         }
