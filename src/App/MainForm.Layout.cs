@@ -31,21 +31,21 @@ namespace App
          {
             DisplayHeight = DisplayHeight * ConstantTable.GetInt(31652);
          }
-         int defaultHpos = ConstantTable.GetInt(31656);
-         int defaultVpos = ConstantTable.GetInt(31660);
+         int defaultPreviewWidth = ConstantTable.GetInt(31656);
+         int defaultPreviewHeight = ConstantTable.GetInt(31660);
 
          if (DisplayWidth < ConstantTable.GetInt(31664))
          {
-            defaultHpos = ConstantTable.GetInt(31668);
+            defaultPreviewWidth = ConstantTable.GetInt(31668);
          }
 
-         uint sa = (uint)AppStartup.ReadIntSetting(StringTable.GetString(27283), ConstantTable.GetInt(31672));
-         uint sr = (uint)AppStartup.ReadIntSetting(StringTable.GetString(51552), ConstantTable.GetInt(31676));
+         uint showInfo = (uint)AppStartup.ReadIntSetting(StringTable.GetString(27283), ConstantTable.GetInt(31672));
+         uint viewMode = (uint)AppStartup.ReadIntSetting(StringTable.GetString(51552), ConstantTable.GetInt(31676));
          Level = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31069), ConstantTable.GetInt(31680));
          Scale = AppStartup.ReadIntSetting(StringTable.GetString(31098), ConstantTable.GetInt(31684)) / ConstantTable.GetFloat(31688);
 
-         uint Hpos = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31131), defaultHpos);
-         uint Vpos = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31148), defaultVpos);
+         uint previewWidth = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31131), defaultPreviewWidth);
+         uint previewHeight = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31148), defaultPreviewHeight);
 
          Priority = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31198), ConstantTable.GetInt(31692));
          State = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31165), ConstantTable.GetInt(31696));
@@ -66,16 +66,16 @@ namespace App
             }
          }
 
-         uint userfilevalue = (uint)ConstantTable.GetInt(31736);
+         uint currentBuild = (uint)ConstantTable.GetInt(31736);
          string buildId = NativeSettings.AppInfo.GetAppBuildID();
          if (buildId != null)
          {
             if (buildId.Length >= ConstantTable.GetInt(31740))
             {
-               userfilevalue = Convert.ToUInt32(buildId.Substring(ConstantTable.GetInt(31744), ConstantTable.GetInt(31748)));
+               currentBuild = Convert.ToUInt32(buildId.Substring(ConstantTable.GetInt(31744), ConstantTable.GetInt(31748)));
             }
          }
-         AppStartup.WriteIntSetting(StringTable.GetString(51579), (int)userfilevalue);
+         AppStartup.WriteIntSetting(StringTable.GetString(51579), (int)currentBuild);
 
          optionFlags = (uint)(AppStartup.ReadIntSetting(StringTable.GetString(51608), ConstantTable.GetInt(31752)) | ConstantTable.GetInt(31756));
 
@@ -134,9 +134,9 @@ namespace App
 
          loggingMenuItem.Checked = EnableLogging;
 
-         if ((sr < (uint)ConstantTable.GetInt(31940)) || (sr > (uint)ConstantTable.GetInt(31944)))
+         if ((viewMode < (uint)ConstantTable.GetInt(31940)) || (viewMode > (uint)ConstantTable.GetInt(31944)))
          {
-            sr = (uint)ConstantTable.GetInt(31948);
+            viewMode = (uint)ConstantTable.GetInt(31948);
          }
          if ((Level < (uint)ConstantTable.GetInt(31952) || Level >= (uint)ConstantTable.GetInt(31956)))
          {
@@ -146,10 +146,10 @@ namespace App
          {
             Scale = ConstantTable.GetFloat(31972);
          }
-         if ((Hpos < (uint)ConstantTable.GetInt(31976)) || (Vpos < (uint)ConstantTable.GetInt(31980)) || (Hpos > DisplayWidth) || (Vpos > DisplayHeight))
+         if ((previewWidth < (uint)ConstantTable.GetInt(31976)) || (previewHeight < (uint)ConstantTable.GetInt(31980)) || (previewWidth > DisplayWidth) || (previewHeight > DisplayHeight))
          {
-            Hpos = (uint)ConstantTable.GetInt(31984);
-            Vpos = (uint)ConstantTable.GetInt(31988);
+            previewWidth = (uint)ConstantTable.GetInt(31984);
+            previewHeight = (uint)ConstantTable.GetInt(31988);
          }
          if ((Priority < (uint)ConstantTable.GetInt(31992) || Priority >= (uint)ConstantTable.GetInt(31996)))
          {
@@ -171,12 +171,12 @@ namespace App
             State = (uint)ConstantTable.GetInt(32028);
          }
 
-         ApplyViewMode(sr);
-         SetWindowPosition(ConstantTable.GetInt(32032) != 0, Hpos, Vpos);
+         ApplyViewMode(viewMode);
+         SetWindowPosition(ConstantTable.GetInt(32032) != 0, previewWidth, previewHeight);
          RefreshCounter -= ConstantTable.GetInt(32036);
          CenterToScreen();
 
-         if ((int)sa != ConstantTable.GetInt(32040))
+         if ((int)showInfo != ConstantTable.GetInt(32040))
          {
             InfoDialog infoDialog = new InfoDialog();
             AddOwnedForm(infoDialog);
@@ -189,12 +189,12 @@ namespace App
          LoadStartupData();
          AppStartup.SetSplashStatus("");
 
-         bool doRecovery = (byte)ConstantTable.GetInt(32044) != 0;
+         bool noProject = (byte)ConstantTable.GetInt(32044) != 0;
          if (savedPath.Length > ConstantTable.GetInt(32048))
          {
-            doRecovery = (byte)ConstantTable.GetInt(32052) != 0;
+            noProject = (byte)ConstantTable.GetInt(32052) != 0;
          }
-         if (doRecovery)
+         if (noProject)
          {
             if (NativeSettings.RecoveryStatus() == ConstantTable.GetInt(32056))
             {
@@ -224,13 +224,13 @@ namespace App
                   else
                   {
                      IsDirty = ConstantTable.GetInt(32068) != 0;
-                     doRecovery = (byte)ConstantTable.GetInt(32072) != 0;
+                     noProject = (byte)ConstantTable.GetInt(32072) != 0;
                   }
                   NativeSettings.ProjectApi.ProjectSetUndoPoint();
                }
                Cursor.Current = Cursors.Default;
             }
-            if (doRecovery)
+            if (noProject)
             {
                if (AppStartup.ReadIntSetting(StringTable.GetString(14003), ConstantTable.GetInt(32076)) > ConstantTable.GetInt(32080))
                {
