@@ -84,7 +84,7 @@ namespace App
 			this.objectInputColumn = new System.Windows.Forms.ColumnHeader();
 			this.OpenDialog = new System.Windows.Forms.OpenFileDialog();
 			this.SaveDialog = new System.Windows.Forms.SaveFileDialog();
-			this.refreshTimer = new System.Windows.Forms.Timer(this.components);
+			this.playheadTimer = new System.Windows.Forms.Timer(this.components);
 			this.mainMenu.SuspendLayout();
 			this.toolBar.SuspendLayout();
 			this.statusBar.SuspendLayout();
@@ -542,10 +542,10 @@ namespace App
 			this.objectInputColumn.Text = "Input";
 			this.objectInputColumn.Width = 100;
 			// 
-			// refreshTimer
+			// playheadTimer
 			// 
-			this.refreshTimer.Interval = 100;
-			this.refreshTimer.Tick += new System.EventHandler(this.refreshTimer_Tick);
+			this.playheadTimer.Interval = 100;
+			this.playheadTimer.Tick += new System.EventHandler(this.playheadTimer_Tick);
 			// 
 			// MainForm
 			// 
@@ -560,7 +560,7 @@ namespace App
 			this.Name = "MainForm";
 			this.Text = "QuickPIP";
 			this.Load += new System.EventHandler(this.OnFormLoad);
-			this.Resize += new System.EventHandler(this.ApplyWindowSettings);
+			this.Resize += new System.EventHandler(this.SplitListsInHalf);
 			this.mainMenu.ResumeLayout(false);
 			this.mainMenu.PerformLayout();
 			this.toolBar.ResumeLayout(false);
@@ -639,6 +639,6 @@ namespace App
 		internal System.Windows.Forms.ToolStripMenuItem exportVideoMenuItem;
 		internal System.Windows.Forms.ToolStripMenuItem importTemplateMenuItem;
 		internal System.Windows.Forms.SaveFileDialog SaveDialog;
-		internal System.Windows.Forms.Timer refreshTimer;
+		internal System.Windows.Forms.Timer playheadTimer;
 	}
 }

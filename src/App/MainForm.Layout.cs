@@ -7,7 +7,7 @@ namespace App
    public partial class MainForm : Form
    {
       #region Methods
-      void InitializeLayout()
+      void ApplyStartupSettings()
       {
          RefreshCounter += ConstantTable.GetInt(31624);
          AppStartup.SetSplashStatus(StringTable.GetString(51543));
@@ -186,7 +186,7 @@ namespace App
          }
 
          AppStartup.SetSplashStatus(StringTable.GetString(51648));
-         LoadStartupData();
+         RefreshLists();
          AppStartup.SetSplashStatus("");
 
          bool noProject = (byte)ConstantTable.GetInt(32044) != 0;
@@ -236,7 +236,7 @@ namespace App
                {
                   AppStartup.SetSplashStatus(StringTable.GetString(51694));
                   AppStartup.CloseSplash();
-                  RunStartupTask((uint)ConstantTable.GetInt(32084), (uint)ConstantTable.GetInt(32088));
+                  SelectStartItems((uint)ConstantTable.GetInt(32084), (uint)ConstantTable.GetInt(32088));
                }
             }
             AppStartup.SetSplashStatus("");

@@ -102,13 +102,13 @@ namespace App
 
 			AppTitle = ProductName;
 
-			var processNumber = 0;
-			var processName = "";
+			var initResult = 0;
+			var initMessage = "";
 			AppStartup.SetSplashStatus(StringTable.Get(51115));
 			try
 			{
-				processNumber = NativeSettings.AppInit(NativeSettings.Checksum);
-				processName = NativeSettings.MessageApi.MessageGetText(processNumber);
+				initResult = NativeSettings.AppInit(NativeSettings.Checksum);
+				initMessage = NativeSettings.MessageApi.MessageGetText(initResult);
 			}
 			catch (Exception ex)
 			{
@@ -119,17 +119,17 @@ namespace App
 				return;
 			}
 
-			if (processNumber <= 0)
+			if (initResult <= 0)
 			{
 				isHeadless = 0 != 0;
-				var response = MessageBox.Show(StringTable.Get(51349) + processNumber + StringTable.Get(7733) +
-					processName + StringTable.Get(51245), StringTable.Get(51336), MessageBoxButtons.OK, MessageBoxIcon.Error);
+				var response = MessageBox.Show(StringTable.Get(51349) + initResult + StringTable.Get(7733) +
+					initMessage + StringTable.Get(51245), StringTable.Get(51336), MessageBoxButtons.OK, MessageBoxIcon.Error);
 				AppStartup.CloseSplash();
 				Application.Exit();
 				return;
 			}
 
-			if (processNumber == ConstantTable.GetInt(31564))
+			if (initResult == ConstantTable.GetInt(31564))
 			{
 				IsVerbose = true;
 			}
@@ -141,13 +141,13 @@ namespace App
 			ScreenDpiY = graphics.DpiY;
 			graphics.Dispose();
 
-			PrepareForm();
+			ScaleListColumns();
 			IsDirty = false;
 			UiScale = .6F;
-			ApplyWindowSettings(sender, e);
-			InitializeLayout();
+			SplitListsInHalf(sender, e);
+			ApplyStartupSettings();
 			autoSaveEnabled = false;
-			refreshTimer.Enabled = false;
+			playheadTimer.Enabled = false;
 
 			if (savedPath.Length > 0)
 			{
@@ -170,8 +170,8 @@ namespace App
 
 			AppStartup.SetSplashStatus(StringTable.Get(51508));
 
-			ApplyDisplayMode(4);
-			ApplyEditMode(4);
+			RefreshListsAndView(4);
+			FocusInputList(4);
 
 			AppStartup.CloseSplash();
 		}
@@ -186,13 +186,13 @@ namespace App
 			return (int)(value * ScreenDpiY / 96F);
 		}
 
-		void PrepareForm()
+		void ScaleListColumns()
 		{
 			foreach (ColumnHeader column in TargetList.Columns) { column.Width = ScaleWidth(column.Width); }
 			foreach (ColumnHeader column in SourceList.Columns) { column.Width = ScaleWidth(column.Width); }
 		}
 
-		void ApplyWindowSettings(object sender, EventArgs e)
+		void SplitListsInHalf(object sender, EventArgs e)
 		{
 			if (ClientSize.Width > 1) { listSplit.SplitterDistance = ClientSize.Width / 2; }
 		}
@@ -253,10 +253,10 @@ namespace App
 			preview.ClientSize = new System.Drawing.Size((int)PageWidth, (int)PageHeight);
 			preview.Show();
 			InitializePreview();
-			refreshTimer.Enabled = true;
+			playheadTimer.Enabled = true;
 		}
 
-		void refreshTimer_Tick(object sender, EventArgs e)
+		void playheadTimer_Tick(object sender, EventArgs e)
 		{
 			UiScale = NativeSettings.MainPreviewApi.MainPreviewGetTime();
 			UpdateTitle();
@@ -265,7 +265,7 @@ namespace App
 		public void CommitPending()
 		{
 			UiScale = NativeSettings.MainPreviewApi.MainPreviewGetTime();
-			refreshTimer.Enabled = false;
+			playheadTimer.Enabled = false;
 			UpdateTitle();
 		}
 
@@ -278,25 +278,25 @@ namespace App
 			}
 		}
 
-		void ApplyDisplayMode(int mode)
+		void RefreshListsAndView(int mode)
 		{
-			LoadStartupData();
+			RefreshLists();
 			ApplyControlValues();
 			UpdateTitle();
 		}
 
-		void ApplyEditMode(int mode)
+		void FocusInputList(int mode)
 		{
 			ActiveControl = TargetList;
 		}
 
-		void RunStartupTask(uint inputIndex, uint objectIndex)
+		void SelectStartItems(uint inputIndex, uint objectIndex)
 		{
 			if (inputIndex < TargetList.Items.Count) { TargetList.Items[(int)inputIndex].Selected = true; }
 			if (objectIndex < SourceList.Items.Count) { SourceList.Items[(int)objectIndex].Selected = true; }
 		}
 
-		void LoadStartupData()
+		void RefreshLists()
 		{
 			RefreshInputList(0);
 			RefreshSourceList(0);
@@ -307,7 +307,7 @@ namespace App
 			savedPath = fileName;
 			IsDirty = changed;
 			AppStartup.SaveSetting(StringTable.Get(14621), System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fileName)));
-			LoadStartupData();
+			RefreshLists();
 			UpdateTimelineSelection();
 			UpdateTitle();
 		}

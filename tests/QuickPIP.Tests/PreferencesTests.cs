@@ -171,7 +171,7 @@ namespace App.Tests
             Application.DoEvents();
             Assert.True(preview.IsDisposed);
             Assert.Equal(stopped, window.UiScale);
-            Assert.False(window.refreshTimer.Enabled);
+            Assert.False(window.playheadTimer.Enabled);
         }
     }
 }
