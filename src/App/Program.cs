@@ -90,20 +90,20 @@ namespace App
             System.Drawing.Text.InstalledFontCollection insFont = new System.Drawing.Text.InstalledFontCollection();
             int TheFontCount = (int)insFont.Families.Length;
             int counter;
-            string[] tmpFixedWidthFonts = new string[TheFontCount];
+            string[] regularFonts = new string[TheFontCount];
             counter = (int)0;
             fontCount = (int)0;
             for (; counter < TheFontCount; counter += 1)
             {
                 if (insFont.Families[counter].IsStyleAvailable(System.Drawing.FontStyle.Regular) == true)
                 {
-                    tmpFixedWidthFonts[fontCount++] = insFont.Families[counter].Name;
+                    regularFonts[fontCount++] = insFont.Families[counter].Name;
                 }
             }
             fontFamilyNames = new string[fontCount];
             for (counter = 0; counter < fontCount; counter += 1)
             {
-                fontFamilyNames[counter] = tmpFixedWidthFonts[counter];
+                fontFamilyNames[counter] = regularFonts[counter];
             }
         }
 
@@ -293,21 +293,21 @@ namespace App
 
         public static void OpenFile(string theFile_path, string theTitle)
         {
-            string pdfSource = theFile_path;
+            string path = theFile_path;
             try
             {
                 if (theFile_path.StartsWith(StringTable.Get(68989), System.StringComparison.Ordinal))
                 {                    
-                    pdfSource = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), theFile_path);
+                    path = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(Application.ExecutablePath), theFile_path);
                 }
                 System.Diagnostics.Process myProcess = new System.Diagnostics.Process();
                 myProcess.StartInfo.UseShellExecute = true;
-                myProcess.StartInfo.FileName = pdfSource;
-                bool PDFLaunch = myProcess.Start();
+                myProcess.StartInfo.FileName = path;
+                bool started = myProcess.Start();
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show(StringTable.Get(68998) + pdfSource + StringTable.Get(1586) + ex.Message, theTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                DialogResult result = MessageBox.Show(StringTable.Get(68998) + path + StringTable.Get(1586) + ex.Message, theTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
                   
         }
@@ -355,7 +355,7 @@ namespace App
             private static int WM_SETREDRAW = 0x000B;
 
             [DllImport("user32.dll")]
-            public extern static int SendMessage(IntPtr hwnd, int msg, bool param, int balloonDuration);
+            public extern static int SendMessage(IntPtr hwnd, int msg, bool wParam, int lParam);
 
             public static void SuspendRedraw(Control control)
             {
