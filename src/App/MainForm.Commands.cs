@@ -9,7 +9,7 @@ namespace App
     {
         void MoveSelectedInputsUp(object sender, EventArgs e)
         {
-            if (TargetList.SelectedItems.Count < 1)
+            if (InputList.SelectedItems.Count < 1)
             {
                 DialogResult result = MessageBox.Show(StringTable.Get(58777), AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 return;
@@ -17,7 +17,7 @@ namespace App
             NativeSettings.ProjectApi.ProjectSetUndoPoint();
             uint inputId;
             int top = 0;
-            foreach (ListViewItem item in TargetList.SelectedItems)
+            foreach (ListViewItem item in InputList.SelectedItems)
             {
                 if (item.Index == top)
                 {
@@ -33,21 +33,21 @@ namespace App
         }
         void MoveSelectedInputsDown(object sender, EventArgs e)
         {
-            if (TargetList.SelectedItems.Count < 1)
+            if (InputList.SelectedItems.Count < 1)
             {
                 DialogResult result = MessageBox.Show(StringTable.Get(58777), AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 return;
             }
             NativeSettings.ProjectApi.ProjectSetUndoPoint();
-            int bottom = TargetList.Items.Count - 1;
-            for (int index = TargetList.SelectedItems.Count - 1; index >= 0; index -= 1)
+            int bottom = InputList.Items.Count - 1;
+            for (int index = InputList.SelectedItems.Count - 1; index >= 0; index -= 1)
             {
-                if (TargetList.SelectedItems[index].Index == bottom)
+                if (InputList.SelectedItems[index].Index == bottom)
                 {
                     bottom -= 1;
                     continue;
                 }
-                uint inputId = NativeSettings.InputApi.InputFind(TargetList.SelectedItems[index].Text);
+                uint inputId = NativeSettings.InputApi.InputFind(InputList.SelectedItems[index].Text);
                 int orderResult = NativeSettings.InputApi.InputChangeOrder(inputId, 1);
             }
             RefreshInputList(1);
@@ -69,11 +69,11 @@ namespace App
         
         void JoinPartToSelectedInput(object sender, EventArgs e)
         {
-            if (TargetList.SelectedItems.Count < 1)
+            if (InputList.SelectedItems.Count < 1)
             {
                 return;
             }
-            ListViewItem selected = TargetList.SelectedItems[0];
+            ListViewItem selected = InputList.SelectedItems[0];
             if (selected == null)
             {
                 return;
@@ -129,12 +129,12 @@ namespace App
         }
         void CentreSelectedObject(bool centerHorizontally, bool centerVertically)
         {
-            if (SourceList.SelectedItems.Count < 1)
+            if (ObjectList.SelectedItems.Count < 1)
             {
                 DialogResult result = MessageBox.Show(StringTable.Get(58870), AppTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 return;
             }
-            uint objectId = NativeSettings.DispObjApi.DispObjFind(SourceList.SelectedItems[0].Text);
+            uint objectId = NativeSettings.DispObjApi.DispObjFind(ObjectList.SelectedItems[0].Text);
             IntPtr paramPtr = NativeSettings.DispObjApi.DispObjGet(objectId);
             if (paramPtr == IntPtr.Zero)
             {
@@ -167,14 +167,14 @@ namespace App
             RefreshSourceList(objectId);
             IsDirty = true;
             UpdateTitle();
-            SourceList.SelectedItems.Clear();
+            ObjectList.SelectedItems.Clear();
             int index = 0;
-            while (index < SourceList.Items.Count)
+            while (index < ObjectList.Items.Count)
             {
-                if (NativeSettings.DispObjApi.DispObjFind(SourceList.Items[index].Text) == objectId)
+                if (NativeSettings.DispObjApi.DispObjFind(ObjectList.Items[index].Text) == objectId)
                 {
-                    SourceList.Items[index].Selected = true;
-                    SourceList.Items[index].ListView.Select();
+                    ObjectList.Items[index].Selected = true;
+                    ObjectList.Items[index].ListView.Select();
                     return;
                 }
                 index += 1;
@@ -217,14 +217,14 @@ namespace App
             RefreshSourceList(objectId);
             IsDirty = true;
             UpdateTitle();
-            SourceList.SelectedItems.Clear();
+            ObjectList.SelectedItems.Clear();
             int index = 0;
-            while (index < SourceList.Items.Count)
+            while (index < ObjectList.Items.Count)
             {
-                if (NativeSettings.DispObjApi.DispObjFind(SourceList.Items[index].Text) == objectId)
+                if (NativeSettings.DispObjApi.DispObjFind(ObjectList.Items[index].Text) == objectId)
                 {
-                    SourceList.Items[index].Selected = true;
-                    SourceList.Items[index].ListView.Select();
+                    ObjectList.Items[index].Selected = true;
+                    ObjectList.Items[index].ListView.Select();
                     return;
                 }
                 index += 1;

@@ -74,11 +74,11 @@ namespace App
 			this.statusBar = new System.Windows.Forms.StatusStrip();
 			this.statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 			this.listSplit = new System.Windows.Forms.SplitContainer();
-			this.TargetList = new System.Windows.Forms.ListView();
+			this.InputList = new System.Windows.Forms.ListView();
 			this.inputNameColumn = new System.Windows.Forms.ColumnHeader();
 			this.inputKindColumn = new System.Windows.Forms.ColumnHeader();
 			this.inputLengthColumn = new System.Windows.Forms.ColumnHeader();
-			this.SourceList = new System.Windows.Forms.ListView();
+			this.ObjectList = new System.Windows.Forms.ListView();
 			this.objectNameColumn = new System.Windows.Forms.ColumnHeader();
 			this.objectTypeColumn = new System.Windows.Forms.ColumnHeader();
 			this.objectInputColumn = new System.Windows.Forms.ColumnHeader();
@@ -474,26 +474,26 @@ namespace App
 			this.listSplit.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.listSplit.Location = new System.Drawing.Point(0, 24);
 			this.listSplit.Name = "listSplit";
-			this.listSplit.Panel1.Controls.Add(this.TargetList);
-			this.listSplit.Panel2.Controls.Add(this.SourceList);
+			this.listSplit.Panel1.Controls.Add(this.InputList);
+			this.listSplit.Panel2.Controls.Add(this.ObjectList);
 			this.listSplit.Size = new System.Drawing.Size(784, 437);
 			this.listSplit.SplitterDistance = 390;
 			this.listSplit.TabIndex = 1;
 			// 
-			// TargetList
+			// InputList
 			// 
-			this.TargetList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+			this.InputList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 			this.inputNameColumn,
 			this.inputKindColumn,
 			this.inputLengthColumn});
-			this.TargetList.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.TargetList.FullRowSelect = true;
-			this.TargetList.HideSelection = false;
-			this.TargetList.Name = "TargetList";
-			this.TargetList.TabIndex = 0;
-			this.TargetList.UseCompatibleStateImageBehavior = false;
-			this.TargetList.View = System.Windows.Forms.View.Details;
-			this.TargetList.DoubleClick += new System.EventHandler(this.inputSettingsMenuItem_Click);
+			this.InputList.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.InputList.FullRowSelect = true;
+			this.InputList.HideSelection = false;
+			this.InputList.Name = "InputList";
+			this.InputList.TabIndex = 0;
+			this.InputList.UseCompatibleStateImageBehavior = false;
+			this.InputList.View = System.Windows.Forms.View.Details;
+			this.InputList.DoubleClick += new System.EventHandler(this.inputSettingsMenuItem_Click);
 			// 
 			// inputNameColumn
 			// 
@@ -510,22 +510,22 @@ namespace App
 			this.inputLengthColumn.Text = "Length";
 			this.inputLengthColumn.Width = 80;
 			// 
-			// SourceList
+			// ObjectList
 			// 
-			this.SourceList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
+			this.ObjectList.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
 			this.objectNameColumn,
 			this.objectTypeColumn,
 			this.objectInputColumn});
-			this.SourceList.Dock = System.Windows.Forms.DockStyle.Fill;
-			this.SourceList.FullRowSelect = true;
-			this.SourceList.HideSelection = false;
-			this.SourceList.MultiSelect = false;
-			this.SourceList.Name = "SourceList";
-			this.SourceList.TabIndex = 0;
-			this.SourceList.UseCompatibleStateImageBehavior = false;
-			this.SourceList.View = System.Windows.Forms.View.Details;
-			this.SourceList.DoubleClick += new System.EventHandler(this.EditDisplayObject);
-			this.SourceList.SelectedIndexChanged += new System.EventHandler(this.SourceList_SelectedIndexChanged);
+			this.ObjectList.Dock = System.Windows.Forms.DockStyle.Fill;
+			this.ObjectList.FullRowSelect = true;
+			this.ObjectList.HideSelection = false;
+			this.ObjectList.MultiSelect = false;
+			this.ObjectList.Name = "ObjectList";
+			this.ObjectList.TabIndex = 0;
+			this.ObjectList.UseCompatibleStateImageBehavior = false;
+			this.ObjectList.View = System.Windows.Forms.View.Details;
+			this.ObjectList.DoubleClick += new System.EventHandler(this.EditDisplayObject);
+			this.ObjectList.SelectedIndexChanged += new System.EventHandler(this.ObjectList_SelectedIndexChanged);
 			// 
 			// objectNameColumn
 			// 
@@ -626,11 +626,11 @@ namespace App
 		internal System.Windows.Forms.StatusStrip statusBar;
 		internal System.Windows.Forms.ToolStripStatusLabel statusLabel;
 		private System.Windows.Forms.SplitContainer listSplit;
-		internal System.Windows.Forms.ListView TargetList;
+		internal System.Windows.Forms.ListView InputList;
 		private System.Windows.Forms.ColumnHeader inputNameColumn;
 		private System.Windows.Forms.ColumnHeader inputKindColumn;
 		private System.Windows.Forms.ColumnHeader inputLengthColumn;
-		internal System.Windows.Forms.ListView SourceList;
+		internal System.Windows.Forms.ListView ObjectList;
 		private System.Windows.Forms.ColumnHeader objectNameColumn;
 		private System.Windows.Forms.ColumnHeader objectTypeColumn;
 		private System.Windows.Forms.ColumnHeader objectInputColumn;

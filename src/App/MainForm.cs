@@ -188,8 +188,8 @@ namespace App
 
 		void ScaleListColumns()
 		{
-			foreach (ColumnHeader column in TargetList.Columns) { column.Width = ScaleWidth(column.Width); }
-			foreach (ColumnHeader column in SourceList.Columns) { column.Width = ScaleWidth(column.Width); }
+			foreach (ColumnHeader column in InputList.Columns) { column.Width = ScaleWidth(column.Width); }
+			foreach (ColumnHeader column in ObjectList.Columns) { column.Width = ScaleWidth(column.Width); }
 		}
 
 		void SplitListsInHalf(object sender, EventArgs e)
@@ -199,15 +199,15 @@ namespace App
 
 		void ApplyViewMode(uint mode)
 		{
-			TargetList.View = (View)mode;
-			SourceList.View = (View)mode;
+			InputList.View = (View)mode;
+			ObjectList.View = (View)mode;
 			menuItemDetails.Checked = (View)mode == View.Details;
 		}
 
 		void menuItemDetails_Click(object sender, EventArgs e)
 		{
 			ApplyControlValues();
-			AppStartup.WriteIntSetting(StringTable.GetString(51552), (int)TargetList.View);
+			AppStartup.WriteIntSetting(StringTable.GetString(51552), (int)InputList.View);
 		}
 
 		void ApplyControlValues()
@@ -218,7 +218,7 @@ namespace App
 			NativeSettings.SetMediaLibEnable(optionFlags);
 			View view = menuItemDetails.Checked ? View.Details : menuItemLargeIcons.Checked ? View.LargeIcon : menuItemSmallIcons.Checked ? View.SmallIcon : View.List;
 			ApplyViewMode((uint)view);
-			TargetList.GridLines = SourceList.GridLines = menuItemGridLines.Checked;
+			InputList.GridLines = ObjectList.GridLines = menuItemGridLines.Checked;
 			statusBar.Visible = menuItemStatusBar.Checked;
 			toolBar.Visible = menuItemToolbar.Checked;
 			TopMost = menuItemTopMost.Checked;
@@ -287,13 +287,13 @@ namespace App
 
 		void FocusInputList(int mode)
 		{
-			ActiveControl = TargetList;
+			ActiveControl = InputList;
 		}
 
 		void SelectStartItems(uint inputIndex, uint objectIndex)
 		{
-			if (inputIndex < TargetList.Items.Count) { TargetList.Items[(int)inputIndex].Selected = true; }
-			if (objectIndex < SourceList.Items.Count) { SourceList.Items[(int)objectIndex].Selected = true; }
+			if (inputIndex < InputList.Items.Count) { InputList.Items[(int)inputIndex].Selected = true; }
+			if (objectIndex < ObjectList.Items.Count) { ObjectList.Items[(int)objectIndex].Selected = true; }
 		}
 
 		void RefreshLists()
@@ -323,18 +323,18 @@ namespace App
 		void UpdateTitle()
 		{
 			Text = AppTitle + " - " + BaseFileName + (IsDirty ? " *" : "");
-			statusLabel.Text = TargetList.Items.Count + " inputs, " + SourceList.Items.Count + " display objects, playhead at " + UiScale.ToString("0.0") + " s";
+			statusLabel.Text = InputList.Items.Count + " inputs, " + ObjectList.Items.Count + " display objects, playhead at " + UiScale.ToString("0.0") + " s";
 		}
 
 		void DeleteSelectedObjects(object sender, EventArgs e)
 		{
-			if (SourceList.SelectedItems.Count < 1)
+			if (ObjectList.SelectedItems.Count < 1)
 			{
 				MessageBox.Show(StringTable.Get(58870), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
 			}
 			NativeSettings.ProjectApi.ProjectSetUndoPoint();
-			foreach (ListViewItem item in SourceList.SelectedItems)
+			foreach (ListViewItem item in ObjectList.SelectedItems)
 			{
 				if (NativeSettings.DispObjApi.DispObjRemove(NativeSettings.DispObjApi.DispObjFind(item.Text), 1) != 0)
 				{
@@ -515,7 +515,7 @@ namespace App
 
 		void inputSettingsMenuItem_Click(object sender, EventArgs e)
 		{
-			if (TargetList.SelectedItems.Count > 0)
+			if (InputList.SelectedItems.Count > 0)
 			{
 				ShowInputSettings(SelectedInputId(0));
 			}
@@ -523,7 +523,7 @@ namespace App
 
 		uint SelectedInputId(uint none)
 		{
-			return TargetList.SelectedItems.Count > 0 ? NativeSettings.InputApi.InputFind(TargetList.SelectedItems[0].Text) : none;
+			return InputList.SelectedItems.Count > 0 ? NativeSettings.InputApi.InputFind(InputList.SelectedItems[0].Text) : none;
 		}
 
 		public void ProjectSettings(object sender, EventArgs e)
@@ -584,7 +584,7 @@ namespace App
 
 		public void EditDisplayObject(object sender, EventArgs e)
 		{
-			if (SourceList.SelectedItems.Count < 1)
+			if (ObjectList.SelectedItems.Count < 1)
 			{
 				MessageBox.Show(StringTable.Get(58870), AppTitle, MessageBoxButtons.OK, MessageBoxIcon.Information);
 				return;
@@ -594,7 +594,7 @@ namespace App
 				dispObjForm = new MainForm3(this);
 				AddOwnedForm(dispObjForm);
 			}
-			dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(SourceList.SelectedItems[0].Text));
+			dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(ObjectList.SelectedItems[0].Text));
 			dispObjForm.Left = Math.Max(0, Math.Min(Right, Screen.FromControl(this).WorkingArea.Right - dispObjForm.Width));
 			dispObjForm.Top = Top;
 			dispObjForm.Show();
@@ -603,7 +603,7 @@ namespace App
 
 		public void SelectDisplayObject(uint id)
 		{
-			foreach (ListViewItem item in SourceList.Items)
+			foreach (ListViewItem item in ObjectList.Items)
 			{
 				item.Selected = NativeSettings.DispObjApi.DispObjFind(item.Text) == id;
 				if (item.Selected)
@@ -617,11 +617,11 @@ namespace App
 			}
 		}
 
-		void SourceList_SelectedIndexChanged(object sender, EventArgs e)
+		void ObjectList_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			if (SourceList.SelectedItems.Count > 0 && dispObjForm != null && !dispObjForm.IsDisposed && dispObjForm.Visible)
+			if (ObjectList.SelectedItems.Count > 0 && dispObjForm != null && !dispObjForm.IsDisposed && dispObjForm.Visible)
 			{
-				dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(SourceList.SelectedItems[0].Text));
+				dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(ObjectList.SelectedItems[0].Text));
 			}
 		}
 
@@ -641,40 +641,40 @@ namespace App
 			var selected = new System.Collections.Generic.List<string>();
 			if (keepSelection != 0)
 			{
-				foreach (ListViewItem item in TargetList.SelectedItems) { selected.Add(item.Text); }
+				foreach (ListViewItem item in InputList.SelectedItems) { selected.Add(item.Text); }
 			}
-			TargetList.BeginUpdate();
-			TargetList.Items.Clear();
+			InputList.BeginUpdate();
+			InputList.Items.Clear();
 			for (uint id = 1; id < NativeSettings.InputApi.InputCount(); id++)
 			{
 				IntPtr infoPtr = NativeSettings.InputApi.InputGetMain(id);
 				if (infoPtr == IntPtr.Zero) continue;
 				var info = (NativeSettings.InputApi.InputInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(infoPtr, typeof(NativeSettings.InputApi.InputInfo));
 				string name = NativeSettings.ReadNullTerminated(info.Name);
-				ListViewItem item = TargetList.Items.Add(name);
+				ListViewItem item = InputList.Items.Add(name);
 				item.SubItems.Add(info.Flags < NativeSettings.InputApi.InputKindNames.Length ? NativeSettings.InputApi.InputKindNames[info.Flags] : "");
 				item.SubItems.Add(info.Width.ToString("0.0") + " s");
 				item.Selected = selected.Contains(name);
 			}
-			TargetList.EndUpdate();
+			InputList.EndUpdate();
 		}
 
 		internal void RefreshSourceList(uint selectId)
 		{
-			SourceList.BeginUpdate();
-			SourceList.Items.Clear();
+			ObjectList.BeginUpdate();
+			ObjectList.Items.Clear();
 			for (uint id = 1; id < NativeSettings.DispObjApi.DispObjCount(); id++)
 			{
 				IntPtr paramPtr = NativeSettings.DispObjApi.DispObjGet(id);
 				if (paramPtr == IntPtr.Zero) continue;
 				var param = (NativeSettings.DispObjApi.DispObjParam)System.Runtime.InteropServices.Marshal.PtrToStructure(paramPtr, typeof(NativeSettings.DispObjApi.DispObjParam));
-				ListViewItem item = SourceList.Items.Add(NativeSettings.ReadNullTerminated(param.Name));
+				ListViewItem item = ObjectList.Items.Add(NativeSettings.ReadNullTerminated(param.Name));
 				item.SubItems.Add(NativeSettings.DispObjApi.GetTypeDescription(param.Visible));
 				IntPtr inputPtr = NativeSettings.InputApi.InputGetMain(param.Selected);
 				item.SubItems.Add(inputPtr == IntPtr.Zero ? "" : NativeSettings.ReadNullTerminated(((NativeSettings.InputApi.InputInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(inputPtr, typeof(NativeSettings.InputApi.InputInfo))).Name));
 				item.Selected = id == selectId;
 			}
-			SourceList.EndUpdate();
+			ObjectList.EndUpdate();
 			if (timelineForm != null && !timelineForm.IsDisposed)
 			{
 				timelineForm.ResetScrollRange();

@@ -46,29 +46,29 @@ namespace App.Tests
         [Fact]
         public void MoveUpThenDownMovesTwoSelectedInputsTogether()
         {
-            Select(window.TargetList, 1, 2);
+            Select(window.InputList, 1, 2);
             window.moveUpMenuItem.PerformClick();
-            Assert.Equal(new[] { "B", "C", "A", "D" }, Program.Items(window.TargetList));
+            Assert.Equal(new[] { "B", "C", "A", "D" }, Program.Items(window.InputList));
             Assert.EndsWith("*", window.Text);
 
             window.moveDownMenuItem.PerformClick();
-            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.TargetList));
-            Assert.Equal(2, window.TargetList.SelectedItems.Count);
+            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.InputList));
+            Assert.Equal(2, window.InputList.SelectedItems.Count);
 
             // a selection at the edge stays in its order
-            Select(window.TargetList, 0, 1);
+            Select(window.InputList, 0, 1);
             window.moveUpMenuItem.PerformClick();
-            Select(window.TargetList, 2, 3);
+            Select(window.InputList, 2, 3);
             window.moveDownMenuItem.PerformClick();
-            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.TargetList));
+            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.InputList));
         }
 
         [Fact]
         public void JoinPartAppendsAPartInputJoinedToTheSelectedOne()
         {
-            Select(window.TargetList, 2);
+            Select(window.InputList, 2);
             window.joinPartMenuItem.PerformClick();
-            Assert.Equal(new[] { "A", "B", "C", "D", "Part 1" }, Program.Items(window.TargetList));
+            Assert.Equal(new[] { "A", "B", "C", "D", "Part 1" }, Program.Items(window.InputList));
             var part = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(NativeSettings.InputApi.InputGetMain(5), typeof(NativeSettings.InputApi.InputInfo));
             Assert.Equal(3, part.Level);
         }
@@ -76,16 +76,16 @@ namespace App.Tests
         [Fact]
         public void DeleteRemovesTheSelectedObject()
         {
-            Select(window.SourceList, 0);
+            Select(window.ObjectList, 0);
             window.deleteObjectMenuItem.PerformClick();
-            Assert.Equal(new[] { "Corner" }, Program.Items(window.SourceList));
+            Assert.Equal(new[] { "Corner" }, Program.Items(window.ObjectList));
             Assert.Equal(2u, NativeSettings.DispObjApi.DispObjCount());
         }
 
         [Fact]
         public void CentreMovesTheSelectedObjectHorizontallyVerticallyAndBoth()
         {
-            Select(window.SourceList, 1);
+            Select(window.ObjectList, 1);
             window.centreHorizontallyMenuItem.PerformClick();
             Assert.Equal(720f, Object("Corner").PosX);
             Assert.Equal(20f, Object("Corner").PosY);
@@ -118,8 +118,8 @@ namespace App.Tests
             {
                 window.addImageMenuItem.PerformClick();
             }
-            Assert.Equal(new[] { "Main", "Corner", "logo", "badge" }, Program.Items(window.SourceList));
-            Assert.True(window.SourceList.Items[3].Selected);
+            Assert.Equal(new[] { "Main", "Corner", "logo", "badge" }, Program.Items(window.ObjectList));
+            Assert.True(window.ObjectList.Items[3].Selected);
             Assert.Equal(76, Object("logo").Visible);
             Assert.Equal(200f, Object("logo").Scale);
         }
@@ -138,23 +138,23 @@ namespace App.Tests
         {
             Copy("UTF8_STRING", Program.WriteFile("note.txt", "not an image"));
             window.pasteImageMenuItem.PerformClick();
-            Assert.Equal(2, window.SourceList.Items.Count);
+            Assert.Equal(2, window.ObjectList.Items.Count);
             Assert.False(window.IsDirty);
 
             string image = Path.Combine(Program.DataFolder, "red.png");
             using (var bitmap = new System.Drawing.Bitmap(64, 48)) bitmap.Save(image, System.Drawing.Imaging.ImageFormat.Png);
             Copy("image/png", image);
             window.pasteImageMenuItem.PerformClick();
-            Assert.Equal(new[] { "Main", "Corner", "Clipboard image" }, Program.Items(window.SourceList));
-            Assert.True(window.SourceList.Items[2].Selected);
+            Assert.Equal(new[] { "Main", "Corner", "Clipboard image" }, Program.Items(window.ObjectList));
+            Assert.True(window.ObjectList.Items[2].Selected);
             Assert.Equal(new[] { 76f, 64f, 48f }, new[] { Object("Clipboard image").Visible, Object("Clipboard image").Scale, Object("Clipboard image").Rotation });
         }
 
         [Fact]
         public void ACommandWithNothingSelectedShowsItsMessageAndChangesNothing()
         {
-            Select(window.TargetList);
-            Select(window.SourceList);
+            Select(window.InputList);
+            Select(window.ObjectList);
             int messages = 0;
             using (var answered = Program.Answering(dialog => { messages++; dialog.Close(); return true; }))
             {
@@ -164,8 +164,8 @@ namespace App.Tests
                 window.centreBothMenuItem.PerformClick();
             }
             Assert.Equal(4, messages);
-            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.TargetList));
-            Assert.Equal(2, window.SourceList.Items.Count);
+            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.InputList));
+            Assert.Equal(2, window.ObjectList.Items.Count);
             Assert.False(window.IsDirty);
         }
 
@@ -177,17 +177,17 @@ namespace App.Tests
             window.menuItemLargeIcons.PerformClick();
             window.loggingMenuItem.PerformClick();
             Assert.False(window.toolBar.Visible);
-            Assert.False(window.TargetList.GridLines);
-            Assert.Equal(View.Details, window.TargetList.View);
+            Assert.False(window.InputList.GridLines);
+            Assert.Equal(View.Details, window.InputList.View);
             window.menuItemDetails.PerformClick();
-            Assert.Equal(View.LargeIcon, window.TargetList.View);
+            Assert.Equal(View.LargeIcon, window.InputList.View);
 
             using (MainForm next = Program.ShowMainWindow(file))
             {
                 Assert.False(next.menuItemToolbar.Checked);
                 Assert.False(next.toolBar.Visible);
                 Assert.True(next.menuItemLargeIcons.Checked);
-                Assert.Equal(View.LargeIcon, next.SourceList.View);
+                Assert.Equal(View.LargeIcon, next.ObjectList.View);
                 Assert.True(next.loggingMenuItem.Checked);
                 Assert.True(next.EnableLogging);
             }
@@ -196,29 +196,29 @@ namespace App.Tests
         [Fact]
         public void SaveWritesTheProjectThatTheNextStartOpens()
         {
-            Select(window.TargetList, 3);
+            Select(window.InputList, 3);
             window.moveUpMenuItem.PerformClick();
             window.saveMenuItem.PerformClick();
             Assert.Equal("QuickPIP - four inputs", window.Text);
             using (MainForm next = Program.ShowMainWindow(file))
             {
-                Assert.Equal(new[] { "A", "B", "D", "C" }, Program.Items(next.TargetList));
-                Assert.Equal(new[] { "Main", "Corner" }, Program.Items(next.SourceList));
+                Assert.Equal(new[] { "A", "B", "D", "C" }, Program.Items(next.InputList));
+                Assert.Equal(new[] { "Main", "Corner" }, Program.Items(next.ObjectList));
             }
         }
 
         [Fact]
         public void UndoRestoresTheListsBeforeTheLastChange()
         {
-            Select(window.SourceList, 0);
+            Select(window.ObjectList, 0);
             window.deleteObjectMenuItem.PerformClick();
-            Select(window.TargetList, 2);
+            Select(window.InputList, 2);
             window.moveUpMenuItem.PerformClick();
             window.undoMenuItem.PerformClick();
-            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.TargetList));
-            Assert.Equal(new[] { "Corner" }, Program.Items(window.SourceList));
+            Assert.Equal(new[] { "A", "B", "C", "D" }, Program.Items(window.InputList));
+            Assert.Equal(new[] { "Corner" }, Program.Items(window.ObjectList));
             window.undoMenuItem.PerformClick();
-            Assert.Equal(new[] { "Main", "Corner" }, Program.Items(window.SourceList));
+            Assert.Equal(new[] { "Main", "Corner" }, Program.Items(window.ObjectList));
         }
     }
 }

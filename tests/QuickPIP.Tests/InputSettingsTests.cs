@@ -74,7 +74,7 @@ namespace App.Tests
                 SelectInput(window, 0);
                 window.inputSettingsMenuItem.PerformClick();
                 SelectInput(window, 1);
-                Raise(window.TargetList, "OnDoubleClick", EventArgs.Empty);
+                Raise(window.InputList, "OnDoubleClick", EventArgs.Empty);
                 SelectInput(window, 2);
                 window.inputSettingsMenuItem.PerformClick();
             }
@@ -104,8 +104,8 @@ namespace App.Tests
                 window.inputSettingsMenuItem.PerformClick();
             }
             Assert.True(refusedStaysOpen);
-            Assert.Equal(new[] { "Main camera", "Music", "Logo" }, Program.Items(window.TargetList));
-            Assert.Equal("Main camera", window.SourceList.Items[0].SubItems[2].Text);
+            Assert.Equal(new[] { "Main camera", "Music", "Logo" }, Program.Items(window.InputList));
+            Assert.Equal("Main camera", window.ObjectList.Items[0].SubItems[2].Text);
             Assert.EndsWith("*", window.Text);
         }
 

@@ -18,9 +18,9 @@ namespace App.Tests
             string file = Program.WriteFile("two inputs.qpc", Program.Project);
             using (MainForm window = Program.ShowMainWindow(file))
             {
-                Assert.Equal(new[] { "Camera", "Screen" }, Program.Items(window.TargetList));
-                Assert.Equal(new[] { "Main", "Corner" }, Program.Items(window.SourceList));
-                Assert.Equal("PiP window", window.SourceList.Items[1].SubItems[1].Text);
+                Assert.Equal(new[] { "Camera", "Screen" }, Program.Items(window.InputList));
+                Assert.Equal(new[] { "Main", "Corner" }, Program.Items(window.ObjectList));
+                Assert.Equal("PiP window", window.ObjectList.Items[1].SubItems[1].Text);
                 Assert.Equal("QuickPIP - two inputs", window.Text);
                 Assert.False(window.IsDirty);
             }
@@ -40,7 +40,7 @@ namespace App.Tests
             {
                 Assert.NotNull(message);
                 Assert.True(window.Visible);
-                Assert.Empty(window.TargetList.Items);
+                Assert.Empty(window.InputList.Items);
                 Assert.Equal("QuickPIP - Untitled", window.Text);
             }
         }
@@ -58,7 +58,7 @@ namespace App.Tests
             }))
             {
                 Assert.Equal(typeof(OptionsForm2), asked);
-                Assert.Equal(new[] { "Camera", "Screen" }, Program.Items(window.TargetList));
+                Assert.Equal(new[] { "Camera", "Screen" }, Program.Items(window.InputList));
                 Assert.True(window.IsDirty);
                 Assert.Equal("QuickPIP - Untitled *", window.Text);
             }
@@ -69,7 +69,7 @@ namespace App.Tests
         {
             using (MainForm window = Program.ShowMainWindow(Program.WriteFile("two inputs.qpc", Program.Project)))
             {
-                window.SourceList.Items[1].Selected = true;
+                window.ObjectList.Items[1].Selected = true;
                 window.deleteObjectMenuItem.PerformClick();
                 Program.SelectInput(window, 0);
                 window.moveDownMenuItem.PerformClick();
@@ -89,7 +89,7 @@ namespace App.Tests
                 return true;
             }))
             {
-                Assert.Empty(window.TargetList.Items);
+                Assert.Empty(window.InputList.Items);
                 Assert.False(window.IsDirty);
             }
         }
@@ -105,7 +105,7 @@ namespace App.Tests
             {
                 Assert.Equal(4u, window.Level);
                 Assert.Equal(44100u, window.State);
-                Assert.Equal(View.SmallIcon, window.TargetList.View);
+                Assert.Equal(View.SmallIcon, window.InputList.View);
                 Assert.True(window.menuItemSmallIcons.Checked);
                 Assert.True(window.menuItemTopMost.Checked);
                 Assert.False(window.menuItemGridLines.Checked);

@@ -42,7 +42,7 @@ namespace App.Tests
         // Opens the properties of the object in row index as a user does and returns the window.
         private MainForm3 Open(int index)
         {
-            foreach (ListViewItem item in window.SourceList.Items) item.Selected = item.Index == index;
+            foreach (ListViewItem item in window.ObjectList.Items) item.Selected = item.Index == index;
             window.objectPropertiesMenuItem.PerformClick();
             Application.DoEvents();
             return window.dispObjForm;
@@ -60,7 +60,7 @@ namespace App.Tests
             var seen = new List<string> { Panels(properties) };
             for (int index = 1; index < 5; index++)
             {
-                foreach (ListViewItem item in window.SourceList.Items) item.Selected = item.Index == index;
+                foreach (ListViewItem item in window.ObjectList.Items) item.Selected = item.Index == index;
                 Application.DoEvents();
                 seen.Add(Panels(properties));
             }
@@ -106,7 +106,7 @@ namespace App.Tests
                 TextBox name = Get<TextBox>(inventory, "nameTextBox");
                 name.Text = "Sound";
                 Raise(name, "OnLeave", EventArgs.Empty);
-                Assert.Equal("Main", Program.Items(window.SourceList)[0]);
+                Assert.Equal("Main", Program.Items(window.ObjectList)[0]);
                 name.Text = "Picture";
                 Raise(name, "OnLeave", EventArgs.Empty);
                 Get<CheckBox>(inventory, "activeCheckBox").Checked = false;
@@ -119,7 +119,7 @@ namespace App.Tests
                 Get<ComboBox>(inventory, "durationComboBox").SelectedIndex = 0;
                 Get<Button>(inventory, "removeDurationButton").PerformClick();
             }
-            Assert.Equal("Picture", Program.Items(window.SourceList)[0]);
+            Assert.Equal("Picture", Program.Items(window.ObjectList)[0]);
             Assert.Equal(0, Object(1).Locked);
             Assert.Equal(3, Object(1).Selected);
             Assert.Equal(new[] { StringTable.Get(10669), StringTable.Get(36718) }, new[] { messages[0], messages[2] });
@@ -145,7 +145,7 @@ namespace App.Tests
             Assert.Equal(new byte[] { 1, 25 }, new[] { block[8], block[9] });
             Assert.Equal(before.Skip(12), block.Skip(12));
 
-            foreach (ListViewItem item in window.SourceList.Items) item.Selected = item.Index == 3;
+            foreach (ListViewItem item in window.ObjectList.Items) item.Selected = item.Index == 3;
             Application.DoEvents();
             var level = Get<DeviceSettingsForm>(properties, "deviceSettingsForm");
             Assert.True(Get<GroupBox>(level, "groupBoxAdjust").Enabled);
@@ -177,7 +177,7 @@ namespace App.Tests
                 Get<Button>(inventory, "saveStyleButton").PerformClick();
             }
             Assert.True(File.Exists(file));
-            foreach (ListViewItem item in window.SourceList.Items) item.Selected = item.Index == 4;
+            foreach (ListViewItem item in window.ObjectList.Items) item.Selected = item.Index == 4;
             Application.DoEvents();
             inventory = Get<InventoryForm>(properties, "inventoryForm");
             using (Answering(form => ChooseFile(Get<OpenFileDialog>(inventory, "openFileDialog"), file)))

@@ -138,7 +138,7 @@ namespace App.Tests
 
         public static void SelectInput(MainForm window, int index)
         {
-            foreach (ListViewItem item in window.TargetList.Items) item.Selected = item.Index == index;
+            foreach (ListViewItem item in window.InputList.Items) item.Selected = item.Index == index;
         }
 
         // Acts on each visible modal window of type T that the program opens while the returned object lives.

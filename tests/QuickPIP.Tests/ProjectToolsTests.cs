@@ -63,7 +63,7 @@ namespace App.Tests
             {
                 window.projectSettingsMenuItem.PerformClick();
             }
-            Assert.Equal(new[] { "Main", "Mask", "Subtitles" }, Program.Items(window.SourceList));
+            Assert.Equal(new[] { "Main", "Mask", "Subtitles" }, Program.Items(window.ObjectList));
             Assert.Equal(new[] { 75, 34 }, new int[] { Object(2).Visible, Object(3).Visible });
             Assert.EndsWith("*", window.Text);
 
@@ -112,8 +112,8 @@ namespace App.Tests
             }
 
             Assert.Equal(new[] { "None:-", "Title:-", "Camera:video", "preselected Music", "None:-", "Title:-", "Music:audio" }, offered);
-            Assert.Equal(new[] { "Main", "Camera", "Music" }, Program.Items(window.SourceList));
-            Assert.True(window.SourceList.Items[2].Selected);
+            Assert.Equal(new[] { "Main", "Camera", "Music" }, Program.Items(window.ObjectList));
+            Assert.True(window.ObjectList.Items[2].Selected);
             Assert.Equal(new[] { 10, 1, 11, 2 }, new int[] { Object(2).Visible, Object(2).Selected, Object(3).Visible, Object(3).Selected });
             Assert.EndsWith("*", window.Text);
         }

@@ -129,9 +129,9 @@ namespace App.Tests
                 return false;
             });
             Assert.Equal(new[] { "Camera Kind: video Camera", "Voice Kind: audio (not assigned)", "Voice Kind: audio song" }, seen);
-            Assert.Equal(new[] { "Camera", "Music", "Logo", "song" }, Items(window.TargetList));
-            Assert.Equal(new[] { "Main", "Sound", "Badge", "Corner", "Narration" }, Items(window.SourceList));
-            Assert.Equal(new[] { "Camera", "song" }, new[] { window.SourceList.Items[3].SubItems[2].Text, window.SourceList.Items[4].SubItems[2].Text });
+            Assert.Equal(new[] { "Camera", "Music", "Logo", "song" }, Items(window.InputList));
+            Assert.Equal(new[] { "Main", "Sound", "Badge", "Corner", "Narration" }, Items(window.ObjectList));
+            Assert.Equal(new[] { "Camera", "song" }, new[] { window.ObjectList.Items[3].SubItems[2].Text, window.ObjectList.Items[4].SubItems[2].Text });
             Assert.EndsWith("*", window.Text);
         }
 
@@ -173,9 +173,9 @@ namespace App.Tests
                     return false;
                 });
             }
-            Assert.Equal(new[] { "Camera", "Music", "Logo", "clip", "clip part 2", "clip1" }, Items(window.TargetList));
+            Assert.Equal(new[] { "Camera", "Music", "Logo", "clip", "clip part 2", "clip1" }, Items(window.InputList));
             Assert.Equal(new[] { 1, 4, 0 }, new int[] { Info(4).Order, Info(5).Level, Info(6).Order });
-            Assert.Equal(new[] { "clip", "clip1" }, new[] { window.SourceList.Items[3].SubItems[2].Text, window.SourceList.Items[4].SubItems[2].Text });
+            Assert.Equal(new[] { "clip", "clip1" }, new[] { window.ObjectList.Items[3].SubItems[2].Text, window.ObjectList.Items[4].SubItems[2].Text });
         }
 
         [Fact]
@@ -193,8 +193,8 @@ namespace App.Tests
                 return false;
             });
             Assert.False(shown);
-            Assert.Equal(new[] { "Main", "Sound", "Badge" }, Items(window.SourceList));
-            Assert.Equal(3, window.TargetList.Items.Count);
+            Assert.Equal(new[] { "Main", "Sound", "Badge" }, Items(window.ObjectList));
+            Assert.Equal(3, window.InputList.Items.Count);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace App.Tests
         {
             Click(2, 6);
             Assert.Equal(new[] { 2u, 1u }, new[] { Get<uint>(timeline, "selectedObject"), Get<uint>(timeline, "selectedItem") });
-            Assert.True(window.SourceList.Items[1].Selected);
+            Assert.True(window.ObjectList.Items[1].Selected);
             Assert.InRange(window.UiScale, 5.9f, 6.1f);
             Click(9, 6);
             Assert.Equal(0u, Get<uint>(timeline, "selectedObject"));
