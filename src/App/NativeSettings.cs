@@ -267,7 +267,7 @@ namespace App
         public static extern int RecoveryStatus();
 
         [DllImport("QuickPIPc.dll")]
-        public static extern int RecoverySubmitReport(uint size);
+        public static extern int RecoverySubmitReport(uint level);
 
         [DllImport("QuickPIPc.dll")]
         public static extern int RecoveryApply();
@@ -285,7 +285,7 @@ namespace App
         public static extern void EyedropperCancel();
 
         [DllImport("QuickPIPc.dll")]
-        public static extern void SetMediaLibEnable(uint enable);
+        public static extern void SetMediaLibEnable(uint optionFlags);
 
         public static class AppInfo
         {
@@ -572,7 +572,7 @@ namespace App
 
             // attributes
             [DllImport("QuickPIPc.dll")]
-            public static extern uint DispObjFind([MarshalAs(UnmanagedType.LPWStr)] string id);
+            public static extern uint DispObjFind([MarshalAs(UnmanagedType.LPWStr)] string name);
 
             [DllImport("QuickPIPc.dll")]
             public static extern int DispObjRename(uint index, [MarshalAs(UnmanagedType.LPWStr)] string newName);
@@ -873,7 +873,7 @@ namespace App
             public static extern void MainPreviewSetVolume(uint volume);
 
             [DllImport("QuickPIPc.dll")]
-            public static extern void MainPreviewRun(float framesPerSec, float playbackRate, uint autoModeUpdate);
+            public static extern void MainPreviewRun(float startSeconds, float framesPerSec, uint level);
 
             [DllImport("QuickPIPc.dll")]
             public static extern void MainPreviewRedraw();
