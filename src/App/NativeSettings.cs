@@ -175,35 +175,35 @@ namespace App
         }
 
         // build text line
-        public static string BuildCommandLine(bool alt)
+        public static string BuildCommandLine(bool withOther)
         {
-            string name = StringTable.Get(28);
-            string version = StringTable.Get(212);
-            string build = StringTable.Get(321);
-            string update = StringTable.Get(459);
+            string videoTypes = StringTable.Get(28);
+            string imageTypes = StringTable.Get(212);
+            string audioTypes = StringTable.Get(321);
+            string otherTypes = StringTable.Get(459);
             string text;
 
             // main
             string[] parts = new string[ConstantTable.Get(164)];
             parts[ConstantTable.Get(168)] = StringTable.Get(482);
-            parts[ConstantTable.Get(172)] = name;
+            parts[ConstantTable.Get(172)] = videoTypes;
             parts[ConstantTable.Get(176)] = StringTable.Get(515);
-            parts[ConstantTable.Get(180)] = version;
+            parts[ConstantTable.Get(180)] = imageTypes;
             parts[ConstantTable.Get(184)] = StringTable.Get(515);
-            parts[ConstantTable.Get(188)] = build;
+            parts[ConstantTable.Get(188)] = audioTypes;
             text = string.Concat(parts);
 
             // alt?
-            if (alt) text = string.Concat(text, StringTable.Get(515), update, StringTable.Get(518));
+            if (withOther) text = string.Concat(text, StringTable.Get(515), otherTypes, StringTable.Get(518));
             else text = string.Concat(text, StringTable.Get(518));
 
             // application name, version, build
-            text = string.Concat(text, StringTable.Get(521), name, StringTable.Get(518));
-            text = string.Concat(text, StringTable.Get(546), version, StringTable.Get(518));
-            text = string.Concat(text, StringTable.Get(571), build, StringTable.Get(518));
+            text = string.Concat(text, StringTable.Get(521), videoTypes, StringTable.Get(518));
+            text = string.Concat(text, StringTable.Get(546), imageTypes, StringTable.Get(518));
+            text = string.Concat(text, StringTable.Get(571), audioTypes, StringTable.Get(518));
 
             // update?
-            if (alt) text = string.Concat(text, StringTable.Get(596), update, StringTable.Get(518));
+            if (withOther) text = string.Concat(text, StringTable.Get(596), otherTypes, StringTable.Get(518));
             return string.Concat(text, StringTable.Get(631));
         }
 
