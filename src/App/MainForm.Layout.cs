@@ -20,9 +20,9 @@ namespace App
             }
          }
 
-         Rectangle rcWork = Screen.GetBounds(this);
-         int DisplayWidth = rcWork.Right - rcWork.Left;
-         int DisplayHeight = rcWork.Bottom - rcWork.Top;
+         Rectangle screenBounds = Screen.GetBounds(this);
+         int DisplayWidth = screenBounds.Right - screenBounds.Left;
+         int DisplayHeight = screenBounds.Bottom - screenBounds.Top;
          if (DisplayWidth < ConstantTable.GetInt(31640))
          {
             DisplayWidth = DisplayWidth * ConstantTable.GetInt(31644);
