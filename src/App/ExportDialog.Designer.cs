@@ -77,7 +77,7 @@ namespace App
             paperSizeCombo.Size = new System.Drawing.Size(ConstantTable.GetInt32(10820), ConstantTable.GetInt32(10824));
             paperSizeCombo.TabIndex = ConstantTable.GetInt32(10828);
             toolTip.SetToolTip(paperSizeCombo, StringTable.Get(23786));
-            paperSizeCombo.SelectedIndexChanged += UnitChanged;
+            paperSizeCombo.SelectedIndexChanged += FrameRateChanged;
             // 
             // categoryCombo
             // 
@@ -88,7 +88,7 @@ namespace App
             categoryCombo.Size = new System.Drawing.Size(ConstantTable.GetInt32(10848), ConstantTable.GetInt32(10852));
             categoryCombo.TabIndex = ConstantTable.GetInt32(10856);
             toolTip.SetToolTip(categoryCombo, StringTable.Get(23874));
-            categoryCombo.SelectedIndexChanged += CategoryChanged;
+            categoryCombo.SelectedIndexChanged += AudioChannelsChanged;
             // 
             // paperSizeLabel
             // 
@@ -129,7 +129,7 @@ namespace App
             colorModeCombo.Size = new System.Drawing.Size(ConstantTable.GetInt32(10960), ConstantTable.GetInt32(10964));
             colorModeCombo.TabIndex = ConstantTable.GetInt32(10968);
             toolTip.SetToolTip(colorModeCombo, StringTable.Get(24043));
-            colorModeCombo.SelectedIndexChanged += OnResolutionChanged;
+            colorModeCombo.SelectedIndexChanged += OnSampleRateChanged;
             // 
             // colorModeLabel
             // 
@@ -150,7 +150,7 @@ namespace App
             modeCombo.Size = new System.Drawing.Size(ConstantTable.GetInt32(11016), ConstantTable.GetInt32(11020));
             modeCombo.TabIndex = ConstantTable.GetInt32(11024);
             toolTip.SetToolTip(modeCombo, StringTable.Get(24166));
-            modeCombo.SelectedIndexChanged += ModeChanged;
+            modeCombo.SelectedIndexChanged += AspectChanged;
             // 
             // sourceLabel
             // 
@@ -171,7 +171,7 @@ namespace App
             levelCombo.Size = new System.Drawing.Size(ConstantTable.GetInt32(11072), ConstantTable.GetInt32(11076));
             levelCombo.TabIndex = ConstantTable.GetInt32(11080);
             toolTip.SetToolTip(levelCombo, StringTable.Get(24307));
-            levelCombo.SelectedIndexChanged += LevelChanged;
+            levelCombo.SelectedIndexChanged += FrameHeightChanged;
             // 
             // scaleLabel
             // 
@@ -205,7 +205,7 @@ namespace App
             toolTip.SetToolTip(allPagesRadio, StringTable.Get(24591));
             allPagesRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11164) != 0;
             allPagesRadio.Visible = ConstantTable.GetInt32(11168) != 0;
-            allPagesRadio.CheckedChanged += OnColorModeChanged;
+            allPagesRadio.CheckedChanged += OnWmvChanged;
             // 
             // selectionRadio
             // 
@@ -219,7 +219,7 @@ namespace App
             selectionRadio.Text = StringTable.Get(24639);
             toolTip.SetToolTip(selectionRadio, StringTable.Get(24690));
             selectionRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11204) != 0;
-            selectionRadio.CheckedChanged += OnTopMarginChanged;
+            selectionRadio.CheckedChanged += OnMp4Changed;
             // 
             // formatCombo
             // 
@@ -251,7 +251,7 @@ namespace App
             int[] heightValue = new int[ConstantTable.GetInt32(11292)];
             heightValue[ConstantTable.GetInt32(11296)] = ConstantTable.GetInt32(11300);
             heightBox.Value = new decimal(heightValue);
-            heightBox.ValueChanged += OnHeightChanged;
+            heightBox.ValueChanged += OnAudioBitRateChanged;
             // 
             // rightMarginUpDown
             // 
@@ -272,7 +272,7 @@ namespace App
             int[] widthValue = new int[ConstantTable.GetInt32(11360)];
             widthValue[ConstantTable.GetInt32(11364)] = ConstantTable.GetInt32(11368);
             rightMarginUpDown.Value = new decimal(widthValue);
-            rightMarginUpDown.ValueChanged += OnWidthChanged;
+            rightMarginUpDown.ValueChanged += OnVideoBitRateChanged;
             // 
             // rangeLabel
             // 
@@ -306,7 +306,7 @@ namespace App
             customRangeRadio.Text = StringTable.Get(25282);
             toolTip.SetToolTip(customRangeRadio, StringTable.Get(25325));
             customRangeRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11452) != 0;
-            customRangeRadio.CheckedChanged += OnUnitChanged;
+            customRangeRadio.CheckedChanged += OnWholeProjectChanged;
             // 
             // currentPageRadio
             // 
@@ -318,7 +318,7 @@ namespace App
             currentPageRadio.Text = StringTable.Get(25421);
             toolTip.SetToolTip(currentPageRadio, StringTable.Get(25496));
             currentPageRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11480) != 0;
-            currentPageRadio.CheckedChanged += OnScaleChanged;
+            currentPageRadio.CheckedChanged += OnProjectPartChanged;
             // 
             // includeHeadersCheck
             // 
@@ -330,7 +330,7 @@ namespace App
             includeHeadersCheck.Text = StringTable.Get(25614);
             toolTip.SetToolTip(includeHeadersCheck, StringTable.Get(25627));
             includeHeadersCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(11508) != 0;
-            includeHeadersCheck.CheckedChanged += OnMarginsChecked;
+            includeHeadersCheck.CheckedChanged += OnStartChecked;
             // 
             // headerText
             // 
@@ -341,8 +341,8 @@ namespace App
             headerText.TabIndex = ConstantTable.GetInt32(11532);
             headerText.Text = StringTable.Get(9022);
             toolTip.SetToolTip(headerText, StringTable.Get(25627));
-            headerText.TextChanged += OnMarginsPainted;
-            headerText.Leave += OnLeftMarginChanged;
+            headerText.TextChanged += OnStartTextChanged;
+            headerText.Leave += OnStartTextLeave;
             // 
             // bottomMarginBox
             // 
@@ -353,8 +353,8 @@ namespace App
             bottomMarginBox.TabIndex = ConstantTable.GetInt32(11556);
             bottomMarginBox.Text = StringTable.Get(20537);
             toolTip.SetToolTip(bottomMarginBox, StringTable.Get(25742));
-            bottomMarginBox.TextChanged += OnMarginsShown;
-            bottomMarginBox.Leave += OnBottomMarginChanged;
+            bottomMarginBox.TextChanged += OnEndTextChanged;
+            bottomMarginBox.Leave += OnEndTextLeave;
             // 
             // bottomMarginCheck
             // 
@@ -366,7 +366,7 @@ namespace App
             bottomMarginCheck.Text = StringTable.Get(25820);
             toolTip.SetToolTip(bottomMarginCheck, StringTable.Get(25742));
             bottomMarginCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(11584) != 0;
-            bottomMarginCheck.CheckedChanged += OnMarginsUnchecked;
+            bottomMarginCheck.CheckedChanged += OnEndChecked;
             // 
             // grayscaleRadio
             // 
@@ -378,7 +378,7 @@ namespace App
             grayscaleRadio.Text = StringTable.Get(25842);
             toolTip.SetToolTip(grayscaleRadio, StringTable.Get(24690));
             grayscaleRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11612) != 0;
-            grayscaleRadio.CheckedChanged += OnPreviewChanged;
+            grayscaleRadio.CheckedChanged += OnAviChanged;
             // 
             // rangeGroup
             // 
@@ -620,7 +620,7 @@ namespace App
             okButton.TabIndex = ConstantTable.GetInt32(12276);
             okButton.Text = StringTable.Get(26688);
             okButton.UseVisualStyleBackColor = ConstantTable.GetInt32(12280) != 0;
-            okButton.Click += OnFormLoad;
+            okButton.Click += OnExportClick;
             // 
             // cancelButton
             // 
@@ -641,7 +641,7 @@ namespace App
             previewLabel.Size = new System.Drawing.Size(ConstantTable.GetInt32(12332), ConstantTable.GetInt32(12336));
             previewLabel.TabIndex = ConstantTable.GetInt32(12340);
             previewLabel.Text = StringTable.Get(26750);
-            previewLabel.Click += OnPreviewPainted;
+            previewLabel.Click += OnNoteClick;
             // 
             // optionsGroup
             // 
@@ -667,7 +667,7 @@ namespace App
             embedFontsCheck.TabIndex = ConstantTable.GetInt32(12388);
             embedFontsCheck.Text = StringTable.Get(27185);
             embedFontsCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(12392) != 0;
-            embedFontsCheck.CheckedChanged += OnInchesToggled;
+            embedFontsCheck.CheckedChanged += OnRunProgramToggled;
             // 
             // ExportDialog
             // 
@@ -693,8 +693,8 @@ namespace App
             ShowInTaskbar = ConstantTable.GetInt32(12436) != 0;
             StartPosition = (System.Windows.Forms.FormStartPosition)ConstantTable.GetInt32(12440);
             Text = StringTable.Get(26688);
-            HelpButtonClicked += HandleFormClosing;
-            Load += HandleShown;
+            HelpButtonClicked += OnHelpButtonClicked;
+            Load += OnDialogLoad;
             ((System.ComponentModel.ISupportInitialize)copiesUpDown).EndInit();
             ((System.ComponentModel.ISupportInitialize)heightBox).EndInit();
             ((System.ComponentModel.ISupportInitialize)rightMarginUpDown).EndInit();

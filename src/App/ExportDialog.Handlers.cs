@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace App {
 	public partial class ExportDialog : System.Windows.Forms.Form {
 
-		void OnResolutionChanged(object sender, System.EventArgs e) {
+		void OnSampleRateChanged(object sender, System.EventArgs e) {
 			if( isLoading) return;
 			object selected = colorModeCombo.SelectedItem;if( selected == null) return;
 			string text = selected.ToString();
@@ -17,21 +17,21 @@ namespace App {
 			UpdatePreview();
 		}
 
-		void OnWidthChanged(object sender, System.EventArgs e) {
+		void OnVideoBitRateChanged(object sender, System.EventArgs e) {
 			if( isLoading) return;
 			fourthValue = (uint)rightMarginUpDown.Value;
 			formatCombo.SelectedItem = StringTable.Get( 20825);
 			UpdatePreview();
 		}
 
-		void OnHeightChanged(object sender, System.EventArgs e) {
+		void OnAudioBitRateChanged(object sender, System.EventArgs e) {
 			if( isLoading) return;
 			heightPixels = (uint)heightBox.Value;
 			formatCombo.SelectedItem = StringTable.Get( 20825);
 			UpdatePreview();
 		}
 
-		void OnInchesToggled(object sender, System.EventArgs e) {
+		void OnRunProgramToggled(object sender, System.EventArgs e) {
 			if( isLoading) return;
 			if( embedFontsCheck.Checked) pageCount = ( uint) ConstantTable.GetInt( 10612);
 			else pageCount = ( uint) ConstantTable.GetInt( 10616);
@@ -42,7 +42,7 @@ namespace App {
 			Close();
 		}
 
-		void OnFormLoad(object sender, System.EventArgs e) {
+		void OnExportClick(object sender, System.EventArgs e) {
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor;
 			UpdatePreview();
 			AppStartup.WriteIntSetting( StringTable.Get( 20560), (int)formatIndex);
@@ -162,39 +162,39 @@ namespace App {
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 		}
 
-		void OnUnitChanged(object sender, System.EventArgs e) {
+		void OnWholeProjectChanged(object sender, System.EventArgs e) {
 			UpdatePreview();
 		}
 
-		void OnScaleChanged(object sender, System.EventArgs e) {
+		void OnProjectPartChanged(object sender, System.EventArgs e) {
 			UpdatePreview();
 		}
 
-		void OnColorModeChanged(object sender, System.EventArgs e) {
+		void OnWmvChanged(object sender, System.EventArgs e) {
 			UpdatePreview();
 		}
 
-		void OnMarginsChecked(object sender, System.EventArgs e) {
+		void OnStartChecked(object sender, System.EventArgs e) {
 			if( isLoading) return;
 			currentPageRadio.Checked = ( ConstantTable.GetInt( 10788) != 0);UpdatePreview();
 		}
 
-		void OnMarginsPainted(object sender, System.EventArgs e) {
+		void OnStartTextChanged(object sender, System.EventArgs e) {
 		}
 
-		void OnMarginsUnchecked(object sender, System.EventArgs e) {
+		void OnEndChecked(object sender, System.EventArgs e) {
 			if( isLoading) return;
 			currentPageRadio.Checked = ( ConstantTable.GetInt( 10792) != 0);UpdatePreview();
 		}
 
-		void OnMarginsShown(object sender, System.EventArgs e) {
+		void OnEndTextChanged(object sender, System.EventArgs e) {
 		}
 
-		void OnLeftMarginChanged(object sender, System.EventArgs e) {
+		void OnStartTextLeave(object sender, System.EventArgs e) {
 			UpdatePreview();
 		}
 
-		void OnBottomMarginChanged(object sender, System.EventArgs e) {
+		void OnEndTextLeave(object sender, System.EventArgs e) {
 			UpdatePreview();
 		}
 
@@ -204,15 +204,15 @@ namespace App {
 			UpdatePreview();
 		}
 
-		void OnTopMarginChanged(object sender, System.EventArgs e) {
+		void OnMp4Changed(object sender, System.EventArgs e) {
 			UpdatePreview();
 		}
 
-		void OnPreviewChanged(object sender, System.EventArgs e) {
+		void OnAviChanged(object sender, System.EventArgs e) {
 			UpdatePreview();
 		}
 
-		void OnPreviewPainted(object sender, System.EventArgs e) {
+		void OnNoteClick(object sender, System.EventArgs e) {
 		}
 
 		protected override void Dispose( bool disposing) {

@@ -98,12 +98,12 @@ namespace App
 			this.isLoading = false;
 		}
 
-		private void HandleShown(object sender, EventArgs e)
+		private void OnDialogLoad(object sender, EventArgs e)
 		{
 			this.UpdatePreview();
 		}
 
-		private void HandleFormClosing(object sender, System.ComponentModel.CancelEventArgs e)
+		private void OnHelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile("QuickPIP.chm::/export.html");
 			e.Cancel = true;
@@ -267,7 +267,7 @@ namespace App
 			this.UpdatePreview();
 		}
 
-		private void ModeChanged(object sender, EventArgs e)
+		private void AspectChanged(object sender, EventArgs e)
 		{
 			if (this.isLoading)
 			{
@@ -295,7 +295,7 @@ namespace App
 			this.UpdatePreview();
 		}
 
-		private void LevelChanged(object sender, EventArgs e)
+		private void FrameHeightChanged(object sender, EventArgs e)
 		{
 			if (this.isLoading)
 			{
@@ -318,7 +318,7 @@ namespace App
 			this.UpdatePreview();
 		}
 
-		private void UnitChanged(object sender, EventArgs e)
+		private void FrameRateChanged(object sender, EventArgs e)
 		{
 			if (this.isLoading)
 			{
@@ -354,7 +354,7 @@ namespace App
 			this.UpdatePreview();
 		}
 
-		private void CategoryChanged(object sender, EventArgs e)
+		private void AudioChannelsChanged(object sender, EventArgs e)
 		{
 			if (this.isLoading)
 			{
