@@ -10,7 +10,7 @@ namespace App {
 			string text = selected.ToString();
 			text = text.Replace( StringTable.Get( 22859), "");
 			try{
-				dpi = System.Convert.ToUInt32( text);
+				audioSampleRate = System.Convert.ToUInt32( text);
 			} catch( System.Exception) {
 			}
 			formatCombo.SelectedItem = StringTable.Get( 20825);
@@ -26,15 +26,15 @@ namespace App {
 
 		void OnAudioBitRateChanged(object sender, System.EventArgs e) {
 			if( isLoading) return;
-			heightPixels = (uint)heightBox.Value;
+			audioKbps = (uint)heightBox.Value;
 			formatCombo.SelectedItem = StringTable.Get( 20825);
 			UpdatePreview();
 		}
 
 		void OnRunProgramToggled(object sender, System.EventArgs e) {
 			if( isLoading) return;
-			if( embedFontsCheck.Checked) pageCount = ( uint) ConstantTable.GetInt( 10612);
-			else pageCount = ( uint) ConstantTable.GetInt( 10616);
+			if( embedFontsCheck.Checked) runProgram = ( uint) ConstantTable.GetInt( 10612);
+			else runProgram = ( uint) ConstantTable.GetInt( 10616);
 		}
 
 		void OnCancelClick(object sender, System.EventArgs e) {
@@ -49,13 +49,13 @@ namespace App {
 			AppStartup.WriteIntSetting( StringTable.Get( 20583), (int)( uint)compressionLevel);
 			AppStartup.WriteIntSetting( StringTable.Get( 20608), (int)marginBottom);
 			AppStartup.WriteIntSetting( StringTable.Get( 20631), (int)firstValue);
-			AppStartup.WriteIntSetting( StringTable.Get( 20650), (int)marginRight);
+			AppStartup.WriteIntSetting( StringTable.Get( 20650), (int)frameRateX100);
 			AppStartup.WriteIntSetting( StringTable.Get( 20679), System.Convert.ToInt32( ratio * ConstantTable.GetFloat( 10624)));
-			AppStartup.WriteIntSetting( StringTable.Get( 20706), (int)dpi);
-			AppStartup.WriteIntSetting( StringTable.Get( 20735), (int)( uint)category);
+			AppStartup.WriteIntSetting( StringTable.Get( 20706), (int)audioSampleRate);
+			AppStartup.WriteIntSetting( StringTable.Get( 20735), (int)( uint)audioChannels);
 			AppStartup.WriteIntSetting( StringTable.Get( 20764), (int)fourthValue);
-			AppStartup.WriteIntSetting( StringTable.Get( 20783), (int)heightPixels);
-			AppStartup.WriteIntSetting( StringTable.Get( 20802), (int)pageCount);
+			AppStartup.WriteIntSetting( StringTable.Get( 20783), (int)audioKbps);
+			AppStartup.WriteIntSetting( StringTable.Get( 20802), (int)runProgram);
 			float min_mrd = ConstantTable.GetFloat( 10628); float max_mrd = ConstantTable.GetFloat( 10632);
 			if( currentPageRadio.Checked)
 			{
@@ -98,18 +98,18 @@ namespace App {
 			if( saveDialog.ShowDialog() == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10696) || saveDialog.FileName.Length == 0) return;
 			AppStartup.SaveSetting( StringTable.Get( 3544), System.IO.Path.GetDirectoryName( saveDialog.FileName));
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor; this.Enabled = ConstantTable.GetInt( 10700) != 0;
-			float drc_pres = ( float) marginRight / ConstantTable.GetFloat( 10704);
-			if( marginRight == ( uint) ConstantTable.GetInt( 10708)) drc_pres = ConstantTable.GetFloat( 10712); else
-				if( marginRight == ( uint) ConstantTable.GetInt( 10716)) drc_pres = ConstantTable.GetFloat( 10720); else
-				if( marginRight == ( uint) ConstantTable.GetInt( 10724)) drc_pres = ConstantTable.GetFloat( 10728);
+			float drc_pres = ( float) frameRateX100 / ConstantTable.GetFloat( 10704);
+			if( frameRateX100 == ( uint) ConstantTable.GetInt( 10708)) drc_pres = ConstantTable.GetFloat( 10712); else
+				if( frameRateX100 == ( uint) ConstantTable.GetInt( 10716)) drc_pres = ConstantTable.GetFloat( 10720); else
+				if( frameRateX100 == ( uint) ConstantTable.GetInt( 10724)) drc_pres = ConstantTable.GetFloat( 10728);
 			int ret = NativeSettings.OutputHandlerApi.OutputHandlerCreate( saveDialog.FileName,
 				formatIndex,
-				marginLeft,
+				frameWidth,
 				firstValue,
 				drc_pres, ratio,
-				( uint) category,
-				dpi, fourthValue * pageWidthLimit,
-				heightPixels, (uint)compressionLevel,
+				( uint) audioChannels,
+				audioSampleRate, fourthValue * bitsPerKilobit,
+				audioKbps, (uint)compressionLevel,
 				min_mrd, max_mrd );
 			this.Enabled = ConstantTable.GetInt( 10732) != 0; if( ret != 0) NativeSettings.MessageApi.MessageDisplayLast();
 			if( ret >= ConstantTable.GetInt( 10736)) {
@@ -119,7 +119,7 @@ namespace App {
 				string ecolog_prog_wd = "";
 				bool ecolog_n_hide = ( ConstantTable.GetInt( 10740) != 0);
 				{
-					if( pageCount > ( uint) ConstantTable.GetInt( 10744)) {
+					if( runProgram > ( uint) ConstantTable.GetInt( 10744)) {
 						OptionsDialog useditform = new OptionsDialog( saveDialog.FileName, ConstantTable.GetInt( 10748) != 0);
 						this.AddOwnedForm( useditform);
 						if( useditform.ShowDialog() == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10752)) {
@@ -128,7 +128,7 @@ namespace App {
 							ecolog_prog_wd = useditform.WorkingDirectory;
 							ecolog_n_hide = useditform.NoHide;
 						}
-						else pageCount = ( uint) ConstantTable.GetInt( 10756);
+						else runProgram = ( uint) ConstantTable.GetInt( 10756);
 						this.RemoveOwnedForm( useditform);
 						useditform.Dispose();
 					}
@@ -136,7 +136,7 @@ namespace App {
 				ProgressForm foundDialog = new ProgressForm( document);
 				this.AddOwnedForm( foundDialog);
 					foundDialog.SetProgress( min_mrd, max_mrd);
-					if( pageCount > ( uint) ConstantTable.GetInt( 10760)) foundDialog.SetConfirmClose( ConstantTable.GetInt( 10764) != 0); else
+					if( runProgram > ( uint) ConstantTable.GetInt( 10760)) foundDialog.SetConfirmClose( ConstantTable.GetInt( 10764) != 0); else
 						foundDialog.SetConfirmClose( ConstantTable.GetInt( 10768) != 0);
 					System.Windows.Forms.DialogResult gotOpenResult = foundDialog.ShowDialog();
 				this.RemoveOwnedForm( foundDialog);
@@ -144,7 +144,7 @@ namespace App {
 				NativeSettings.RenderEnd();
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 				if( gotOpenResult == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10772)) return;
-				if( pageCount > ( uint) ConstantTable.GetInt( 10776)) {
+				if( runProgram > ( uint) ConstantTable.GetInt( 10776)) {
 					OptionsDialog useditform = new OptionsDialog( saveDialog.FileName, ConstantTable.GetInt( 10780) != 0);
 					this.AddOwnedForm( useditform);
 					useditform.Preset = ecolog_preset0;

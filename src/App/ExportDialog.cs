@@ -9,17 +9,17 @@ namespace App
 		private MainForm document;
 		private bool isLoading;
 		private uint formatIndex;
-		private uint marginLeft;
+		private uint frameWidth;
 		private uint firstValue;
 		private uint marginBottom;
-		private uint marginRight;
+		private uint frameRateX100;
 		private uint fourthValue;
-		private uint dpi;
-		private uint heightPixels;
-		private uint pageCount;
-		private uint pageWidthLimit;
+		private uint audioSampleRate;
+		private uint audioKbps;
+		private uint runProgram;
+		private uint bitsPerKilobit;
 		private float ratio;
-		private NativeSettings.OutputState category;
+		private NativeSettings.OutputState audioChannels;
 		private NativeSettings.ProjectFlag compressionLevel;
 		private static Dictionary<string, int> presetIndexes;
 
@@ -48,14 +48,14 @@ namespace App
 			this.compressionLevel = (NativeSettings.ProjectFlag)(uint)AppStartup.ReadIntSetting(StringTable.Get(20583), (int)owner.Level);
 			this.marginBottom = (uint)AppStartup.ReadIntSetting(StringTable.Get(20608), ConstantTable.GetInt32(10200));
 			this.firstValue = (uint)AppStartup.ReadIntSetting(StringTable.Get(20631), ConstantTable.GetInt32(10196));
-			this.marginRight = (uint)AppStartup.ReadIntSetting(StringTable.Get(20650), ConstantTable.GetInt32(10204));
+			this.frameRateX100 = (uint)AppStartup.ReadIntSetting(StringTable.Get(20650), ConstantTable.GetInt32(10204));
 			this.ratio = AppStartup.ReadIntSetting(StringTable.Get(20679), (int)(ConstantTable.GetSingle(10224) * ConstantTable.GetFloat(10624))) / ConstantTable.GetFloat(10624);
-			this.dpi = (uint)AppStartup.ReadIntSetting(StringTable.Get(20706), ConstantTable.GetInt32(10212));
-			this.category = (NativeSettings.OutputState)(uint)AppStartup.ReadIntSetting(StringTable.Get(20735), ConstantTable.GetInt32(10216));
+			this.audioSampleRate = (uint)AppStartup.ReadIntSetting(StringTable.Get(20706), ConstantTable.GetInt32(10212));
+			this.audioChannels = (NativeSettings.OutputState)(uint)AppStartup.ReadIntSetting(StringTable.Get(20735), ConstantTable.GetInt32(10216));
 			this.fourthValue = (uint)AppStartup.ReadIntSetting(StringTable.Get(20764), ConstantTable.GetInt32(10208));
-			this.heightPixels = (uint)AppStartup.ReadIntSetting(StringTable.Get(20783), ConstantTable.GetInt32(10220));
-			this.pageCount = (uint)AppStartup.ReadIntSetting(StringTable.Get(20802), 0);
-			this.pageWidthLimit = 1000;
+			this.audioKbps = (uint)AppStartup.ReadIntSetting(StringTable.Get(20783), ConstantTable.GetInt32(10220));
+			this.runProgram = (uint)AppStartup.ReadIntSetting(StringTable.Get(20802), 0);
+			this.bitsPerKilobit = 1000;
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
 			this.selectionRadio.Checked = this.formatIndex == 0;
 			this.grayscaleRadio.Checked = this.formatIndex == 1;
@@ -74,25 +74,25 @@ namespace App
 			this.formatIndex = this.grayscaleRadio.Checked ? 1u : (this.allPagesRadio.Checked ? 2u : 0u);
 			uint aspectWidth = this.marginBottom == 0 ? 4u : (this.marginBottom == 1 ? 16u : 1u);
 			uint aspectHeight = this.marginBottom == 0 ? 3u : (this.marginBottom == 1 ? 9u : 1u);
-			this.marginLeft = (this.firstValue * aspectWidth / aspectHeight + 1) / 2 * 2;
+			this.frameWidth = (this.firstValue * aspectWidth / aspectHeight + 1) / 2 * 2;
 			this.levelCombo.SelectedItem = this.firstValue.ToString();
 			this.modeCombo.SelectedIndex = (int)Math.Min(this.marginBottom, 2u);
 			foreach (object item in this.paperSizeCombo.Items)
 			{
 				float rate = float.Parse(item.ToString().Replace(StringTable.GetString(22909), ""), System.Globalization.CultureInfo.InvariantCulture);
-				if ((uint)Math.Round(rate * 100) == this.marginRight)
+				if ((uint)Math.Round(rate * 100) == this.frameRateX100)
 				{
 					this.paperSizeCombo.SelectedItem = item;
 				}
 			}
-			this.categoryCombo.SelectedIndex = (int)Math.Min((uint)this.category, 3u);
-			this.colorModeCombo.SelectedItem = this.dpi + StringTable.GetString(22859);
+			this.categoryCombo.SelectedIndex = (int)Math.Min((uint)this.audioChannels, 3u);
+			this.colorModeCombo.SelectedItem = this.audioSampleRate + StringTable.GetString(22859);
 			NativeSettings.ClampNumericValue(this.copiesUpDown, (decimal)this.ratio);
 			NativeSettings.ClampNumericValue(this.rightMarginUpDown, this.fourthValue);
-			NativeSettings.ClampNumericValue(this.heightBox, this.heightPixels);
+			NativeSettings.ClampNumericValue(this.heightBox, this.audioKbps);
 			this.qualityTrack.Value = (uint)this.compressionLevel == (uint)ConstantTable.GetInt(10796) ? 0 : (int)this.compressionLevel + ConstantTable.GetInt(10800);
-			this.embedFontsCheck.Checked = this.pageCount > 0;
-			this.rangeLabel.Text = this.marginLeft + " x " + this.firstValue;
+			this.embedFontsCheck.Checked = this.runProgram > 0;
+			this.rangeLabel.Text = this.frameWidth + " x " + this.firstValue;
 			this.headerText.Enabled = this.includeHeadersCheck.Checked;
 			this.bottomMarginBox.Enabled = this.bottomMarginCheck.Checked;
 			this.isLoading = false;
@@ -123,11 +123,11 @@ namespace App
 			}
 			this.firstValue = (uint)ConstantTable.GetInt32(10196);
 			this.marginBottom = (uint)ConstantTable.GetInt32(10200);
-			this.marginRight = (uint)ConstantTable.GetInt32(10204);
+			this.frameRateX100 = (uint)ConstantTable.GetInt32(10204);
 			this.fourthValue = (uint)ConstantTable.GetInt32(10208);
-			this.dpi = (uint)ConstantTable.GetInt32(10212);
-			this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10216);
-			this.heightPixels = (uint)ConstantTable.GetInt32(10220);
+			this.audioSampleRate = (uint)ConstantTable.GetInt32(10212);
+			this.audioChannels = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10216);
+			this.audioKbps = (uint)ConstantTable.GetInt32(10220);
 			this.ratio = ConstantTable.GetSingle(10224);
 			if (text != null)
 			{
@@ -191,51 +191,51 @@ namespace App
 					case 6:
 						this.firstValue = (uint)ConstantTable.GetInt32(10372);
 						this.marginBottom = (uint)ConstantTable.GetInt32(10376);
-						this.marginRight = (uint)ConstantTable.GetInt32(10380);
+						this.frameRateX100 = (uint)ConstantTable.GetInt32(10380);
 						this.fourthValue = (uint)ConstantTable.GetInt32(10384);
-						this.dpi = (uint)ConstantTable.GetInt32(10388);
-						this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10392);
-						this.heightPixels = (uint)ConstantTable.GetInt32(10396);
+						this.audioSampleRate = (uint)ConstantTable.GetInt32(10388);
+						this.audioChannels = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10392);
+						this.audioKbps = (uint)ConstantTable.GetInt32(10396);
 						break;
 					case 7:
 						this.firstValue = (uint)ConstantTable.GetInt32(10400);
 						this.marginBottom = (uint)ConstantTable.GetInt32(10404);
 						this.fourthValue = (uint)ConstantTable.GetInt32(10408);
-						this.dpi = (uint)ConstantTable.GetInt32(10412);
-						this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10416);
-						this.heightPixels = (uint)ConstantTable.GetInt32(10420);
+						this.audioSampleRate = (uint)ConstantTable.GetInt32(10412);
+						this.audioChannels = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10416);
+						this.audioKbps = (uint)ConstantTable.GetInt32(10420);
 						break;
 					case 8:
 						this.firstValue = (uint)ConstantTable.GetInt32(10424);
 						this.marginBottom = (uint)ConstantTable.GetInt32(10428);
 						this.fourthValue = (uint)ConstantTable.GetInt32(10432);
-						this.dpi = (uint)ConstantTable.GetInt32(10436);
-						this.heightPixels = (uint)ConstantTable.GetInt32(10440);
+						this.audioSampleRate = (uint)ConstantTable.GetInt32(10436);
+						this.audioKbps = (uint)ConstantTable.GetInt32(10440);
 						break;
 					case 9:
 						this.firstValue = (uint)ConstantTable.GetInt32(10444);
 						this.marginBottom = (uint)ConstantTable.GetInt32(10448);
 						this.fourthValue = (uint)ConstantTable.GetInt32(10452);
-						this.dpi = (uint)ConstantTable.GetInt32(10456);
-						this.heightPixels = (uint)ConstantTable.GetInt32(10460);
+						this.audioSampleRate = (uint)ConstantTable.GetInt32(10456);
+						this.audioKbps = (uint)ConstantTable.GetInt32(10460);
 						break;
 					case 10:
 						this.firstValue = (uint)ConstantTable.GetInt32(10464);
 						this.marginBottom = (uint)ConstantTable.GetInt32(10468);
 						this.fourthValue = (uint)ConstantTable.GetInt32(10472);
-						this.heightPixels = (uint)ConstantTable.GetInt32(10476);
+						this.audioKbps = (uint)ConstantTable.GetInt32(10476);
 						break;
 					case 11:
 						this.firstValue = (uint)ConstantTable.GetInt32(10480);
 						this.marginBottom = (uint)ConstantTable.GetInt32(10484);
 						this.fourthValue = (uint)ConstantTable.GetInt32(10488);
-						this.heightPixels = (uint)ConstantTable.GetInt32(10492);
+						this.audioKbps = (uint)ConstantTable.GetInt32(10492);
 						break;
 					case 12:
 						this.firstValue = (uint)ConstantTable.GetInt32(10496);
 						this.marginBottom = (uint)ConstantTable.GetInt32(10500);
 						this.fourthValue = (uint)ConstantTable.GetInt32(10504);
-						this.heightPixels = (uint)ConstantTable.GetInt32(10508);
+						this.audioKbps = (uint)ConstantTable.GetInt32(10508);
 						break;
 					case 13:
 						this.firstValue = (uint)ConstantTable.GetInt32(10512);
@@ -338,7 +338,7 @@ namespace App
 			catch (Exception)
 			{
 			}
-			this.marginRight = Convert.ToUInt32(value * ConstantTable.GetSingle(10592));
+			this.frameRateX100 = Convert.ToUInt32(value * ConstantTable.GetSingle(10592));
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
 			this.UpdatePreview();
 		}
@@ -368,19 +368,19 @@ namespace App
 			string text = selectedItem.ToString();
 			if (text == StringTable.GetString(22281))
 			{
-				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10596);
+				this.audioChannels = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10596);
 			}
 			else if (text == StringTable.GetString(22302))
 			{
-				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10600);
+				this.audioChannels = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10600);
 			}
 			else if (text == StringTable.GetString(22327))
 			{
-				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10604);
+				this.audioChannels = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10604);
 			}
 			else
 			{
-				this.category = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10608);
+				this.audioChannels = (NativeSettings.OutputState)(uint)ConstantTable.GetInt32(10608);
 			}
 			this.formatCombo.SelectedItem = StringTable.GetString(20825);
 			this.UpdatePreview();
