@@ -136,8 +136,8 @@ namespace App {
 				ProgressForm foundDialog = new ProgressForm( document);
 				this.AddOwnedForm( foundDialog);
 					foundDialog.SetProgress( min_mrd, max_mrd);
-					if( runProgram > ( uint) ConstantTable.GetInt( 10760)) foundDialog.SetConfirmClose( ConstantTable.GetInt( 10764) != 0); else
-						foundDialog.SetConfirmClose( ConstantTable.GetInt( 10768) != 0);
+					if( runProgram > ( uint) ConstantTable.GetInt( 10760)) foundDialog.SetShowDoneMessage( ConstantTable.GetInt( 10764) != 0); else
+						foundDialog.SetShowDoneMessage( ConstantTable.GetInt( 10768) != 0);
 					System.Windows.Forms.DialogResult gotOpenResult = foundDialog.ShowDialog();
 				this.RemoveOwnedForm( foundDialog);
 				foundDialog.Dispose();

@@ -21,14 +21,14 @@ namespace App
 		private System.Windows.Forms.Button cancelButton;
 		private System.Windows.Forms.Timer timer;
 		private System.Windows.Forms.Label remainingTimeLabel;
-		private float cpuUsageStart = 0;
-		private float cpuUsageEnd = 100;
-		private float cpuUsageInterval = 0;
+		private float rangeStart = 0;
+		private float rangeEnd = 100;
+		private float rangeLength = 0;
 		private double cpuUsageCurrentTickCount = 0;
 		private double cpuUsageLastTickCount = 0;
 		private float cpuCurrentValueIntervalSize = 0;
 		private uint timesCpuTimePrinted = 0;
-		private bool showOpenCommand = false;
+		private bool showDoneMessage = false;
 		private MainForm host;
 		private System.Windows.Forms.CheckBox closeAtTheEndCheckBox;
 
@@ -37,7 +37,7 @@ namespace App
 		/// </summary>
 		public ProgressForm(MainForm parent)
 		{
-			showOpenCommand = true;
+			showDoneMessage = true;
 			this.host = parent;
 			//
 			// Required for Windows Form Designer support
@@ -59,15 +59,15 @@ namespace App
 		/// <param name="intervalEnd">End of the range, limited to the project length.</param>
 		public void SetProgress(float intervalStart, float intervalEnd)
 		{
-			cpuUsageStart = intervalStart;
-			cpuUsageEnd = intervalEnd;
+			rangeStart = intervalStart;
+			rangeEnd = intervalEnd;
 			
-			if (cpuUsageEnd > NativeSettings.ProjectApi.ProjectGetLength(0))
+			if (rangeEnd > NativeSettings.ProjectApi.ProjectGetLength(0))
 			{
-				cpuUsageEnd = NativeSettings.ProjectApi.ProjectGetLength(0);
+				rangeEnd = NativeSettings.ProjectApi.ProjectGetLength(0);
 			}
 
-			cpuUsageInterval = cpuUsageEnd - cpuUsageStart;
+			rangeLength = rangeEnd - rangeStart;
 
 			closeAtTheEndCheckBox.Checked = false;
 			timesCpuTimePrinted = 0; // reset the counter
@@ -79,9 +79,9 @@ namespace App
 		/// <summary>
 		/// Changes whether a message is shown when the process finishes
 		/// </summary>
-		public void SetConfirmClose(bool newvalue)
+		public void SetShowDoneMessage(bool newvalue)
 		{
-			showOpenCommand = newvalue;
+			showDoneMessage = newvalue;
 		}
 
 
@@ -141,16 +141,16 @@ namespace App
 		/// </summary>
 		void timer_Tick(object sender, System.EventArgs e)
 		{
-			float elapsed = NativeSettings.OutputHandlerApi.OutputHandlerGetTime() - cpuUsageStart;
+			float elapsed = NativeSettings.OutputHandlerApi.OutputHandlerGetTime() - rangeStart;
 
 			// The output is not running anymore
 			if (NativeSettings.OutputHandlerApi.OutputHandlerIsRunning() == 0)
 			{
-				if ((elapsed > 0f) || (cpuUsageInterval < 0.1f))
+				if ((elapsed > 0f) || (rangeLength < 0.1f))
 				{
 					timer.Enabled = false;
 					NativeSettings.ShowHelpOnOpen = closeAtTheEndCheckBox.Checked;
-					if (showOpenCommand)
+					if (showDoneMessage)
 					{
 						if (!closeAtTheEndCheckBox.Checked)
 						{
@@ -195,7 +195,7 @@ namespace App
 				{
 					try
 					{
-						int timeLeft = System.Convert.ToInt32(currentRate * (cpuUsageInterval - elapsed));
+						int timeLeft = System.Convert.ToInt32(currentRate * (rangeLength - elapsed));
 						if (timeLeft < 60)
 						{
 							remaining = timeLeft + StringTable.GetString(20022);
@@ -230,7 +230,7 @@ namespace App
 				cpuCurrentValueIntervalSize = elapsed;
 			}
 				
-			float allSpeed = elapsed * 100f / cpuUsageInterval;
+			float allSpeed = elapsed * 100f / rangeLength;
 			if (allSpeed < 0 || float.IsNaN(allSpeed))
 			{
 				allSpeed = 0;
@@ -247,7 +247,7 @@ namespace App
 			}
 			else
 			{
-				stateLabel.Text = NativeSettings.TimeConvertApi.TimeSecondsToString(elapsed) + StringTable.GetString(20179) + NativeSettings.TimeConvertApi.TimeSecondsToString(cpuUsageInterval);
+				stateLabel.Text = NativeSettings.TimeConvertApi.TimeSecondsToString(elapsed) + StringTable.GetString(20179) + NativeSettings.TimeConvertApi.TimeSecondsToString(rangeLength);
 				string allPerc = string.Format(StringTable.GetString(20188), allSpeed) + StringTable.GetString(20203);
 				this.Text = StringTable.GetString(20206) + allPerc + StringTable.GetString(17961);
 			}
