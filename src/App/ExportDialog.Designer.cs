@@ -25,7 +25,7 @@ namespace App
             rightMarginUpDown = new System.Windows.Forms.NumericUpDown();
             rangeLabel = new System.Windows.Forms.Label();
             titleLabel = new System.Windows.Forms.Label();
-            customRangeRadio = new System.Windows.Forms.RadioButton();
+            wholeProjectRadio = new System.Windows.Forms.RadioButton();
             currentPageRadio = new System.Windows.Forms.RadioButton();
             includeHeadersCheck = new System.Windows.Forms.CheckBox();
             headerText = new System.Windows.Forms.TextBox();
@@ -57,7 +57,7 @@ namespace App
             saveDialog = new System.Windows.Forms.SaveFileDialog();
             previewLabel = new System.Windows.Forms.Label();
             optionsGroup = new System.Windows.Forms.GroupBox();
-            embedFontsCheck = new System.Windows.Forms.CheckBox();
+            runProgramCheck = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)copiesUpDown).BeginInit();
             ((System.ComponentModel.ISupportInitialize)heightBox).BeginInit();
             ((System.ComponentModel.ISupportInitialize)rightMarginUpDown).BeginInit();
@@ -294,19 +294,19 @@ namespace App
             titleLabel.Text = StringTable.Get(25139);
             toolTip.SetToolTip(titleLabel, StringTable.Get(25186));
             // 
-            // customRangeRadio
+            // wholeProjectRadio
             // 
-            customRangeRadio.AutoSize = ConstantTable.GetInt32(11420) != 0;
-            customRangeRadio.Checked = ConstantTable.GetInt32(11424) != 0;
-            customRangeRadio.Location = new System.Drawing.Point(ConstantTable.GetInt32(11428), ConstantTable.GetInt32(11432));
-            customRangeRadio.Name = StringTable.Get(25255);
-            customRangeRadio.Size = new System.Drawing.Size(ConstantTable.GetInt32(11436), ConstantTable.GetInt32(11440));
-            customRangeRadio.TabIndex = ConstantTable.GetInt32(11444);
-            customRangeRadio.TabStop = ConstantTable.GetInt32(11448) != 0;
-            customRangeRadio.Text = StringTable.Get(25282);
-            toolTip.SetToolTip(customRangeRadio, StringTable.Get(25325));
-            customRangeRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11452) != 0;
-            customRangeRadio.CheckedChanged += OnWholeProjectChanged;
+            wholeProjectRadio.AutoSize = ConstantTable.GetInt32(11420) != 0;
+            wholeProjectRadio.Checked = ConstantTable.GetInt32(11424) != 0;
+            wholeProjectRadio.Location = new System.Drawing.Point(ConstantTable.GetInt32(11428), ConstantTable.GetInt32(11432));
+            wholeProjectRadio.Name = StringTable.Get(25255);
+            wholeProjectRadio.Size = new System.Drawing.Size(ConstantTable.GetInt32(11436), ConstantTable.GetInt32(11440));
+            wholeProjectRadio.TabIndex = ConstantTable.GetInt32(11444);
+            wholeProjectRadio.TabStop = ConstantTable.GetInt32(11448) != 0;
+            wholeProjectRadio.Text = StringTable.Get(25282);
+            toolTip.SetToolTip(wholeProjectRadio, StringTable.Get(25325));
+            wholeProjectRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11452) != 0;
+            wholeProjectRadio.CheckedChanged += OnWholeProjectChanged;
             // 
             // currentPageRadio
             // 
@@ -650,7 +650,7 @@ namespace App
             optionsGroup.Controls.Add(headerText);
             optionsGroup.Controls.Add(includeHeadersCheck);
             optionsGroup.Controls.Add(currentPageRadio);
-            optionsGroup.Controls.Add(customRangeRadio);
+            optionsGroup.Controls.Add(wholeProjectRadio);
             optionsGroup.Location = new System.Drawing.Point(ConstantTable.GetInt32(12344), ConstantTable.GetInt32(12348));
             optionsGroup.Name = StringTable.Get(27118);
             optionsGroup.Size = new System.Drawing.Size(ConstantTable.GetInt32(12352), ConstantTable.GetInt32(12356));
@@ -658,23 +658,23 @@ namespace App
             optionsGroup.TabStop = ConstantTable.GetInt32(12364) != 0;
             optionsGroup.Text = StringTable.Get(27139);
             // 
-            // embedFontsCheck
+            // runProgramCheck
             // 
-            embedFontsCheck.AutoSize = ConstantTable.GetInt32(12368) != 0;
-            embedFontsCheck.Location = new System.Drawing.Point(ConstantTable.GetInt32(12372), ConstantTable.GetInt32(12376));
-            embedFontsCheck.Name = StringTable.Get(27166);
-            embedFontsCheck.Size = new System.Drawing.Size(ConstantTable.GetInt32(12380), ConstantTable.GetInt32(12384));
-            embedFontsCheck.TabIndex = ConstantTable.GetInt32(12388);
-            embedFontsCheck.Text = StringTable.Get(27185);
-            embedFontsCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(12392) != 0;
-            embedFontsCheck.CheckedChanged += OnRunProgramToggled;
+            runProgramCheck.AutoSize = ConstantTable.GetInt32(12368) != 0;
+            runProgramCheck.Location = new System.Drawing.Point(ConstantTable.GetInt32(12372), ConstantTable.GetInt32(12376));
+            runProgramCheck.Name = StringTable.Get(27166);
+            runProgramCheck.Size = new System.Drawing.Size(ConstantTable.GetInt32(12380), ConstantTable.GetInt32(12384));
+            runProgramCheck.TabIndex = ConstantTable.GetInt32(12388);
+            runProgramCheck.Text = StringTable.Get(27185);
+            runProgramCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(12392) != 0;
+            runProgramCheck.CheckedChanged += OnRunProgramToggled;
             // 
             // ExportDialog
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(ConstantTable.GetSingle(12396), ConstantTable.GetSingle(12400));
             AutoScaleMode = (System.Windows.Forms.AutoScaleMode)ConstantTable.GetInt32(12404);
             ClientSize = new System.Drawing.Size(ConstantTable.GetInt32(12408), ConstantTable.GetInt32(12412));
-            Controls.Add(embedFontsCheck);
+            Controls.Add(runProgramCheck);
             Controls.Add(optionsGroup);
             Controls.Add(previewLabel);
             Controls.Add(cancelButton);
@@ -713,12 +713,12 @@ namespace App
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button okButton, cancelButton;
-        private System.Windows.Forms.CheckBox bottomMarginCheck, embedFontsCheck, includeHeadersCheck;
+        private System.Windows.Forms.CheckBox bottomMarginCheck, runProgramCheck, includeHeadersCheck;
         private System.Windows.Forms.ComboBox categoryCombo, colorModeCombo, formatCombo, levelCombo, modeCombo, paperSizeCombo;
         private System.Windows.Forms.GroupBox marginsGroup, optionsGroup, qualityGroup, rangeGroup;
         private System.Windows.Forms.Label bottomMarginLabel, colorModeLabel, copiesLabel, dpiLabel, footerLabel, formatLabel, headerLabel, hintLabel, leftMarginLabel, marginsLabel, orientationLabel, paperSizeLabel, previewLabel, qualityHintLabel, qualityLabel, qualityValueLabel, rangeHintLabel, rangeLabel, rightMarginLabel, scaleLabel, scaleValueLabel, sourceHintLabel, sourceLabel, titleLabel, topMarginLabel;
         private System.Windows.Forms.NumericUpDown copiesUpDown, heightBox, rightMarginUpDown;
-        private System.Windows.Forms.RadioButton allPagesRadio, currentPageRadio, customRangeRadio, grayscaleRadio, selectionRadio;
+        private System.Windows.Forms.RadioButton allPagesRadio, currentPageRadio, wholeProjectRadio, grayscaleRadio, selectionRadio;
         private System.Windows.Forms.SaveFileDialog saveDialog;
         private System.Windows.Forms.TextBox bottomMarginBox, headerText;
         private System.Windows.Forms.ToolTip toolTip;

@@ -33,7 +33,7 @@ namespace App {
 
 		void OnRunProgramToggled(object sender, System.EventArgs e) {
 			if( isLoading) return;
-			if( embedFontsCheck.Checked) runProgram = ( uint) ConstantTable.GetInt( 10612);
+			if( runProgramCheck.Checked) runProgram = ( uint) ConstantTable.GetInt( 10612);
 			else runProgram = ( uint) ConstantTable.GetInt( 10616);
 		}
 

@@ -91,7 +91,7 @@ namespace App
 			NativeSettings.ClampNumericValue(this.rightMarginUpDown, this.fourthValue);
 			NativeSettings.ClampNumericValue(this.heightBox, this.audioKbps);
 			this.qualityTrack.Value = (uint)this.compressionLevel == (uint)ConstantTable.GetInt(10796) ? 0 : (int)this.compressionLevel + ConstantTable.GetInt(10800);
-			this.embedFontsCheck.Checked = this.runProgram > 0;
+			this.runProgramCheck.Checked = this.runProgram > 0;
 			this.rangeLabel.Text = this.frameWidth + " x " + this.firstValue;
 			this.headerText.Enabled = this.includeHeadersCheck.Checked;
 			this.bottomMarginBox.Enabled = this.bottomMarginCheck.Checked;

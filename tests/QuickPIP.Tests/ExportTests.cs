@@ -133,7 +133,7 @@ namespace App.Tests
             string copy = Path.Combine(DataFolder, "copy of played.mp4");
             File.Delete(copy);
             var modes = new List<string>();
-            Export(dialog => Get<CheckBox>(dialog, "embedFontsCheck").Checked = true, file, form =>
+            Export(dialog => Get<CheckBox>(dialog, "runProgramCheck").Checked = true, file, form =>
             {
                 if (!(form is OptionsDialog) || !form.Visible) return false;
                 modes.Add(form.Text);
