@@ -138,12 +138,12 @@ namespace App {
 					foundDialog.SetProgress( min_mrd, max_mrd);
 					if( runProgram > ( uint) ConstantTable.GetInt( 10760)) foundDialog.SetShowDoneMessage( ConstantTable.GetInt( 10764) != 0); else
 						foundDialog.SetShowDoneMessage( ConstantTable.GetInt( 10768) != 0);
-					System.Windows.Forms.DialogResult gotOpenResult = foundDialog.ShowDialog();
+					System.Windows.Forms.DialogResult progressResult = foundDialog.ShowDialog();
 				this.RemoveOwnedForm( foundDialog);
 				foundDialog.Dispose();
 				NativeSettings.RenderEnd();
 				System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
-				if( gotOpenResult == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10772)) return;
+				if( progressResult == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10772)) return;
 				if( runProgram > ( uint) ConstantTable.GetInt( 10776)) {
 					OptionsDialog useditform = new OptionsDialog( saveDialog.FileName, ConstantTable.GetInt( 10780) != 0);
 					this.AddOwnedForm( useditform);

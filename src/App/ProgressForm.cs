@@ -124,7 +124,7 @@ namespace App
 			host.restoreIfMinimized();
 		}
 
-		private void ProgressForm_Layout(object sender, System.EventArgs e)
+		private void ProgressForm_Resize(object sender, System.EventArgs e)
 		{
 			if (WindowState == FormWindowState.Minimized)
 			{
@@ -377,7 +377,7 @@ namespace App
 			this.Text = "QuickPIP installation progress";
 			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ProgressForm_FormClosing);
 			this.Load += new System.EventHandler(this.ProgressForm_Load);
-			this.Resize += new System.EventHandler(this.ProgressForm_Layout);
+			this.Resize += new System.EventHandler(this.ProgressForm_Resize);
 			((System.ComponentModel.ISupportInitialize)(this.logoBox)).EndInit();
 			this.ResumeLayout(false);
 			this.PerformLayout();
