@@ -1348,14 +1348,14 @@ namespace App {
 
 
             float
-            scale;
+            frameRate;
 
             if
             (
                 this.scaleRadio1.Checked
             )
             {
-                scale
+                frameRate
                 =
                 ConstantTable.GetFloat(15852);
             }
@@ -1364,7 +1364,7 @@ namespace App {
                 this.scaleRadio2.Checked
             )
             {
-                scale
+                frameRate
                 =
                 ConstantTable.GetFloat(15856);
             }
@@ -1373,7 +1373,7 @@ namespace App {
                 this.scaleRadio3.Checked
             )
             {
-                scale
+                frameRate
                 =
                 ConstantTable.GetFloat(15860);
             }
@@ -1382,7 +1382,7 @@ namespace App {
                 this.scaleRadio4.Checked
             )
             {
-                scale
+                frameRate
                 =
                 ConstantTable.GetFloat(15864);
             }
@@ -1391,13 +1391,13 @@ namespace App {
                 this.scaleRadio5.Checked
             )
             {
-                scale
+                frameRate
                 =
                 ConstantTable.GetFloat(15868);
             }
             else
             {
-                scale
+                frameRate
                 =
                 ConstantTable.GetFloat(15872);
             }
@@ -1405,7 +1405,7 @@ namespace App {
 
 
             uint
-            state
+            audioRate
             =
             (
             uint
@@ -1417,7 +1417,7 @@ namespace App {
                 this.stateRadio1.Checked
             )
             {
-                state
+                audioRate
                 =
                 (
                 uint
@@ -1429,7 +1429,7 @@ namespace App {
                 this.stateRadio2.Checked
             )
             {
-                state
+                audioRate
                 =
                 (
                 uint
@@ -1441,7 +1441,7 @@ namespace App {
                 this.stateRadio3.Checked
             )
             {
-                state
+                audioRate
                 =
                 (
                 uint
@@ -1453,7 +1453,7 @@ namespace App {
                 this.stateRadio4.Checked
             )
             {
-                state
+                audioRate
                 =
                 (
                 uint
@@ -1465,7 +1465,7 @@ namespace App {
                 this.stateRadio5.Checked
             )
             {
-                state
+                audioRate
                 =
                 (
                 uint
@@ -1476,7 +1476,7 @@ namespace App {
 
 
             NativeSettings.OutputState
-            priority
+            audioMode
             =
             (
             NativeSettings.OutputState
@@ -1488,7 +1488,7 @@ namespace App {
                 this.idleRadio.Checked
             )
             {
-                priority
+                audioMode
                 =
                 (
                 NativeSettings.OutputState
@@ -1500,7 +1500,7 @@ namespace App {
                 this.startingRadio.Checked
                 )
             {
-                priority
+                audioMode
                 =
                 (
                 NativeSettings.OutputState
@@ -1512,7 +1512,7 @@ namespace App {
                 this.runningRadio.Checked
                 )
             {
-                priority
+                audioMode
                 =
                 (
                 NativeSettings.OutputState
@@ -1524,7 +1524,7 @@ namespace App {
                 this.pausedRadio.Checked
                 )
             {
-                priority
+                audioMode
                 =
                 (
                 NativeSettings.OutputState
@@ -1548,11 +1548,11 @@ namespace App {
 
 
             AppStartup.WriteIntSetting(StringTable.Get(31069), (int)level);
-            AppStartup.WriteIntSetting(StringTable.Get(31098), Convert.ToInt32(scale * ConstantTable.GetFloat(15920)));
+            AppStartup.WriteIntSetting(StringTable.Get(31098), Convert.ToInt32(frameRate * ConstantTable.GetFloat(15920)));
             AppStartup.WriteIntSetting(StringTable.Get(31131), (int)pageWidth);
             AppStartup.WriteIntSetting(StringTable.Get(31148), (int)pageHeight);
-            AppStartup.WriteIntSetting(StringTable.Get(31165), (int)state);
-            AppStartup.WriteIntSetting(StringTable.Get(31198), (int)priority);
+            AppStartup.WriteIntSetting(StringTable.Get(31165), (int)audioRate);
+            AppStartup.WriteIntSetting(StringTable.Get(31198), (int)audioMode);
 
             if
             (
@@ -1583,7 +1583,7 @@ namespace App {
 
             this.host.Scale
             =
-                scale;
+                frameRate;
 
             this.host.Level
             =
@@ -1591,12 +1591,12 @@ namespace App {
 
             this.host.State
             =
-                state;
+                audioRate;
 
             this.host.Priority
             =
                 (uint)
-                priority;
+                audioMode;
 
             this.host.ShowTooltips
             =
