@@ -174,19 +174,19 @@ namespace App {
 
         private
         RadioButton
-        pausedRadio;
+        fullAudioRadio;
 
         private
         RadioButton
-        runningRadio;
+        stereoRadio;
 
         private
         RadioButton
-        startingRadio;
+        monoRadio;
 
         private
         RadioButton
-        idleRadio;
+        audioOffRadio;
 
         private
         CheckBox
@@ -922,7 +922,7 @@ namespace App {
                     NativeSettings.OutputState.Idle
                     :
 
-                    this.idleRadio.Checked
+                    this.audioOffRadio.Checked
                     =
                         ConstantTable.GetInt(15628)
                         !=
@@ -932,7 +932,7 @@ namespace App {
 
                 case
                     NativeSettings.OutputState.Starting:
-                    this.startingRadio.Checked
+                    this.monoRadio.Checked
                     =
                         ConstantTable.GetInt(15632)
                         !=
@@ -944,7 +944,7 @@ namespace App {
                 case
                     NativeSettings.OutputState.Running:
 
-                    this.runningRadio.Checked
+                    this.stereoRadio.Checked
                     =
                         ConstantTable.GetInt(15636)
                         !=
@@ -956,7 +956,7 @@ namespace App {
                     NativeSettings.OutputState.Paused:
                 default
                 :
-                    this.pausedRadio.Checked
+                    this.fullAudioRadio.Checked
                     =
                         ConstantTable.GetInt(15640)
                         !=
@@ -1485,7 +1485,7 @@ namespace App {
 
             if
             (
-                this.idleRadio.Checked
+                this.audioOffRadio.Checked
             )
             {
                 audioMode
@@ -1497,7 +1497,7 @@ namespace App {
             }
             else if
                 (
-                this.startingRadio.Checked
+                this.monoRadio.Checked
                 )
             {
                 audioMode
@@ -1509,7 +1509,7 @@ namespace App {
             }
             else if
                 (
-                this.runningRadio.Checked
+                this.stereoRadio.Checked
                 )
             {
                 audioMode
@@ -1521,7 +1521,7 @@ namespace App {
             }
             else if
                 (
-                this.pausedRadio.Checked
+                this.fullAudioRadio.Checked
                 )
             {
                 audioMode
@@ -1927,22 +1927,22 @@ namespace App {
                 new GroupBox();
 
 
-            this.pausedRadio
+            this.fullAudioRadio
             =
                 new RadioButton();
 
 
-            this.runningRadio
+            this.stereoRadio
             =
                 new RadioButton();
 
 
-            this.startingRadio
+            this.monoRadio
             =
                 new RadioButton();
 
 
-            this.idleRadio
+            this.audioOffRadio
             =
                 new RadioButton();
 
@@ -4226,16 +4226,16 @@ namespace App {
 
 
             this.priorityGroupBox.Controls.Add(
-                    this.pausedRadio);
+                    this.fullAudioRadio);
 
             this.priorityGroupBox.Controls.Add(
-                    this.runningRadio);
+                    this.stereoRadio);
 
             this.priorityGroupBox.Controls.Add(
-                    this.startingRadio);
+                    this.monoRadio);
 
             this.priorityGroupBox.Controls.Add(
-                    this.idleRadio);
+                    this.audioOffRadio);
 
             this.priorityGroupBox.Location
                 =
@@ -4274,19 +4274,19 @@ namespace App {
 
 
 
-            this.pausedRadio.AutoSize
+            this.fullAudioRadio.AutoSize
                 =
                 ConstantTable.GetInt(17356)
                 !=
                 0;
 
-            this.pausedRadio.Checked
+            this.fullAudioRadio.Checked
                 =
                 ConstantTable.GetInt(17360)
                 !=
                 0;
 
-            this.pausedRadio.Location
+            this.fullAudioRadio.Location
                 =
                 new Point(
                 ConstantTable.GetInt(17364),
@@ -4294,11 +4294,11 @@ namespace App {
                 )
                 ;
 
-            this.pausedRadio.Name
+            this.fullAudioRadio.Name
                 =
                     StringTable.Get(33339);
 
-            this.pausedRadio.Size
+            this.fullAudioRadio.Size
                 =
                 new System.Drawing.Size(
                 ConstantTable.GetInt(17372),
@@ -4306,21 +4306,21 @@ namespace App {
                 )
                 ;
 
-            this.pausedRadio.TabIndex
+            this.fullAudioRadio.TabIndex
                 =
                 ConstantTable.GetInt(17380);
 
-            this.pausedRadio.TabStop
+            this.fullAudioRadio.TabStop
                 =
                 ConstantTable.GetInt(17384)
                 !=
                 0;
 
-            this.pausedRadio.Text
+            this.fullAudioRadio.Text
                 =
                 StringTable.Get(22350);
 
-            this.pausedRadio.UseVisualStyleBackColor
+            this.fullAudioRadio.UseVisualStyleBackColor
                 =
                 ConstantTable.GetInt(17388)
                 !=
@@ -4329,13 +4329,13 @@ namespace App {
 
 
 
-            this.runningRadio.AutoSize
+            this.stereoRadio.AutoSize
                 =
                 ConstantTable.GetInt(17392)
                 !=
                 0;
 
-            this.runningRadio.Location
+            this.stereoRadio.Location
                 =
                 new Point(
                 ConstantTable.GetInt(17396),
@@ -4343,11 +4343,11 @@ namespace App {
                 )
                 ;
 
-            this.runningRadio.Name
+            this.stereoRadio.Name
                 =
                     StringTable.Get(33360);
 
-            this.runningRadio.Size
+            this.stereoRadio.Size
                 =
                 new System.Drawing.Size(
                 ConstantTable.GetInt(17404),
@@ -4355,15 +4355,15 @@ namespace App {
                 )
                 ;
 
-            this.runningRadio.TabIndex
+            this.stereoRadio.TabIndex
                 =
                 ConstantTable.GetInt(17412);
 
-            this.runningRadio.Text
+            this.stereoRadio.Text
                 =
                 StringTable.Get(22327);
 
-            this.runningRadio.UseVisualStyleBackColor
+            this.stereoRadio.UseVisualStyleBackColor
                 =
                 ConstantTable.GetInt(17416)
                 !=
@@ -4372,13 +4372,13 @@ namespace App {
 
 
 
-            this.startingRadio.AutoSize
+            this.monoRadio.AutoSize
                 =
                 ConstantTable.GetInt(17420)
                 !=
                 0;
 
-            this.startingRadio.Location
+            this.monoRadio.Location
                 =
                 new Point(
                 ConstantTable.GetInt(17424),
@@ -4386,11 +4386,11 @@ namespace App {
                 )
                 ;
 
-            this.startingRadio.Name
+            this.monoRadio.Name
                 =
                     StringTable.Get(33381);
 
-            this.startingRadio.Size
+            this.monoRadio.Size
                 =
                 new System.Drawing.Size(
                 ConstantTable.GetInt(17432),
@@ -4398,15 +4398,15 @@ namespace App {
                 )
                 ;
 
-            this.startingRadio.TabIndex
+            this.monoRadio.TabIndex
                 =
                 ConstantTable.GetInt(17440);
 
-            this.startingRadio.Text
+            this.monoRadio.Text
                 =
                 StringTable.Get(22302);
 
-            this.startingRadio.UseVisualStyleBackColor
+            this.monoRadio.UseVisualStyleBackColor
                 =
                 ConstantTable.GetInt(17444)
                 !=
@@ -4415,13 +4415,13 @@ namespace App {
 
 
 
-            this.idleRadio.AutoSize
+            this.audioOffRadio.AutoSize
                 =
                 ConstantTable.GetInt(17448)
                 !=
                 0;
 
-            this.idleRadio.Location
+            this.audioOffRadio.Location
                 =
                 new Point(
                 ConstantTable.GetInt(17452),
@@ -4429,11 +4429,11 @@ namespace App {
                 )
                 ;
 
-            this.idleRadio.Name
+            this.audioOffRadio.Name
                 =
                     StringTable.Get(33400);
 
-            this.idleRadio.Size
+            this.audioOffRadio.Size
                 =
                 new System.Drawing.Size(
                 ConstantTable.GetInt(17460),
@@ -4441,15 +4441,15 @@ namespace App {
                 )
                 ;
 
-            this.idleRadio.TabIndex
+            this.audioOffRadio.TabIndex
                 =
                 ConstantTable.GetInt(17468);
 
-            this.idleRadio.Text
+            this.audioOffRadio.Text
                 =
                 StringTable.Get(22281);
 
-            this.idleRadio.UseVisualStyleBackColor
+            this.audioOffRadio.UseVisualStyleBackColor
                 =
                 ConstantTable.GetInt(17472)
                 !=
