@@ -57,7 +57,7 @@ namespace App
                     ptrToDispObj, typeof(NativeSettings.DispObjApi.DispObjParam));
                 this.dispObjLoaded = (ConstantTable.GetInt32(30884) != 0);
             }
-            RepositionMenus();
+            ShowObjectPanels();
         }
 
         public void RefreshChildStates()
@@ -84,7 +84,7 @@ namespace App
             }
         }
 
-        void RepositionMenus()
+        void ShowObjectPanels()
         {
             AppStartup.NativeWindow.SuspendRedraw(this);
 
@@ -221,12 +221,12 @@ namespace App
 
             this.clientHeight = currentHeightElem + verticalFormExtra
                 + host.ScaleHeight(ConstantTable.GetInt32(30960));
-            System.Drawing.Rectangle desktopAreaProperties = System.Windows.Forms.Screen.GetWorkingArea(this);
+            System.Drawing.Rectangle workingArea = System.Windows.Forms.Screen.GetWorkingArea(this);
 
-            if (this.clientHeight > (desktopAreaProperties.Height
+            if (this.clientHeight > (workingArea.Height
                 - host.ScaleHeight(ConstantTable.GetInt32(30964))))
             {
-                this.clientHeight = desktopAreaProperties.Height
+                this.clientHeight = workingArea.Height
                     - host.ScaleHeight(ConstantTable.GetInt32(30968));
                 horizontalFormExtra += host.ScaleWidth(ConstantTable.GetInt32(30972));
             }
