@@ -30,8 +30,8 @@ namespace App
 		private void SplashForm_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
 			if (e.KeyChar == ConstantTable.GetInt(9132)) {
-				uint num = NativeSettings.MainPreviewApi.MainPreviewIsRunning();
-				if (num > (uint)ConstantTable.GetInt(9136)) {
+				uint running = NativeSettings.MainPreviewApi.MainPreviewIsRunning();
+				if (running > (uint)ConstantTable.GetInt(9136)) {
 					NativeSettings.MainPreviewApi.MainPreviewStop();
 					return;
 				}
