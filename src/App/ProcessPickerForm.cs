@@ -15,8 +15,8 @@ namespace App
 		public byte filterKind = 0;
 		private System.Windows.Forms.ImageList imageList;
 		private System.Windows.Forms.GroupBox groupBox;
-		private System.Windows.Forms.Button renameButton;
-		private System.Windows.Forms.Button removeButton;
+		private System.Windows.Forms.Button audioButton;
+		private System.Windows.Forms.Button videoButton;
 		private System.Windows.Forms.ToolTip toolTip;
 		private System.Windows.Forms.Label titleLabel;
 		private System.Windows.Forms.ComboBox inputComboBox;
@@ -77,15 +77,15 @@ namespace App
 					{				
 				groupBox.Enabled = true;
 				if (type == NativeSettings.ObjectType.Primary) 
-					renameButton.Enabled = true;
+					audioButton.Enabled = true;
 				else
-					renameButton.Enabled = false;
+					audioButton.Enabled = false;
 				
 				if (type == NativeSettings.ObjectType.Secondary1 ||
 					type == NativeSettings.ObjectType.Secondary2)
-					removeButton.Enabled = true;		
+					videoButton.Enabled = true;		
 				else
-					removeButton.Enabled = false;
+					videoButton.Enabled = false;
 			}
 		}
 
@@ -110,7 +110,7 @@ namespace App
 			UpdateButtons();
 		}
 
-		private void RemoveButton_Click(System.Object sender, System.EventArgs e)
+		private void VideoButton_Click(System.Object sender, System.EventArgs e)
 		{
 			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.SecondaryObject,filterKind);
 			
@@ -119,7 +119,7 @@ namespace App
 			Close();
 		}
 
-		private void RenameButton_Click(System.Object sender, System.EventArgs e)
+		private void AudioButton_Click(System.Object sender, System.EventArgs e)
 		{			
 			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.PrimaryObject,filterKind);
 			
@@ -145,8 +145,8 @@ namespace App
 			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProcessPickerForm));
 			this.imageList = new System.Windows.Forms.ImageList(this.components);
 			this.groupBox = new System.Windows.Forms.GroupBox();
-			this.renameButton = new System.Windows.Forms.Button();
-			this.removeButton = new System.Windows.Forms.Button();
+			this.audioButton = new System.Windows.Forms.Button();
+			this.videoButton = new System.Windows.Forms.Button();
 			this.toolTip = new System.Windows.Forms.ToolTip(this.components);
 			this.titleLabel = new System.Windows.Forms.Label();
 			this.inputComboBox = new System.Windows.Forms.ComboBox();
@@ -176,8 +176,8 @@ namespace App
 			// 
 			// groupBox
 			// 
-			this.groupBox.Controls.Add(this.renameButton);
-			this.groupBox.Controls.Add(this.removeButton);
+			this.groupBox.Controls.Add(this.audioButton);
+			this.groupBox.Controls.Add(this.videoButton);
 			this.groupBox.Location = new System.Drawing.Point(16, 79);
 			this.groupBox.Name = "groupBox";
 			this.groupBox.Size = new System.Drawing.Size(121, 76);
@@ -185,35 +185,35 @@ namespace App
 			this.groupBox.TabStop = false;
 			this.groupBox.Text = "Object";
 			// 
-			// renameButton
+			// audioButton
 			// 
-			this.renameButton.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
-			this.renameButton.ImageKey = "ca0263aab9c130fd3655af12d9d986fa8.bmp";
-			this.renameButton.ImageList = this.imageList;
-			this.renameButton.Location = new System.Drawing.Point(16, 24);
-			this.renameButton.Name = "renameButton";
-			this.renameButton.Size = new System.Drawing.Size(40, 40);
-			this.renameButton.TabIndex = 5;
-			this.renameButton.Text = "Audio";
-			this.renameButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-			this.toolTip.SetToolTip(this.renameButton, "Add an audio object for the input");
-			this.renameButton.UseVisualStyleBackColor = false;
-			this.renameButton.Click += new System.EventHandler(this.RenameButton_Click);
+			this.audioButton.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
+			this.audioButton.ImageKey = "ca0263aab9c130fd3655af12d9d986fa8.bmp";
+			this.audioButton.ImageList = this.imageList;
+			this.audioButton.Location = new System.Drawing.Point(16, 24);
+			this.audioButton.Name = "audioButton";
+			this.audioButton.Size = new System.Drawing.Size(40, 40);
+			this.audioButton.TabIndex = 5;
+			this.audioButton.Text = "Audio";
+			this.audioButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+			this.toolTip.SetToolTip(this.audioButton, "Add an audio object for the input");
+			this.audioButton.UseVisualStyleBackColor = false;
+			this.audioButton.Click += new System.EventHandler(this.AudioButton_Click);
 			// 
-			// removeButton
+			// videoButton
 			// 
-			this.removeButton.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
-			this.removeButton.ImageKey = "ce3ae3126a0d11b6369fdef267ddb0033.bmp";
-			this.removeButton.ImageList = this.imageList;
-			this.removeButton.Location = new System.Drawing.Point(64, 24);
-			this.removeButton.Name = "removeButton";
-			this.removeButton.Size = new System.Drawing.Size(40, 40);
-			this.removeButton.TabIndex = 4;
-			this.removeButton.Text = "Video";
-			this.removeButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
-			this.toolTip.SetToolTip(this.removeButton, "Add a picture-in-picture video object for the input");
-			this.removeButton.UseVisualStyleBackColor = false;
-			this.removeButton.Click += new System.EventHandler(this.RemoveButton_Click);
+			this.videoButton.ImageAlign = System.Drawing.ContentAlignment.BottomRight;
+			this.videoButton.ImageKey = "ce3ae3126a0d11b6369fdef267ddb0033.bmp";
+			this.videoButton.ImageList = this.imageList;
+			this.videoButton.Location = new System.Drawing.Point(64, 24);
+			this.videoButton.Name = "videoButton";
+			this.videoButton.Size = new System.Drawing.Size(40, 40);
+			this.videoButton.TabIndex = 4;
+			this.videoButton.Text = "Video";
+			this.videoButton.TextAlign = System.Drawing.ContentAlignment.TopLeft;
+			this.toolTip.SetToolTip(this.videoButton, "Add a picture-in-picture video object for the input");
+			this.videoButton.UseVisualStyleBackColor = false;
+			this.videoButton.Click += new System.EventHandler(this.VideoButton_Click);
 			// 
 			// titleLabel
 			// 

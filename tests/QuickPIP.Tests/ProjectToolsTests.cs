@@ -92,12 +92,12 @@ namespace App.Tests
                 {
                     inputs.SelectedItem = name;
                     offered.Add(name + ":" + (Get<GroupBox>(picker, "groupBox").Enabled
-                        ? (Get<Button>(picker, "renameButton").Enabled ? "audio" : "") + (Get<Button>(picker, "removeButton").Enabled ? "video" : "")
+                        ? (Get<Button>(picker, "audioButton").Enabled ? "audio" : "") + (Get<Button>(picker, "videoButton").Enabled ? "video" : "")
                         : "-"));
                 }
                 Get<Button>(picker, button).PerformClick();
             };
-            using (Answering<ProcessPickerForm>(picker => pick(picker, "Camera", "removeButton")))
+            using (Answering<ProcessPickerForm>(picker => pick(picker, "Camera", "videoButton")))
             {
                 window.addObjectMenuItem.PerformClick();
             }
@@ -105,7 +105,7 @@ namespace App.Tests
             using (Answering<ProcessPickerForm>(picker =>
             {
                 offered.Add("preselected " + Get<ComboBox>(picker, "inputComboBox").SelectedItem);
-                pick(picker, "Music", "renameButton");
+                pick(picker, "Music", "audioButton");
             }))
             {
                 window.addObjectMenuItem.PerformClick();
