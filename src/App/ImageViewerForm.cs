@@ -311,11 +311,11 @@ namespace App
 
         private void timelinePictureBox_MouseDown(object sender, MouseEventArgs e)
         {
-            float maximumScroll = ConstantTable.GetFloat(3708);
+            float clickTime = ConstantTable.GetFloat(3708);
             if (NativeSettings.TimelineViewApi.
                 TimelineViewFindXY((uint)e.X,
                 (uint)e.Y, ref selectedObject,
-                ref selectedItem, ref maximumScroll
+                ref selectedItem, ref clickTime
                 ) < ConstantTable.GetInt(3712))
             {
                 selectedObject = (uint)ConstantTable.GetInt(3716);
@@ -329,16 +329,16 @@ namespace App
                 NativeSettings.TimelineViewApi.
                     TimelineViewSetSelection(selectedObject,
                     selectedItem);
-                if (maximumScroll >= ConstantTable.GetFloat(3724))
+                if (clickTime >= ConstantTable.GetFloat(3724))
                 {
                     float zmax =
                         NativeSettings.ProjectApi.
                         ProjectGetLength((uint)ConstantTable.GetInt(3728));
-                    if (maximumScroll > zmax)
-                    { maximumScroll = zmax; }
+                    if (clickTime > zmax)
+                    { clickTime = zmax; }
 
                     NativeSettings.MainPreviewApi.MainPreviewStop();
-                    host.UiScale = maximumScroll;
+                    host.UiScale = clickTime;
                     host.RefreshPreview();
                 }
                 if ((int)selectedObject != ConstantTable.GetInt(3732))
@@ -491,9 +491,9 @@ namespace App
 
         private void settingsButton_Click(object sender, System.EventArgs e)
         {
-            float saved_level = NativeSettings.ProjectApi.ProjectGetLength((uint)ConstantTable.GetInt(3868));
+            float savedLength = NativeSettings.ProjectApi.ProjectGetLength((uint)ConstantTable.GetInt(3868));
             host.ProjectSettings(null, EventArgs.Empty);
-            if (saved_level != NativeSettings.ProjectApi.ProjectGetLength((uint)ConstantTable.GetInt(3872)))
+            if (savedLength != NativeSettings.ProjectApi.ProjectGetLength((uint)ConstantTable.GetInt(3872)))
             { resetZoomButton_Click(null, EventArgs.Empty); }
         }
 
@@ -513,17 +513,17 @@ namespace App
             {
                 NativeSettings.MainPreviewApi.MainPreviewStop();
                 System.Windows.Forms.DialogResult attemptResult = System.Windows.Forms.DialogResult.OK;
-                bool lockedObj = ConstantTable.GetInt(3888) != 0;
+                bool cancelled = ConstantTable.GetInt(3888) != 0;
                 string enterValueString = host.ShowInputDialog(
                     StringTable.GetString(10435),
                     StringTable.GetString(10589),
                     StringTable.GetString(10630),
                     NativeSettings.TimeConvertApi.
                     TimeSecondsToString(host.UiScale),
-                    (InputDialog.InputKind)ConstantTable.GetInt(3892), ref lockedObj);
-                if (lockedObj) { return; }
-                float requestedMaximumScroll = NativeSettings.TimeConvertApi.TimeStringToSeconds(enterValueString);
-                if (requestedMaximumScroll <= NativeSettings.TimelineDispObjApi.
+                    (InputDialog.InputKind)ConstantTable.GetInt(3892), ref cancelled);
+                if (cancelled) { return; }
+                float requestedTime = NativeSettings.TimeConvertApi.TimeStringToSeconds(enterValueString);
+                if (requestedTime <= NativeSettings.TimelineDispObjApi.
                     TimelineDispObjGetStart(selectedObject, (uint)ConstantTable.GetInt(3896)))
                 {
                     attemptResult = System.Windows.Forms.MessageBox.Show(
@@ -535,13 +535,13 @@ namespace App
                 }
                 host.IsDirty = true;
                 NativeSettings.ProjectApi.ProjectSetUndoPoint();
-                uint new_level =
+                uint newItem =
                     NativeSettings.TimelineDispObjApi.
                     TimelineDispObjAdd(selectedObject,
-                    requestedMaximumScroll);
+                    requestedTime);
                 NativeSettings.MessageApi.MessageDisplayLast();
-                if ((int)new_level == ConstantTable.GetInt(3912)) { return; }
-                selectedItem = new_level;
+                if ((int)newItem == ConstantTable.GetInt(3912)) { return; }
+                selectedItem = newItem;
                 NativeSettings.TimelineViewApi.
                     TimelineViewSetSelection(selectedObject, selectedItem);
                 host.UiScale =
@@ -624,25 +624,25 @@ namespace App
             else
             {
                 NativeSettings.MainPreviewApi.MainPreviewStop();
-                bool lockedObj = ConstantTable.GetInt(3964) != 0;
+                bool cancelled = ConstantTable.GetInt(3964) != 0;
                 string enterValueString = host.ShowInputDialog(
                     StringTable.GetString(10933),
                     StringTable.GetString(11279),
                     StringTable.GetString(11326),
                     StringTable.GetString(11355),
-                    (InputDialog.InputKind)ConstantTable.GetInt(3968), ref lockedObj);
-                if (lockedObj) { return; }
-                float requestedMaximumScroll = NativeSettings.TimeConvertApi.TimeStringToSeconds(enterValueString);
-                if (requestedMaximumScroll < ConstantTable.GetFloat(3972))
+                    (InputDialog.InputKind)ConstantTable.GetInt(3968), ref cancelled);
+                if (cancelled) { return; }
+                float shiftSeconds = NativeSettings.TimeConvertApi.TimeStringToSeconds(enterValueString);
+                if (shiftSeconds < ConstantTable.GetFloat(3972))
                 {
-                    float current_level = NativeSettings.TimelineDispObjApi.
-                        TimelineDispObjGetStart(selectedObject, selectedItem) + requestedMaximumScroll;
-                    uint new_color_tex = (uint)ConstantTable.GetInt(3976);
-                    if (selectedItem > (uint)ConstantTable.GetInt(3980)) { new_color_tex = selectedItem - (uint)ConstantTable.GetInt(3984); }
-                    float new_level =
+                    float shiftedStart = NativeSettings.TimelineDispObjApi.
+                        TimelineDispObjGetStart(selectedObject, selectedItem) + shiftSeconds;
+                    uint previousItem = (uint)ConstantTable.GetInt(3976);
+                    if (selectedItem > (uint)ConstantTable.GetInt(3980)) { previousItem = selectedItem - (uint)ConstantTable.GetInt(3984); }
+                    float previousStart =
                         NativeSettings.TimelineDispObjApi.
-                        TimelineDispObjGetStart(selectedObject, new_color_tex);
-                    if (current_level < ConstantTable.GetFloat(3988))
+                        TimelineDispObjGetStart(selectedObject, previousItem);
+                    if (shiftedStart < ConstantTable.GetFloat(3988))
                     {
                         System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(
                             StringTable.GetString(11362), 
@@ -652,7 +652,7 @@ namespace App
                         return;
                     }
                     else if (((int)selectedItem != ConstantTable.GetInt(4000)) && 
-                        (current_level <= new_level))
+                        (shiftedStart <= previousStart))
                     {
                         System.Windows.Forms.DialogResult result2 = System.Windows.Forms.MessageBox.Show(
                             StringTable.GetString(11485), 
@@ -666,7 +666,7 @@ namespace App
                 NativeSettings.ProjectApi.ProjectSetUndoPoint();
                 if (NativeSettings.TimelineDispObjApi.
                     TimelineDispObjShift(selectedObject,
-                    selectedItem, requestedMaximumScroll) != 0)
+                    selectedItem, shiftSeconds) != 0)
                 { NativeSettings.MessageApi.MessageDisplayLast(); }
                 host.UiScale =
                     NativeSettings.TimelineDispObjApi.
