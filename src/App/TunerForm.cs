@@ -34,7 +34,7 @@ namespace App
         private System.Windows.Forms.TextBox txtLeftRight;
         private System.Windows.Forms.Label label3;
         private System.Windows.Forms.TrackBar sizeBar;
-        UInt32 activeHandle = unchecked((uint)-1);
+        UInt32 inputIndex = unchecked((uint)-1);
         int maximum = 100;
 
         public TunerForm(MainForm owner)
@@ -45,10 +45,10 @@ namespace App
 
         public void SelectId(uint id)
         {
-            activeHandle = id;
-            if ((int)NativeSettings.InputApi.InputGetType(activeHandle) == -1)
+            inputIndex = id;
+            if ((int)NativeSettings.InputApi.InputGetType(inputIndex) == -1)
             {
-                activeHandle = unchecked((uint)-1);
+                inputIndex = unchecked((uint)-1);
             }
             selectedItemText = "";
             startTime = savedStartTime = 0;
@@ -72,7 +72,7 @@ namespace App
                     {
                         str = NativeSettings.ReadNullTerminated(wInfo.Name);
                         cbAllWindow.Items.Add(str);
-                        if (it == activeHandle)
+                        if (it == inputIndex)
                         {
                             selectedItemText = str;
                             startTime = savedStartTime = wInfo.StartTime;
@@ -88,7 +88,7 @@ namespace App
                 it += 1;
             }
 
-            if ((int)activeHandle != -1)
+            if ((int)inputIndex != -1)
             {
                 cbAllWindow.SelectedItem = selectedItemText;
             }
@@ -133,19 +133,19 @@ namespace App
             ignore = false;
             Application.DoEvents();
 
-            if ((int)activeHandle == -1)
+            if ((int)inputIndex == -1)
             {
                 return;
             }
 
-            IntPtr hWnd_it = NativeSettings.InputApi.InputGetMain(activeHandle);
+            IntPtr hWnd_it = NativeSettings.InputApi.InputGetMain(inputIndex);
             if (hWnd_it != IntPtr.Zero)
             {
                 NativeSettings.InputApi.InputInfo wInfo = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(hWnd_it, typeof(NativeSettings.InputApi.InputInfo));
                 wInfo.StartTime = startTime;
                 wInfo.Height = height;
 
-                NativeSettings.InputApi.InputSetMain(activeHandle, ref wInfo);
+                NativeSettings.InputApi.InputSetMain(inputIndex, ref wInfo);
             }
             host.RefreshPreview(bSizingOnly);
         }
@@ -163,14 +163,14 @@ namespace App
 
         private void Cancel_Setting()
         {
-            IntPtr hWnd_it = NativeSettings.InputApi.InputGetMain(activeHandle);
+            IntPtr hWnd_it = NativeSettings.InputApi.InputGetMain(inputIndex);
             if (hWnd_it != IntPtr.Zero)
             {
                 NativeSettings.InputApi.InputInfo wInfo = (NativeSettings.InputApi.InputInfo)Marshal.PtrToStructure(hWnd_it, typeof(NativeSettings.InputApi.InputInfo));
                 wInfo.StartTime = savedStartTime;
                 wInfo.Height = savedHeight;
 
-                NativeSettings.InputApi.InputSetMain(activeHandle, ref wInfo);
+                NativeSettings.InputApi.InputSetMain(inputIndex, ref wInfo);
             }
         }
 
@@ -313,24 +313,24 @@ namespace App
             if (ignore)
                 return;
 
-            UInt32 newHandle;
+            UInt32 newInputIndex;
             if (cbAllWindow.SelectedItem != null)
             {
-                newHandle = NativeSettings.InputApi.InputFind(cbAllWindow.SelectedItem.ToString());
+                newInputIndex = NativeSettings.InputApi.InputFind(cbAllWindow.SelectedItem.ToString());
             }
             else
             {
-                newHandle = unchecked((uint)-1);
+                newInputIndex = unchecked((uint)-1);
             }
 
-            if (newHandle == activeHandle)
+            if (newInputIndex == inputIndex)
             {
                 return;
             }
 
             if (startTime != savedStartTime || height != savedHeight)
             {
-                if ((int)activeHandle != -1)
+                if ((int)inputIndex != -1)
                 {
                     DialogResult ggg = MessageBox.Show(string.Concat("Keep the timing changes of ", selectedItemText, "?"),
                                                        host.AppTitle,
@@ -352,7 +352,7 @@ namespace App
                 }
             }
 
-            SelectId(newHandle);
+            SelectId(newInputIndex);
         }
 
         protected override void Dispose(bool disposing)
