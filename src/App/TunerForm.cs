@@ -150,13 +150,13 @@ namespace App
             host.RefreshPreview(bSizingOnly);
         }
 
-        void WindowInfoForm_HelpButtonClicked(object sender, CancelEventArgs e)
+        void TunerForm_HelpButtonClicked(object sender, CancelEventArgs e)
         {
             AppStartup.OpenFile("");
             e.Cancel = true;
         }
 
-        private void WindowInfoForm_Load(object sender, EventArgs e)
+        private void TunerForm_Load(object sender, EventArgs e)
         {
             sizeBar.Maximum = maximum;
         }
@@ -232,7 +232,7 @@ namespace App
             SyncItems();
         }
 
-        private void WindowInfoForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void TunerForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (e.CloseReason == CloseReason.UserClosing) //윈도우 창의 X버튼이나 메뉴에서 종료한 경우
             {
@@ -332,16 +332,16 @@ namespace App
             {
                 if ((int)inputIndex != -1)
                 {
-                    DialogResult ggg = MessageBox.Show(string.Concat("Keep the timing changes of ", selectedItemText, "?"),
+                    DialogResult answer = MessageBox.Show(string.Concat("Keep the timing changes of ", selectedItemText, "?"),
                                                        host.AppTitle,
                                                        MessageBoxButtons.YesNoCancel,
                                                        MessageBoxIcon.Question);
-                    if (ggg == DialogResult.Cancel)
+                    if (answer == DialogResult.Cancel)
                     {
                         cbAllWindow.SelectedItem = selectedItemText;
                         return;
                     }
-                    else if (ggg == DialogResult.No)
+                    else if (answer == DialogResult.No)
                     {
                         Cancel_Setting();
                     }
@@ -594,9 +594,9 @@ namespace App
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "Input Timing";
-            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.WindowInfoForm_HelpButtonClicked);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.WindowInfoForm_FormClosing);
-            this.Load += new System.EventHandler(this.WindowInfoForm_Load);
+            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.TunerForm_HelpButtonClicked);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.TunerForm_FormClosing);
+            this.Load += new System.EventHandler(this.TunerForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.sizeBar)).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();
