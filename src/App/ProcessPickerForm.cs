@@ -12,7 +12,7 @@ namespace App
 		private bool loading;
 		private System.ComponentModel.IContainer components;
 		public uint selectedProcessId = 0;
-		public byte filterKind = 0;
+		public byte inputIndex = 0;
 		private System.Windows.Forms.ImageList imageList;
 		private System.Windows.Forms.GroupBox groupBox;
 		private System.Windows.Forms.Button audioButton;
@@ -30,11 +30,11 @@ namespace App
 			InitializeComponent();
 		}
 
-		public void LoadProcesses(byte kind)
+		public void LoadProcesses(byte preselectedInput)
 		{
 			loading = true;
 			selectedProcessId = 0;
-			filterKind = kind;
+			inputIndex = preselectedInput;
 			inputComboBox.Items.Clear();
 			inputComboBox.Items.Add ("None");
 			
@@ -50,7 +50,7 @@ namespace App
 					if (info.Level == 1)
 					{
 						inputComboBox.Items.Add (name);
-						if (index==filterKind) selectedName = name;
+						if (index==inputIndex) selectedName = name;
 					}
 				}
 			}		
@@ -62,10 +62,10 @@ namespace App
 		private void UpdateButtons()
 		{
 			uint type;
-			if (filterKind==NativeSettings.DispObjApi.SpecialInput)
+			if (inputIndex==NativeSettings.DispObjApi.SpecialInput)
 				type = NativeSettings.DispObjApi.SpecialInputType;
 			else
-				type = NativeSettings.InputApi.InputGetType (filterKind);
+				type = NativeSettings.InputApi.InputGetType (inputIndex);
 			
 			groupBox.Enabled = false;
 			if (type != 0 &&
@@ -103,16 +103,16 @@ namespace App
 		{
 			if (loading) return;
 			if (inputComboBox.SelectedItem != null)
-				filterKind = (byte)NativeSettings.InputApi.InputFind(inputComboBox.SelectedItem.ToString());
+				inputIndex = (byte)NativeSettings.InputApi.InputFind(inputComboBox.SelectedItem.ToString());
 			else
-				filterKind = 0;
+				inputIndex = 0;
 			
 			UpdateButtons();
 		}
 
 		private void VideoButton_Click(System.Object sender, System.EventArgs e)
 		{
-			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.SecondaryObject,filterKind);
+			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.SecondaryObject,inputIndex);
 			
 			NativeSettings.MessageApi.MessageDisplayLast();
 
@@ -121,7 +121,7 @@ namespace App
 
 		private void AudioButton_Click(System.Object sender, System.EventArgs e)
 		{			
-			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.PrimaryObject,filterKind);
+			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.PrimaryObject,inputIndex);
 			
 			NativeSettings.MessageApi.MessageDisplayLast();
 
