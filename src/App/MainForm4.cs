@@ -19,9 +19,9 @@ namespace App
 		uint qip;
 
 		uint picHandle;
-		bool isAppStarting;
+		bool updating;
 		bool allowDraw;
-		bool formClosing;
+		bool redrawOnMouseMove;
 
 		private System.ComponentModel.IContainer components;
 		private System.Windows.Forms.PictureBox picDisk;
@@ -47,7 +47,7 @@ namespace App
 		{
 			qip = 0;
 			picHandle = 0;
-			formClosing = false;
+			redrawOnMouseMove = false;
 			//This call is required by the Windows Form Designer.
 			InitializeComponent();
 			// Set styles to reduce flicker
@@ -63,9 +63,9 @@ namespace App
 		{
 			//Initialize the bitmap pointer.
 			qip = qipBmp;
-			isAppStarting = true;
+			updating = true;
 			chkCheckerboard.Checked = false;
-			isAppStarting = false;
+			updating = false;
 		
 			updateDisplay();
 		}
@@ -76,7 +76,7 @@ namespace App
 		
 		private void updateDisplay()
 		{
-			isAppStarting = true;
+			updating = true;
 			
 			//Show wait cursor
 			Cursor.Current = Cursors.WaitCursor;
@@ -122,7 +122,7 @@ namespace App
 				// Create a preview of the disk bitmap.
 				picHandle = NativeSettings.SimplePreviewApi.SimplePreviewCreateForDispObj(qip, picDisk.Handle, (uint)picDisk.Width, (uint)picDisk.Height, 24);
 				allowDraw = true;
-				this.formClosing = false;
+				this.redrawOnMouseMove = false;
 			}
 			else if (showImage)
 			{
@@ -133,7 +133,7 @@ namespace App
 				// Create a simple preview of the disk bitmap.
 				picHandle = NativeSettings.DispObjApi.DispObjBitmapSimplePreview(qip, picDisk.Handle, (uint)picDisk.Width, (uint)picDisk.Height);
 				allowDraw = true;
-				this.formClosing = false;
+				this.redrawOnMouseMove = false;
 			}
 			else
 			{
@@ -143,13 +143,13 @@ namespace App
 				lblPIP.Visible = false;
 			}
 
-			isAppStarting = false;
+			updating = false;
 			// Restore cursor shape
 			Cursor.Current = Cursors.Default;
 
 		}
 
-		private void redrawCheckerbox()
+		private void redrawPreview()
 		{
 			if (picHandle == 0)
 			{
@@ -364,7 +364,7 @@ namespace App
 
 		private void ChkDD_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (isAppStarting)
+			if (updating)
 			{
 				return;
 			}
@@ -394,12 +394,12 @@ namespace App
 
 		private void MainForm4_Paint(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			redrawCheckerbox();
+			redrawPreview();
 		}
 
 		private void MainForm4_Activated(object sender, System.EventArgs e)
 		{
-			redrawCheckerbox();
+			redrawPreview();
 		}
 
 		private void Timer1_Tick(object sender, System.EventArgs e)
@@ -409,19 +409,19 @@ namespace App
 				if (this.Visible)
 				{
 					allowDraw = false;
-					redrawCheckerbox();
+					redrawPreview();
 				}
 			}
 		}
 
 		private void MainForm4_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
 		{
-			if (formClosing)
+			if (redrawOnMouseMove)
 			{
 				if (this.Visible)
 				{
-					formClosing = false;
-					redrawCheckerbox();
+					redrawOnMouseMove = false;
+					redrawPreview();
 				}
 			}
 		}
@@ -458,7 +458,7 @@ namespace App
 
 		private void chkCheckerboard_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if (isAppStarting)
+			if (updating)
 			{
 				return;
 			}
