@@ -161,7 +161,7 @@ namespace App
 			}
 		}
 
-		void helpRequestEventHandler(object sender, System.EventArgs e)
+		void QPIPSetting_Load(object sender, System.EventArgs e)
 		{
 		}
 
@@ -430,7 +430,7 @@ namespace App
 			PrmLocGetString(7, u);
 		}
 
-		void button10_Click(object sender, System.EventArgs e)
+		void buttonCancel_Click(object sender, System.EventArgs e)
 		{
 			SimCls();
 			DialogResult = DialogResult.Cancel;
@@ -440,11 +440,11 @@ namespace App
 		void QPIPSetting_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
 			if (e.CloseReason == CloseReason.UserClosing && DialogResult != DialogResult.OK) {
-				button10_Click(sender, System.EventArgs.Empty);
+				buttonCancel_Click(sender, System.EventArgs.Empty);
 			}
 		}
 
-		void buttonDefault_Click(object sender, System.EventArgs e)
+		void buttonOK_Click(object sender, System.EventArgs e)
 		{
 			UInt32 n = NativeSettings.TemplateApi.TemplateImportGetInputCount();
 
@@ -488,7 +488,7 @@ namespace App
 			}
 		}
 
-		void textBox1_TextChanged(object sender, System.EventArgs e)
+		void QPIPSetting_Activated(object sender, System.EventArgs e)
 		{
 			SimPic();
 		}
@@ -537,7 +537,7 @@ namespace App
 			this.comboBox7 = new System.Windows.Forms.ComboBox();
 			this.button8 = new System.Windows.Forms.Button();
 			this.comboBox8 = new System.Windows.Forms.ComboBox();
-			this.button9 = new System.Windows.Forms.Button();
+			this.buttonOK = new System.Windows.Forms.Button();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
 			this.label41 = new System.Windows.Forms.Label();
 			this.label40 = new System.Windows.Forms.Label();
@@ -564,7 +564,7 @@ namespace App
 			this.label12 = new System.Windows.Forms.Label();
 			this.textBox6 = new System.Windows.Forms.TextBox();
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
-			this.buttonDefault = new System.Windows.Forms.Button();
+			this.buttonCancel = new System.Windows.Forms.Button();
 			this.groupBox1 = new System.Windows.Forms.GroupBox();
 			this.label51 = new System.Windows.Forms.Label();
 			this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
@@ -814,23 +814,23 @@ namespace App
 
 			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.comboBox8, "The project input that takes this template input's place");
 
-			this.button9.Font = new System.Drawing.Font("ＭＳ ゴシック", ConstantTable.GetSingle(7288), (System.Drawing.FontStyle)ConstantTable.GetInt32(7292), (System.Drawing.GraphicsUnit)ConstantTable.GetInt32(7296), ((byte)(ConstantTable.GetInt32(7300))));
+			this.buttonOK.Font = new System.Drawing.Font("ＭＳ ゴシック", ConstantTable.GetSingle(7288), (System.Drawing.FontStyle)ConstantTable.GetInt32(7292), (System.Drawing.GraphicsUnit)ConstantTable.GetInt32(7296), ((byte)(ConstantTable.GetInt32(7300))));
 
-			this.button9.Location = new System.Drawing.Point(ConstantTable.GetInt32(7304), ConstantTable.GetInt32(7308));
+			this.buttonOK.Location = new System.Drawing.Point(ConstantTable.GetInt32(7304), ConstantTable.GetInt32(7308));
 
-			this.button9.Name = "button9";
+			this.buttonOK.Name = "buttonOK";
 
-			this.button9.Size = new System.Drawing.Size(ConstantTable.GetInt32(7312), ConstantTable.GetInt32(7316));
+			this.buttonOK.Size = new System.Drawing.Size(ConstantTable.GetInt32(7312), ConstantTable.GetInt32(7316));
 
-			this.button9.TabIndex = ConstantTable.GetInt32(7320);
+			this.buttonOK.TabIndex = ConstantTable.GetInt32(7320);
 
-			this.button9.Text = "OK";
+			this.buttonOK.Text = "OK";
 
-			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.button9, "Apply the template with these inputs");
+			this.toolTip1.SetToolTip((System.Windows.Forms.Control)this.buttonOK, "Apply the template with these inputs");
 
-			this.button9.UseVisualStyleBackColor = ConstantTable.GetInt32(7324) != 0;
+			this.buttonOK.UseVisualStyleBackColor = ConstantTable.GetInt32(7324) != 0;
 
-			this.button9.Click += new System.EventHandler(this.buttonDefault_Click);
+			this.buttonOK.Click += new System.EventHandler(this.buttonOK_Click);
 
 			this.groupBox2.Controls.Add((System.Windows.Forms.Control)this.button1);
 
@@ -1228,19 +1228,19 @@ namespace App
 
 			this.pictureBox1.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pausePicMouse);
 
-			this.buttonDefault.Location = new System.Drawing.Point(ConstantTable.GetInt32(7952), ConstantTable.GetInt32(7956));
+			this.buttonCancel.Location = new System.Drawing.Point(ConstantTable.GetInt32(7952), ConstantTable.GetInt32(7956));
 
-			this.buttonDefault.Name = "buttonDefault";
+			this.buttonCancel.Name = "buttonCancel";
 
-			this.buttonDefault.Size = new System.Drawing.Size(ConstantTable.GetInt32(7960), ConstantTable.GetInt32(7964));
+			this.buttonCancel.Size = new System.Drawing.Size(ConstantTable.GetInt32(7960), ConstantTable.GetInt32(7964));
 
-			this.buttonDefault.TabIndex = ConstantTable.GetInt32(7968);
+			this.buttonCancel.TabIndex = ConstantTable.GetInt32(7968);
 
-			this.buttonDefault.Text = "Cancel";
+			this.buttonCancel.Text = "Cancel";
 
-			this.buttonDefault.UseVisualStyleBackColor = ConstantTable.GetInt32(7972) != 0;
+			this.buttonCancel.UseVisualStyleBackColor = ConstantTable.GetInt32(7972) != 0;
 
-			this.buttonDefault.Click += new System.EventHandler(this.button10_Click);
+			this.buttonCancel.Click += new System.EventHandler(this.buttonCancel_Click);
 
 			this.groupBox1.Controls.Add((System.Windows.Forms.Control)this.pictureBox1);
 
@@ -1277,8 +1277,8 @@ namespace App
 			this.ClientSize = new System.Drawing.Size(ConstantTable.GetInt32(8040), ConstantTable.GetInt32(8044));
 			this.Controls.Add((System.Windows.Forms.Control)this.label51);
 			this.Controls.Add((System.Windows.Forms.Control)this.groupBox1);
-			this.Controls.Add((System.Windows.Forms.Control)this.buttonDefault);
-			this.Controls.Add((System.Windows.Forms.Control)this.button9);
+			this.Controls.Add((System.Windows.Forms.Control)this.buttonCancel);
+			this.Controls.Add((System.Windows.Forms.Control)this.buttonOK);
 			this.Controls.Add((System.Windows.Forms.Control)this.groupBox2);
 			this.FormBorderStyle = (System.Windows.Forms.FormBorderStyle)ConstantTable.GetInt32(8048);
 			this.HelpButton = ConstantTable.GetInt32(8052) != 0;
@@ -1290,9 +1290,9 @@ namespace App
 			this.StartPosition = (System.Windows.Forms.FormStartPosition)ConstantTable.GetInt32(8072);
 			this.Text = "Import Template";
 			this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.HelpButtonClickedHandler);
-			this.Activated += new System.EventHandler(this.textBox1_TextChanged);
+			this.Activated += new System.EventHandler(this.QPIPSetting_Activated);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.QPIPSetting_FormClosed);
-			this.Load += new System.EventHandler(this.helpRequestEventHandler);
+			this.Load += new System.EventHandler(this.QPIPSetting_Load);
 			this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.pausePicMouse);
 
 			this.groupBox2.ResumeLayout(ConstantTable.GetInt32(8076) != 0);
@@ -1310,8 +1310,8 @@ namespace App
 		private System.Windows.Forms.ToolTip toolTip1;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.PictureBox pictureBox1;
-		private System.Windows.Forms.Button buttonDefault;
-		private System.Windows.Forms.Button button9;
+		private System.Windows.Forms.Button buttonCancel;
+		private System.Windows.Forms.Button buttonOK;
 		private System.Windows.Forms.GroupBox groupBox1;
 		private System.Windows.Forms.Label label51;
 		private System.Windows.Forms.Button button1;

@@ -123,7 +123,7 @@ namespace App.Tests
                 {
                     seen.Add(Row(slots, "textBox8", "label36", "comboBox7"));
                     step = 3;
-                    Click(Get<Button>(slots, "button9"));
+                    Click(Get<Button>(slots, "buttonOK"));
                     return true;
                 }
                 return false;
@@ -152,7 +152,7 @@ namespace App.Tests
                     ParameterForm slots = MainForm.DialogCache.TemplateImportForm;
                     if (form is ParameterForm && (step == 0 || step == 3))
                     {
-                        Click(Get<Button>(slots, step == 0 ? "button8" : "button9"));
+                        Click(Get<Button>(slots, step == 0 ? "button8" : "buttonOK"));
                         step++;
                         return true;
                     }
@@ -184,7 +184,7 @@ namespace App.Tests
             bool shown = false;
             Import(WriteFile("corner.qpt", Template), form =>
             {
-                Click(Get<Button>(form, "buttonDefault"));
+                Click(Get<Button>(form, "buttonCancel"));
                 return true;
             });
             Import(WriteFile("not a template.qpt", ThreeObjects), form =>
