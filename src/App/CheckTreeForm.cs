@@ -24,7 +24,7 @@ namespace App {
 		private System.Windows.Forms.ToolTip ToolTip_1;
 		private System.Windows.Forms.SaveFileDialog SaveFileDialog_1;
 		private System.Windows.Forms.Button BDownload;
-		private System.Windows.Forms.Button BOK;
+		private System.Windows.Forms.Button BCancel;
 		private System.Windows.Forms.Label L3;
 		private System.Windows.Forms.ImageList ImageList_allicons16x16;
 
@@ -33,12 +33,12 @@ namespace App {
 			InitializeComponent();
 		}
 
-		private void AddItemDialog_Load(object sender, System.EventArgs e)
+		private void CheckTreeForm_Load(object sender, System.EventArgs e)
 		{
-			LStore.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(AddItemDialog_ItemChecked);
+			LStore.ItemChecked += new System.Windows.Forms.ItemCheckedEventHandler(LStore_ItemChecked);
 		}
 
-		private void AddItemDialog_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
+		private void CheckTreeForm_HelpButtonClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile(StringTable.GetString(17909));
 			e.Cancel = true;
@@ -50,7 +50,7 @@ namespace App {
 			updating = ConstantTable.GetInt32(8120) != 0;
 			UpdateListStore();
 			UpdateListCapture();
-			UpdateListHeader();
+			HighlightUsedInputs();
 			updating = ConstantTable.GetInt32(8124) != 0;
 		}
 
@@ -263,7 +263,7 @@ namespace App {
 			LCapture.Refresh();
 		}
 
-		private void UpdateListHeader()
+		private void HighlightUsedInputs()
 		{
 			bool used;
 			IntPtr intPtr;
@@ -302,7 +302,7 @@ namespace App {
 			LCapture.Refresh();
 		}
 
-		private void AddItemDialog_ItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
+		private void LStore_ItemChecked(object sender, System.Windows.Forms.ItemCheckedEventArgs e)
 		{
 			if (updating) {
 				return;
@@ -350,7 +350,7 @@ namespace App {
 			}
 
 			updating = ConstantTable.GetInt32(8428) != 0;
-			UpdateListHeader();
+			HighlightUsedInputs();
 		}
 
 		private void LStore_MouseMove(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -366,7 +366,7 @@ namespace App {
 
 		private void BDownload_Click(object sender, System.EventArgs e)
 		{
-			UpdateListHeader();
+			HighlightUsedInputs();
 			var flag = (byte)ConstantTable.GetInt32(8436) != 0;
 			foreach (System.Windows.Forms.ListViewItem listViewItem in LStore.Items) {
 				if (listViewItem.Checked) {
@@ -480,7 +480,7 @@ namespace App {
 			ToolTip_1 = new System.Windows.Forms.ToolTip(components);
 			SaveFileDialog_1 = new System.Windows.Forms.SaveFileDialog();
 			BDownload = new System.Windows.Forms.Button();
-			BOK = new System.Windows.Forms.Button();
+			BCancel = new System.Windows.Forms.Button();
 			L3 = new System.Windows.Forms.Label();
 			GCapture.SuspendLayout();
 			GStore.SuspendLayout();
@@ -612,13 +612,13 @@ namespace App {
 			BDownload.Text = StringTable.GetString(19405);
 			BDownload.UseVisualStyleBackColor = ConstantTable.GetInt32(9024) != 0;
 			BDownload.Click += new System.EventHandler(BDownload_Click);
-			BOK.Location = new System.Drawing.Point(ConstantTable.GetInt32(9028), ConstantTable.GetInt32(9032));
-			BOK.Name = StringTable.GetString(4294);
-			BOK.Size = new System.Drawing.Size(ConstantTable.GetInt32(9036), ConstantTable.GetInt32(9040));
-			BOK.TabIndex = ConstantTable.GetInt32(9044);
-			BOK.Text = StringTable.GetString(4313);
-			BOK.UseVisualStyleBackColor = ConstantTable.GetInt32(9048) != 0;
-			BOK.Click += new System.EventHandler(BCancel_Click);
+			BCancel.Location = new System.Drawing.Point(ConstantTable.GetInt32(9028), ConstantTable.GetInt32(9032));
+			BCancel.Name = StringTable.GetString(4294);
+			BCancel.Size = new System.Drawing.Size(ConstantTable.GetInt32(9036), ConstantTable.GetInt32(9040));
+			BCancel.TabIndex = ConstantTable.GetInt32(9044);
+			BCancel.Text = StringTable.GetString(4313);
+			BCancel.UseVisualStyleBackColor = ConstantTable.GetInt32(9048) != 0;
+			BCancel.Click += new System.EventHandler(BCancel_Click);
 			L3.Location = new System.Drawing.Point(ConstantTable.GetInt32(9052), ConstantTable.GetInt32(9056));
 			L3.Name = StringTable.GetString(9696);
 			L3.Size = new System.Drawing.Size(ConstantTable.GetInt32(9060), ConstantTable.GetInt32(9064));
@@ -628,7 +628,7 @@ namespace App {
 			AutoScaleMode = (System.Windows.Forms.AutoScaleMode)ConstantTable.GetInt32(9080);
 			ClientSize = new System.Drawing.Size(ConstantTable.GetInt32(9084), ConstantTable.GetInt32(9088));
 			Controls.Add(L3);
-			Controls.Add(BOK);
+			Controls.Add(BCancel);
 			Controls.Add(BDownload);
 			Controls.Add(GStore);
 			Controls.Add(GCapture);
@@ -641,8 +641,8 @@ namespace App {
 			ShowInTaskbar = ConstantTable.GetInt32(9112) != 0;
 			StartPosition = (System.Windows.Forms.FormStartPosition)ConstantTable.GetInt32(9116);
 			Text = StringTable.GetString(19753);
-			HelpButtonClicked += new System.ComponentModel.CancelEventHandler(AddItemDialog_HelpButtonClicked);
-			Load += new System.EventHandler(AddItemDialog_Load);
+			HelpButtonClicked += new System.ComponentModel.CancelEventHandler(CheckTreeForm_HelpButtonClicked);
+			Load += new System.EventHandler(CheckTreeForm_Load);
 			GCapture.ResumeLayout(ConstantTable.GetInt32(9120) != 0);
 			GStore.ResumeLayout(ConstantTable.GetInt32(9124) != 0);
 			GStore.PerformLayout();
