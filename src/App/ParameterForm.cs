@@ -135,7 +135,7 @@ namespace App
 
 			for (UInt32 i = 0; i < 8; i++) {
 				if (i < n) {
-					PrmLocGetString(i, NativeSettings.TemplateApi.TemplateImportGetInputID(i), true);
+					SelectRowInput(i, NativeSettings.TemplateApi.TemplateImportGetInputID(i), true);
 				}
 			}
 
@@ -229,7 +229,7 @@ namespace App
 			Cursor.Current = Cursors.Default;
 		}
 
-		UInt32 PrmLocGetString(UInt32 Axis)
+		UInt32 AddInputFromFile(UInt32 Axis)
 		{
 			openFileDialog1.Title = "Add a media file as a project input";
 			openFileDialog1.Filter = NativeSettings.BuildCommandLine(ConstantTable.GetInt32(6540) != 0);
@@ -297,12 +297,12 @@ namespace App
 			return Result;
 		}
 
-		void PrmLocGetString(UInt32 Axis, UInt32 Code)
+		void SelectRowInput(UInt32 Axis, UInt32 Code)
 		{
-			PrmLocGetString(Axis, Code, false);
+			SelectRowInput(Axis, Code, false);
 		}
 
-		void PrmLocGetString(UInt32 Axis, UInt32 Code, bool isSilent)
+		void SelectRowInput(UInt32 Axis, UInt32 Code, bool isSilent)
 		{
 			ComboBox[] Cbxs = new ComboBox[] {
 			comboBox8,
@@ -337,97 +337,97 @@ namespace App
 		void button8_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(0);
+			u = AddInputFromFile(0);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(0, u);
+			SelectRowInput(0, u);
 		}
 
 		void button7_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(1);
+			u = AddInputFromFile(1);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(1, u);
+			SelectRowInput(1, u);
 		}
 
 		void button6_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(2);
+			u = AddInputFromFile(2);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(2, u);
+			SelectRowInput(2, u);
 		}
 
 		void button5_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(3);
+			u = AddInputFromFile(3);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(3, u);
+			SelectRowInput(3, u);
 		}
 
 		void button4_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(4);
+			u = AddInputFromFile(4);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(4, u);
+			SelectRowInput(4, u);
 		}
 
 		void button3_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(5);
+			u = AddInputFromFile(5);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(5, u);
+			SelectRowInput(5, u);
 		}
 
 		void button2_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(6);
+			u = AddInputFromFile(6);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(6, u);
+			SelectRowInput(6, u);
 		}
 
 		void button1_Click(object sender, System.EventArgs e)
 		{
 			uint u;
-			u = PrmLocGetString(7);
+			u = AddInputFromFile(7);
 
 			if (u == 0) {
 				return;
 			}
 
-			PrmLocGetString(7, u);
+			SelectRowInput(7, u);
 		}
 
 		void buttonCancel_Click(object sender, System.EventArgs e)
