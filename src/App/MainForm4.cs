@@ -27,7 +27,7 @@ namespace App
 		private System.Windows.Forms.PictureBox picDisk;
 		private System.Windows.Forms.Button btnResetDisk;
 		private System.Windows.Forms.Button btnImportTrack;
-		private System.Windows.Forms.Button btnExportTiff;
+		private System.Windows.Forms.Button btnEditImage;
 		private System.Windows.Forms.Button btnExportTrack;
 		private System.Windows.Forms.Button btnClose;
 		private System.Windows.Forms.ToolTip toolTip1;
@@ -106,7 +106,7 @@ namespace App
 
 			// Disable controls for a binary PIP file.
 			btnResetDisk.Enabled = showImage;
-			btnExportTiff.Enabled = showImage;
+			btnEditImage.Enabled = showImage;
 			btnExportTrack.Enabled = showImage;
 			chkDD.Enabled = showImage;
 
@@ -283,7 +283,7 @@ namespace App
 			updateDisplay();
 		}
 
-		private void CmdExportTiff_Click(object sender, System.EventArgs e)
+		private void CmdEditImage_Click(object sender, System.EventArgs e)
 		{
 			// Create a temporary tiff file from the current track data.
 			string tmpTif = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "QuickPIP.tif");
@@ -488,7 +488,7 @@ namespace App
 			this.picDisk = new System.Windows.Forms.PictureBox();
 			this.btnResetDisk = new System.Windows.Forms.Button();
 			this.btnImportTrack = new System.Windows.Forms.Button();
-			this.btnExportTiff = new System.Windows.Forms.Button();
+			this.btnEditImage = new System.Windows.Forms.Button();
 			this.btnExportTrack = new System.Windows.Forms.Button();
 			this.btnClose = new System.Windows.Forms.Button();
 			this.toolTip1 = new System.Windows.Forms.ToolTip(this.components);
@@ -533,16 +533,16 @@ namespace App
 			this.btnImportTrack.UseVisualStyleBackColor = true;
 			this.btnImportTrack.Click += new System.EventHandler(this.CmdImport_Click);
 			// 
-			// btnExportTiff
+			// btnEditImage
 			// 
-			this.btnExportTiff.Location = new System.Drawing.Point(280, 70);
-			this.btnExportTiff.Name = "btnExportTiff";
-			this.btnExportTiff.Size = new System.Drawing.Size(90, 23);
-			this.btnExportTiff.TabIndex = 3;
-			this.btnExportTiff.Text = "Edit Image";
-			this.toolTip1.SetToolTip(this.btnExportTiff, "Edit the disk image in the default image viewer");
-			this.btnExportTiff.UseVisualStyleBackColor = true;
-			this.btnExportTiff.Click += new System.EventHandler(this.CmdExportTiff_Click);
+			this.btnEditImage.Location = new System.Drawing.Point(280, 70);
+			this.btnEditImage.Name = "btnEditImage";
+			this.btnEditImage.Size = new System.Drawing.Size(90, 23);
+			this.btnEditImage.TabIndex = 3;
+			this.btnEditImage.Text = "Edit Image";
+			this.toolTip1.SetToolTip(this.btnEditImage, "Edit the disk image in the default image viewer");
+			this.btnEditImage.UseVisualStyleBackColor = true;
+			this.btnEditImage.Click += new System.EventHandler(this.CmdEditImage_Click);
 			// 
 			// btnExportTrack
 			// 
@@ -627,7 +627,7 @@ namespace App
 			this.Controls.Add(this.chkDD);
 			this.Controls.Add(this.btnClose);
 			this.Controls.Add(this.btnExportTrack);
-			this.Controls.Add(this.btnExportTiff);
+			this.Controls.Add(this.btnEditImage);
 			this.Controls.Add(this.btnImportTrack);
 			this.Controls.Add(this.btnResetDisk);
 			this.Controls.Add(this.picDisk);
