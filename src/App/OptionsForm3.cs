@@ -15,14 +15,14 @@ namespace App
 			this.InitializeComponent();
 		}
 
-		public void LoadDeviceState(uint hwnd)
+		public void LoadDeviceState(uint id)
 		{
-			this.configHwnd = hwnd;
-			if (this.configHwnd == 0U)
+			this.objectId = id;
+			if (this.objectId == 0U)
 			{
 				return;
 			}
-			IntPtr ptr = NativeSettings.DispObjApi.DispObjGetParam(this.configHwnd);
+			IntPtr ptr = NativeSettings.DispObjApi.DispObjGetParam(this.objectId);
 			if (ptr == IntPtr.Zero)
 			{
 				NativeSettings.MessageApi.MessageDisplayLast();
@@ -70,21 +70,21 @@ namespace App
 			bool flag3 = ((int)this.state.RGBBcolor & -16777216) == 0;
 			if (flag3)
 			{
-				this.DisableMaximize_Checkbox.Checked = true;
+				this.BorderColor_Checkbox.Checked = true;
 			}
 			else
 			{
-				this.DisableMaximize_Checkbox.Checked = false;
+				this.BorderColor_Checkbox.Checked = false;
 			}
 			this.BorderColor_Preview.BackColor = Color.FromArgb((int)this.state.RGBBcolor | -16777216);
 			bool flag4 = ((int)this.state.RGBFScolor & -16777216) == 0;
 			if (flag4)
 			{
-				this.DisableAltTab_Checkbox.Checked = true;
+				this.FSBorderColor_Checkbox.Checked = true;
 			}
 			else
 			{
-				this.DisableAltTab_Checkbox.Checked = false;
+				this.FSBorderColor_Checkbox.Checked = false;
 			}
 			this.FSBorderColor_Preview.BackColor = Color.FromArgb((int)this.state.RGBFScolor | -16777216);
 			bool flag5 = (decimal)this.state.iPIPFPSLimit > this.FPSLimit_Limiter.Maximum;
@@ -111,12 +111,12 @@ namespace App
 				if (flag2)
 				{
 					this.updating = true;
-					this.DisableAltTab_Checkbox.Checked = true;
+					this.FSBorderColor_Checkbox.Checked = true;
 					this.state.RGBFScolor = (uint)(this.FSBorderColor_Preview.BackColor.ToArgb() & 16777215);
 					this.updating = false;
 				}
 				IntPtr mem = NativeSettings.ToUnmanagedPointer(this.state);
-				NativeSettings.DispObjApi.DispObjSetParam(this.configHwnd, mem);
+				NativeSettings.DispObjApi.DispObjSetParam(this.objectId, mem);
 				Marshal.FreeHGlobal(mem);
 				this.host.RefreshPreview();
 				this.ownerForm.RefreshChildStates();
@@ -191,12 +191,12 @@ namespace App
 			}
 		}
 
-		private void DisableMaximize_Checkbox_CheckedChanged(object sender, EventArgs e)
+		private void BorderColor_Checkbox_CheckedChanged(object sender, EventArgs e)
 		{
 			bool flag = this.updating;
 			if (!flag)
 			{
-				bool flag2 = this.DisableMaximize_Checkbox.Checked;
+				bool flag2 = this.BorderColor_Checkbox.Checked;
 				if (flag2)
 				{
 					this.state.RGBBcolor = (uint)(this.BorderColor_Preview.BackColor.ToArgb() & 16777215);
@@ -209,12 +209,12 @@ namespace App
 			}
 		}
 
-		private void DisableAltTab_Checkbox_CheckedChanged(object sender, EventArgs e)
+		private void FSBorderColor_Checkbox_CheckedChanged(object sender, EventArgs e)
 		{
 			bool flag = this.updating;
 			if (!flag)
 			{
-				bool flag2 = this.DisableAltTab_Checkbox.Checked;
+				bool flag2 = this.FSBorderColor_Checkbox.Checked;
 				if (flag2)
 				{
 					this.state.RGBFScolor = (uint)(this.FSBorderColor_Preview.BackColor.ToArgb() & 16777215);
@@ -227,7 +227,7 @@ namespace App
 			}
 		}
 
-		private void ChangeColor(object sender, EventArgs e)
+		private void ChangeBorderColor(object sender, EventArgs e)
 		{
 			NativeSettings.ColorPicker.Color = this.BorderColor_Preview.BackColor;
 			bool flag = NativeSettings.ColorPicker.ShowDialog() == DialogResult.OK;
@@ -237,13 +237,13 @@ namespace App
 				this.BorderColor_Preview.Refresh();
 				this.state.RGBBcolor = (uint)(NativeSettings.ColorPicker.Color.ToArgb() & 16777215);
 				this.updating = true;
-				this.DisableMaximize_Checkbox.Checked = true;
+				this.BorderColor_Checkbox.Checked = true;
 				this.updating = false;
 				this.ApplyState();
 			}
 		}
 
-		private void ChangeColor2(object sender, EventArgs e)
+		private void ChangeFSBorderColor(object sender, EventArgs e)
 		{
 			NativeSettings.ColorPicker.Color = this.FSBorderColor_Preview.BackColor;
 			bool flag = NativeSettings.ColorPicker.ShowDialog() == DialogResult.OK;
@@ -253,7 +253,7 @@ namespace App
 				this.FSBorderColor_Preview.Refresh();
 				this.state.RGBFScolor = (uint)(NativeSettings.ColorPicker.Color.ToArgb() & 16777215);
 				this.updating = true;
-				this.DisableAltTab_Checkbox.Checked = true;
+				this.FSBorderColor_Checkbox.Checked = true;
 				this.updating = false;
 				this.ApplyState();
 			}
@@ -304,10 +304,10 @@ namespace App
 			this.components = new Container();
 			this.PipMode_Dropdown = new ComboBox();
 			this.PipSettingsLabel = new Label();
-			this.DisableMaximize_Checkbox = new CheckBox();
+			this.BorderColor_Checkbox = new CheckBox();
 			this.BorderColor_Preview = new PictureBox();
 			this.FSBorderColor_Preview = new PictureBox();
-			this.DisableAltTab_Checkbox = new CheckBox();
+			this.FSBorderColor_Checkbox = new CheckBox();
 			this.FPSLimit_Label = new Label();
 			this.FPSLimit_Limiter = new NumericUpDown();
 			this.ToolTipHover = new ToolTip(this.components);
@@ -335,15 +335,15 @@ namespace App
 			this.PipSettingsLabel.Size = new Size(212, 13);
 			this.PipSettingsLabel.TabIndex = 1;
 			this.PipSettingsLabel.Text = "General PiP Settings and Border Methods";
-			this.DisableMaximize_Checkbox.AutoSize = true;
-			this.DisableMaximize_Checkbox.Location = new Point(14, 49);
-			this.DisableMaximize_Checkbox.Name = "DisableMaximize_Checkbox";
-			this.DisableMaximize_Checkbox.Size = new Size(100, 17);
-			this.DisableMaximize_Checkbox.TabIndex = 9;
-			this.DisableMaximize_Checkbox.Text = "Disable Maximize";
-			this.ToolTipHover.SetToolTip(this.DisableMaximize_Checkbox, "This disables the Maximize fullscreen button on the PiP window.");
-			this.DisableMaximize_Checkbox.UseVisualStyleBackColor = true;
-			this.DisableMaximize_Checkbox.CheckedChanged += this.DisableMaximize_Checkbox_CheckedChanged;
+			this.BorderColor_Checkbox.AutoSize = true;
+			this.BorderColor_Checkbox.Location = new Point(14, 49);
+			this.BorderColor_Checkbox.Name = "BorderColor_Checkbox";
+			this.BorderColor_Checkbox.Size = new Size(100, 17);
+			this.BorderColor_Checkbox.TabIndex = 9;
+			this.BorderColor_Checkbox.Text = "Disable Maximize";
+			this.ToolTipHover.SetToolTip(this.BorderColor_Checkbox, "This disables the Maximize fullscreen button on the PiP window.");
+			this.BorderColor_Checkbox.UseVisualStyleBackColor = true;
+			this.BorderColor_Checkbox.CheckedChanged += this.BorderColor_Checkbox_CheckedChanged;
 			this.BorderColor_Preview.BackColor = Color.White;
 			this.BorderColor_Preview.BorderStyle = BorderStyle.FixedSingle;
 			this.BorderColor_Preview.Cursor = Cursors.Hand;
@@ -353,7 +353,7 @@ namespace App
 			this.BorderColor_Preview.TabIndex = 8;
 			this.BorderColor_Preview.TabStop = false;
 			this.ToolTipHover.SetToolTip(this.BorderColor_Preview, "Select the color of the border of PiP window.");
-			this.BorderColor_Preview.Click += this.ChangeColor;
+			this.BorderColor_Preview.Click += this.ChangeBorderColor;
 			this.FSBorderColor_Preview.BackColor = Color.White;
 			this.FSBorderColor_Preview.BorderStyle = BorderStyle.FixedSingle;
 			this.FSBorderColor_Preview.Cursor = Cursors.Hand;
@@ -363,16 +363,16 @@ namespace App
 			this.FSBorderColor_Preview.TabIndex = 10;
 			this.FSBorderColor_Preview.TabStop = false;
 			this.ToolTipHover.SetToolTip(this.FSBorderColor_Preview, "This is for the color of the black or white bars in fullscreen.");
-			this.FSBorderColor_Preview.Click += this.ChangeColor2;
-			this.DisableAltTab_Checkbox.AutoSize = true;
-			this.DisableAltTab_Checkbox.Location = new Point(47, 144);
-			this.DisableAltTab_Checkbox.Name = "DisableAltTab_Checkbox";
-			this.DisableAltTab_Checkbox.Size = new Size(125, 17);
-			this.DisableAltTab_Checkbox.TabIndex = 11;
-			this.DisableAltTab_Checkbox.Text = "Disable Alt+Tab Hack";
-			this.ToolTipHover.SetToolTip(this.DisableAltTab_Checkbox, "This stops this mod from disabling Alt+Tab Hack behind-the-scenes, so you don't have to disable it in game's settings");
-			this.DisableAltTab_Checkbox.UseVisualStyleBackColor = true;
-			this.DisableAltTab_Checkbox.CheckedChanged += this.DisableAltTab_Checkbox_CheckedChanged;
+			this.FSBorderColor_Preview.Click += this.ChangeFSBorderColor;
+			this.FSBorderColor_Checkbox.AutoSize = true;
+			this.FSBorderColor_Checkbox.Location = new Point(47, 144);
+			this.FSBorderColor_Checkbox.Name = "FSBorderColor_Checkbox";
+			this.FSBorderColor_Checkbox.Size = new Size(125, 17);
+			this.FSBorderColor_Checkbox.TabIndex = 11;
+			this.FSBorderColor_Checkbox.Text = "Disable Alt+Tab Hack";
+			this.ToolTipHover.SetToolTip(this.FSBorderColor_Checkbox, "This stops this mod from disabling Alt+Tab Hack behind-the-scenes, so you don't have to disable it in game's settings");
+			this.FSBorderColor_Checkbox.UseVisualStyleBackColor = true;
+			this.FSBorderColor_Checkbox.CheckedChanged += this.FSBorderColor_Checkbox_CheckedChanged;
 			this.FPSLimit_Label.AutoSize = true;
 			this.FPSLimit_Label.Location = new Point(11, 288);
 			this.FPSLimit_Label.Name = "FPSLimit_Label";
@@ -408,9 +408,9 @@ namespace App
 			base.Controls.Add(this.FPSLimit_Limiter);
 			base.Controls.Add(this.FPSLimit_Label);
 			base.Controls.Add(this.FSBorderColor_Preview);
-			base.Controls.Add(this.DisableAltTab_Checkbox);
+			base.Controls.Add(this.FSBorderColor_Checkbox);
 			base.Controls.Add(this.BorderColor_Preview);
-			base.Controls.Add(this.DisableMaximize_Checkbox);
+			base.Controls.Add(this.BorderColor_Checkbox);
 			base.Controls.Add(this.PipSettingsLabel);
 			base.Controls.Add(this.PipMode_Dropdown);
 			this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
@@ -441,13 +441,13 @@ namespace App
 
 		private Label PipSettingsLabel;
 
-		private CheckBox DisableMaximize_Checkbox;
+		private CheckBox BorderColor_Checkbox;
 
 		private PictureBox BorderColor_Preview;
 
 		private PictureBox FSBorderColor_Preview;
 
-		private CheckBox DisableAltTab_Checkbox;
+		private CheckBox FSBorderColor_Checkbox;
 
 		private Label FPSLimit_Label;
 
@@ -457,7 +457,7 @@ namespace App
 
 		private CheckBox DisableAltTabFullscreen_Checkbox;
 
-		private uint configHwnd;
+		private uint objectId;
 
 		private enum EffectMode : byte
 		{
