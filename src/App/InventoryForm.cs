@@ -21,7 +21,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 		private IContainer components;
 		private Label nameLabel;
 		private Label inputLabel;
-		private Label settingsLabel;
+		private Label typeCaptionLabel;
 		private ComboBox inputComboBox;
 		private TextBox nameTextBox;
 		private ToolTip toolTip;
@@ -37,7 +37,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 		private ComboBox durationComboBox;
 		private Button addDurationButton;
 		private Button removeDurationButton;
-		private Button documentButton;
+		private Button bitmapButton;
 		private uint objectId = (uint)ConstantTable.GetInt(22040);
 		private uint durationIndex = (uint)ConstantTable.GetInt(22044);
 		private string styleFolder="";
@@ -125,9 +125,9 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				}
 			}
 			
-			bool showDocument = objectType == DispObjType.Overlay;
+			bool showBitmap = objectType == DispObjType.Overlay;
 			
-			documentButton.Visible = showDocument;
+			bitmapButton.Visible = showBitmap;
 			
 			bool durationEnabled = ConstantTable.GetInt(21040)!=0;
 			bool inputVisible = ConstantTable.GetInt(21044)!=0;
@@ -693,7 +693,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			dialog.Dispose();
 		}
 		
-		void documentButton_Click(object sender, EventArgs e) {
+		void bitmapButton_Click(object sender, EventArgs e) {
 			NativeSettings.MainPreviewApi.MainPreviewStop();
 			CommitChanges();
 			
@@ -721,7 +721,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			this.components = new Container();
 			this.nameLabel = new Label();
 			this.inputLabel = new Label();
-			this.settingsLabel = new Label();
+			this.typeCaptionLabel = new Label();
 			this.inputComboBox = new ComboBox();
 			this.nameTextBox = new TextBox();
 			this.toolTip = new ToolTip(this.components);
@@ -733,7 +733,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			this.durationComboBox = new ComboBox();
 			this.addDurationButton = new Button();
 			this.removeDurationButton = new Button();
-			this.documentButton = new Button();
+			this.bitmapButton = new Button();
 			this.typeLabel = new Label();
 			this.styleLabel = new Label();
 			this.openFileDialog = new OpenFileDialog();
@@ -758,14 +758,14 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			this.inputLabel.Text = StringTable.Get(37028);
 			this.inputLabel.TextAlign = (ContentAlignment)ConstantTable.GetInt(21564);
 			// 
-			// settingsLabel
+			// typeCaptionLabel
 			// 
-			this.settingsLabel.Location = new Point(ConstantTable.GetInt(21568), ConstantTable.GetInt(21572));
-			this.settingsLabel.Name = StringTable.Get(37041);
-			this.settingsLabel.Size = new Size(ConstantTable.GetInt(21576), ConstantTable.GetInt(21580));
-			this.settingsLabel.TabIndex = ConstantTable.GetInt(21584);
-			this.settingsLabel.Text = StringTable.Get(37066);
-			this.settingsLabel.TextAlign = (ContentAlignment)ConstantTable.GetInt(21588);
+			this.typeCaptionLabel.Location = new Point(ConstantTable.GetInt(21568), ConstantTable.GetInt(21572));
+			this.typeCaptionLabel.Name = StringTable.Get(37041);
+			this.typeCaptionLabel.Size = new Size(ConstantTable.GetInt(21576), ConstantTable.GetInt(21580));
+			this.typeCaptionLabel.TabIndex = ConstantTable.GetInt(21584);
+			this.typeCaptionLabel.Text = StringTable.Get(37066);
+			this.typeCaptionLabel.TextAlign = (ContentAlignment)ConstantTable.GetInt(21588);
 			// 
 			// inputComboBox
 			//
@@ -888,17 +888,17 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			this.removeDurationButton.UseVisualStyleBackColor=ConstantTable.GetInt(21912)!=0;
 			this.removeDurationButton.Click+=new EventHandler(removeDurationButton_Click);
 			// 
-			// documentButton
+			// bitmapButton
 			// 
-			this.documentButton.Image=LocalizedResources.Image___24;
-			this.documentButton.Location=new Point(ConstantTable.GetInt(21916),ConstantTable.GetInt(21920));
-			this.documentButton.Name=StringTable.Get(38127);
-			this.documentButton.Size=new Size(ConstantTable.GetInt(21924),ConstantTable.GetInt(21928)); 
-			this.documentButton.TabIndex=ConstantTable.GetInt(21932);
-			this.toolTip.SetToolTip(this.documentButton,StringTable.Get(38154));
-			this.documentButton.UseVisualStyleBackColor=ConstantTable.GetInt(21936)!=0;
-			this.documentButton.Visible=ConstantTable.GetInt(21940)!=0;
-			this.documentButton.Click+=new EventHandler(documentButton_Click);
+			this.bitmapButton.Image=LocalizedResources.Image___24;
+			this.bitmapButton.Location=new Point(ConstantTable.GetInt(21916),ConstantTable.GetInt(21920));
+			this.bitmapButton.Name=StringTable.Get(38127);
+			this.bitmapButton.Size=new Size(ConstantTable.GetInt(21924),ConstantTable.GetInt(21928)); 
+			this.bitmapButton.TabIndex=ConstantTable.GetInt(21932);
+			this.toolTip.SetToolTip(this.bitmapButton,StringTable.Get(38154));
+			this.bitmapButton.UseVisualStyleBackColor=ConstantTable.GetInt(21936)!=0;
+			this.bitmapButton.Visible=ConstantTable.GetInt(21940)!=0;
+			this.bitmapButton.Click+=new EventHandler(bitmapButton_Click);
 			// 
 			// typeLabel
 			// 
@@ -923,7 +923,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			this.AutoScaleMode=(System.Windows.Forms.AutoScaleMode)ConstantTable.GetInt(21996);
 			this.ClientSize=new Size(ConstantTable.GetInt(22000),ConstantTable.GetInt(22004));
 			this.ControlBox=ConstantTable.GetInt(22008)!=0;
-			this.Controls.Add(this.documentButton);
+			this.Controls.Add(this.bitmapButton);
 			this.Controls.Add(this.removeDurationButton);
 			this.Controls.Add(this.addDurationButton);
 			this.Controls.Add(this.durationComboBox);
@@ -936,7 +936,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			this.Controls.Add(this.activeCheckBox);
 			this.Controls.Add(this.nameTextBox);
 			this.Controls.Add(this.inputComboBox);
-			this.Controls.Add(this.settingsLabel);
+			this.Controls.Add(this.typeCaptionLabel);
 			this.Controls.Add(this.inputLabel);
 			this.Controls.Add(this.nameLabel);
 			this.FormBorderStyle=(System.Windows.Forms.FormBorderStyle)ConstantTable.GetInt(22012);

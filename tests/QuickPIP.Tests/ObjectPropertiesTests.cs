@@ -73,7 +73,7 @@ namespace App.Tests
                 "InventoryForm ValueEditorForm",
             }, seen);
             var inventory = Get<InventoryForm>(properties, "inventoryForm");
-            Assert.True(Get<Button>(inventory, "documentButton").Visible);
+            Assert.True(Get<Button>(inventory, "bitmapButton").Visible);
         }
 
         [Fact]
@@ -229,7 +229,7 @@ namespace App.Tests
                 return false;
             }))
             {
-                Get<Button>(inventory, "documentButton").PerformClick();
+                Get<Button>(inventory, "bitmapButton").PerformClick();
             }
             Assert.Equal("badge bytes", File.ReadAllText(copy));
             Assert.Equal(1, cleared);
