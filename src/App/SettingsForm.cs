@@ -17,7 +17,7 @@ namespace App {
         
         private bool loading;
         
-        private uint objectHandle = ((uint)(ConstantTable.GetInt(14524)));
+        private uint objectId = ((uint)(ConstantTable.GetInt(14524)));
         
         public int Revision;
         
@@ -67,18 +67,18 @@ namespace App {
             this.InitializeComponent();
         }
         
-        public void LoadFromHandle(uint handle) {
-            this.objectHandle = handle;
-            if ((((int)(this.objectHandle)) == ConstantTable.GetInt(13620))) {
+        public void LoadFromHandle(uint id) {
+            this.objectId = id;
+            if ((((int)(this.objectId)) == ConstantTable.GetInt(13620))) {
                 return;
             }
-            System.IntPtr stylePointer = NativeSettings.DispObjApi.DispObjGetParam(this.objectHandle);
+            System.IntPtr stylePointer = NativeSettings.DispObjApi.DispObjGetParam(this.objectId);
             if ((stylePointer == (IntPtr)ConstantTable.GetInt(13624))) {
                 NativeSettings.MessageApi.MessageDisplayLast();
                 return;
             }
             this.style = ((NativeSettings.DispObjApi.DispObjListStyle)(System.Runtime.InteropServices.Marshal.PtrToStructure(stylePointer, typeof(NativeSettings.DispObjApi.DispObjListStyle))));
-            System.IntPtr paramPointer = NativeSettings.DispObjApi.DispObjGet(this.objectHandle);
+            System.IntPtr paramPointer = NativeSettings.DispObjApi.DispObjGet(this.objectId);
             if ((paramPointer == (IntPtr)ConstantTable.GetInt(13628))) {
                 NativeSettings.MessageApi.MessageDisplayLast();
                 return;
@@ -87,7 +87,7 @@ namespace App {
             this.loading = (ConstantTable.GetInt(13632) != 0);
             fontComboBox.Items.Clear();
             for (int i = ConstantTable.GetInt(13636); (i < AppStartup.fontCount); i = (i + ConstantTable.GetInt(13640))) {
-                int addedIndex = fontComboBox.Items.Add(AppStartup.fontFamilyNames[i]);
+                fontComboBox.Items.Add(AppStartup.fontFamilyNames[i]);
             }
             templateTextBox.Text = NativeSettings.ReadNullTerminated(this.style.Template);
             colorPictureBox.BackColor = System.Drawing.Color.FromArgb((((int)(this.style.Version)) | ConstantTable.GetInt(13644)));
@@ -172,7 +172,7 @@ namespace App {
             }
         }
         
-        public void SaveProfile() {
+        public void ApplyStyle() {
             if (this.loading) {
                 return;
             }
@@ -198,7 +198,7 @@ namespace App {
             }
             this.style.Italic = ((byte)((alignment | flags)));
             System.IntPtr pointer = NativeSettings.ToUnmanagedPointer(this.style);
-            int result = NativeSettings.DispObjApi.DispObjSetParam(this.objectHandle, pointer);
+            int result = NativeSettings.DispObjApi.DispObjSetParam(this.objectId, pointer);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(pointer);
             this.host.RefreshPreview();
             this.owner.RefreshChildStates();
@@ -213,24 +213,24 @@ namespace App {
                         == ConstantTable.GetInt(13852))) {
                 colorPictureBox.BackColor = NativeSettings.ColorPicker.Color;
                 colorPictureBox.Refresh();
-                this.SaveProfile();
+                this.ApplyStyle();
             }
         }
         
         private void templateTextBox_Leave(object sender, System.EventArgs e) {
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void templateTextBox_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
             if ((((int)(e.KeyCode)) 
                         == ConstantTable.GetInt(13856))) {
-                this.SaveProfile();
+                this.ApplyStyle();
                 e.SuppressKeyPress = (ConstantTable.GetInt(13860) != 0);
             }
         }
         
         private void applyButton_Click(object sender, System.EventArgs e) {
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void scaleNumericUpDown_ValueChanged(object sender, System.EventArgs e) {
@@ -238,7 +238,7 @@ namespace App {
                 return;
             }
             this.style.Scale = ((float)scaleNumericUpDown.Value);
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void boldCheckBox_CheckedChanged(object sender, System.EventArgs e) {
@@ -253,7 +253,7 @@ namespace App {
                 ref NativeSettings.DispObjApi.DispObjListStyle target = ref this.style;
                 target.Bold = ((byte)((target.Bold & ConstantTable.GetInt(13868))));
             }
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void italicCheckBox_CheckedChanged(object sender, System.EventArgs e) {
@@ -268,7 +268,7 @@ namespace App {
                 ref NativeSettings.DispObjApi.DispObjListStyle target = ref this.style;
                 target.Bold = ((byte)((target.Bold & ConstantTable.GetInt(13876))));
             }
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void underlineCheckBox_CheckedChanged(object sender, System.EventArgs e) {
@@ -283,7 +283,7 @@ namespace App {
                 ref NativeSettings.DispObjApi.DispObjListStyle target = ref this.style;
                 target.Bold = ((byte)((target.Bold & ConstantTable.GetInt(13884))));
             }
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void strikeoutCheckBox_CheckedChanged(object sender, System.EventArgs e) {
@@ -298,7 +298,7 @@ namespace App {
                 ref NativeSettings.DispObjApi.DispObjListStyle target = ref this.style;
                 target.Bold = ((byte)((target.Bold & ConstantTable.GetInt(13892))));
             }
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void fontComboBox_SelectedIndexChanged(object sender, System.EventArgs e) {
@@ -310,19 +310,19 @@ namespace App {
                 fontName = fontComboBox.SelectedItem.ToString();
             }
             NativeSettings.CopyStringToBuffer(fontName, ref this.style.Caption);
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void leftRadioButton_CheckedChanged(object sender, System.EventArgs e) {
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void centerRadioButton_CheckedChanged(object sender, System.EventArgs e) {
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void rightRadioButton_CheckedChanged(object sender, System.EventArgs e) {
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void autoFitCheckBox_CheckedChanged(object sender, System.EventArgs e) {
@@ -330,7 +330,7 @@ namespace App {
                 return;
             }
             if ((this.autoFitCheckBox.Checked != true)) {
-                System.IntPtr paramPointer = NativeSettings.DispObjApi.DispObjGet(this.objectHandle);
+                System.IntPtr paramPointer = NativeSettings.DispObjApi.DispObjGet(this.objectId);
                 if ((paramPointer == (IntPtr)ConstantTable.GetInt(13896))) {
                     return;
                 }
@@ -347,9 +347,9 @@ namespace App {
                     objectParam.PosY = (ConstantTable.GetFloat(13920) 
                                 - objectParam.Rotation);
                 }
-                int result = NativeSettings.DispObjApi.DispObjSet(this.objectHandle, ref objectParam);
+                int result = NativeSettings.DispObjApi.DispObjSet(this.objectId, ref objectParam);
             }
-            this.SaveProfile();
+            this.ApplyStyle();
         }
         
         private void mainPanel_Paint(object sender, System.Windows.Forms.PaintEventArgs e) {
