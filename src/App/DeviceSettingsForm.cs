@@ -20,21 +20,21 @@ namespace App
         private CheckBox checkBoxShort;
         private NumericUpDown numericValue;
         private ToolTip toolTip;
-        private uint handle;
+        private uint objectId;
 
-        public DeviceSettingsForm(MainForm argForm_Main)
+        public DeviceSettingsForm(MainForm mainForm)
         {
-            this.handle = uint.MaxValue;
-            this.host = argForm_Main;
+            this.objectId = uint.MaxValue;
+            this.host = mainForm;
             this.InitializeComponent();
         }
 
-        public void RefreshFromHandle(uint newHandle)
+        public void RefreshFromHandle(uint id)
         {
-            this.handle = newHandle;
-            if (this.handle != 0)
+            this.objectId = id;
+            if (this.objectId != 0)
             {
-                IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.handle);
+                IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.objectId);
                 if (ptr.Equals(IntPtr.Zero))
                 {
                     NativeSettings.MessageApi.MessageDisplayLast();
@@ -60,7 +60,7 @@ namespace App
         {
             if (this.isReady)
             {
-                IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.handle);
+                IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.objectId);
                 if (ptr.Equals(IntPtr.Zero))
                 {
                     NativeSettings.MessageApi.MessageDisplayLast();
@@ -72,7 +72,7 @@ namespace App
                     NativeSettings.DispObjApi.DispObjParam structure = (NativeSettings.DispObjApi.DispObjParam) Marshal.PtrToStructure(ptr, typeof(NativeSettings.DispObjApi.DispObjParam));
                     structure.Layer = (ushort) this.numericValue.Value;
                     structure.Readonly = (byte) this.scrollBarLevel.Value;
-                    NativeSettings.DispObjApi.DispObjSet(this.handle, ref structure);
+                    NativeSettings.DispObjApi.DispObjSet(this.objectId, ref structure);
                     this.host.RefreshPreview();
                 }
             }
