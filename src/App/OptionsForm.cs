@@ -22,21 +22,21 @@ namespace App
         {
             inputId = input;
             uint flags = (uint)ConstantTable.GetInt(39300);
-            float value1 = ConstantTable.GetFloat(39304);
-            float value2 = ConstantTable.GetFloat(39308);
-            float value3 = ConstantTable.GetFloat(39312);
+            float width = ConstantTable.GetFloat(39304);
+            float height = ConstantTable.GetFloat(39308);
+            float frameRate = ConstantTable.GetFloat(39312);
             if (NativeSettings.OemCode == ConstantTable.GetInt(39320))
             {
-                value1 = ConstantTable.GetFloat(39324);
-                value2 = ConstantTable.GetFloat(39328);
-                value3 = ConstantTable.GetFloat(39332);
+                width = ConstantTable.GetFloat(39324);
+                height = ConstantTable.GetFloat(39328);
+                frameRate = ConstantTable.GetFloat(39332);
             }
-            int result = NativeSettings.ProjectApi.ProjectWizGetOpts(&flags, &value1, &value2, &value3);
+            int result = NativeSettings.ProjectApi.ProjectWizGetOpts(&flags, &width, &height, &frameRate);
             if (result < ConstantTable.GetInt(39336))
             {
                 flags = NativeSettings.ProjectApi.ProjectWizScanInput(inputId);
             }
-            UpdateControls(flags, ConstantTable.GetInt(39340) != 0, value1, value2, value3);
+            UpdateControls(flags, ConstantTable.GetInt(39340) != 0, width, height, frameRate);
             if (NativeSettings.OemCode == ConstantTable.GetInt(39344))
             {
                 displayObject1CheckBox.Text = StringTable.Get(67439);
@@ -189,7 +189,7 @@ namespace App
 
         ////////////////////////////////////////////////////////////////////////////////////////////
         // Show the given flags and values in the controls
-        private void UpdateControls(uint flags, bool applyValues, float value1, float value2, float value3)
+        private void UpdateControls(uint flags, bool applyValues, float width, float height, float frameRate)
         {
             ignoreEvents = ConstantTable.GetInt(39512) != 0;
             if (((int)flags & ConstantTable.GetInt(39516)) != 0)
@@ -293,9 +293,9 @@ namespace App
 
             if (applyValues)
             {
-                NativeSettings.ClampNumericValue(value1UpDown, (decimal)value1);
-                NativeSettings.ClampNumericValue(value2UpDown, (decimal)value2);
-                NativeSettings.ClampNumericValue(value3UpDown, (decimal)value3);
+                NativeSettings.ClampNumericValue(value1UpDown, (decimal)width);
+                NativeSettings.ClampNumericValue(value2UpDown, (decimal)height);
+                NativeSettings.ClampNumericValue(value3UpDown, (decimal)frameRate);
             }
 
             if (NativeSettings.OemCode == ConstantTable.GetInt(39648))
