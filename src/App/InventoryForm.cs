@@ -698,10 +698,10 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			CommitChanges();
 			
 			NativeSettings.ProjectApi.ProjectSetUndoPoint();
-			MainForm4 documentForm=new MainForm4();
-			documentForm.SetDocument(objectId);
-			documentForm.ShowDialog();
-			documentForm.Dispose();
+			MainForm4 bitmapEditor=new MainForm4();
+			bitmapEditor.SetDocument(objectId);
+			bitmapEditor.ShowDialog();
+			bitmapEditor.Dispose();
 			
 			host.IsDirty = ConstantTable.GetInt(21516)!=0;
 			
