@@ -123,7 +123,7 @@ namespace App
 			}
 		}
 
-		private void ModOptions_Load(object sender, EventArgs e)
+		private void OptionsForm3_Load(object sender, EventArgs e)
 		{
 		}
 
@@ -269,7 +269,7 @@ namespace App
 			}
 		}
 
-		private void DisableAltTabFullscreen_Checkbox_CheckedChanged_1(object sender, EventArgs e)
+		private void DisableAltTabFullscreen_Checkbox_CheckedChanged(object sender, EventArgs e)
 		{
 			bool flag = this.updating;
 			if (!flag)
@@ -399,7 +399,7 @@ namespace App
 			this.DisableAltTabFullscreen_Checkbox.Text = "Disable Fullscreen Alt+Tab";
 			this.ToolTipHover.SetToolTip(this.DisableAltTabFullscreen_Checkbox, "This will disable Alt+Tab in Fullscreen mode by creating borders around PiP.\r\n\r\nNote: Fullscreen Mode will not remove borders for this to work. This is the checkbox to disable Alt+Tab.");
 			this.DisableAltTabFullscreen_Checkbox.UseVisualStyleBackColor = true;
-			this.DisableAltTabFullscreen_Checkbox.CheckedChanged += this.DisableAltTabFullscreen_Checkbox_CheckedChanged_1;
+			this.DisableAltTabFullscreen_Checkbox.CheckedChanged += this.DisableAltTabFullscreen_Checkbox_CheckedChanged;
 			this.AutoScaleDimensions = new SizeF(6F, 13F);
 			this.AutoScaleMode = AutoScaleMode.Font;
 			base.ClientSize = new Size(199, 341);
@@ -419,7 +419,7 @@ namespace App
 			this.ShowInTaskbar = false;
 			this.StartPosition = FormStartPosition.Manual;
 			this.Text = "QuickPIP - Mod Options";
-			this.Load += this.ModOptions_Load;
+			this.Load += this.OptionsForm3_Load;
 			((ISupportInitialize)this.BorderColor_Preview).EndInit();
 			((ISupportInitialize)this.FSBorderColor_Preview).EndInit();
 			((ISupportInitialize)this.FPSLimit_Limiter).EndInit();
