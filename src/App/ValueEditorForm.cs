@@ -9,7 +9,7 @@ namespace App
     public class ValueEditorForm : Form
     {
         private MainForm host;
-        private uint handle;
+        private uint dispObjId;
         private bool isReady;
         private NumericUpDown leftBox;
         private NumericUpDown topBox;
@@ -43,12 +43,12 @@ namespace App
 
         public void SelectDevice(uint dispObjId)
         {
-            this.handle = dispObjId;
-            if (this.handle == 0)
+            this.dispObjId = dispObjId;
+            if (this.dispObjId == 0)
             {
                 return;
             }
-            IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.handle);
+            IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.dispObjId);
             if (ptr.Equals(IntPtr.Zero))
             {
                 NativeSettings.MessageApi.MessageDisplayLast();
@@ -69,7 +69,7 @@ namespace App
             {
                 return;
             }
-            IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.handle);
+            IntPtr ptr = NativeSettings.DispObjApi.DispObjGet(this.dispObjId);
             if (ptr.Equals(IntPtr.Zero))
             {
                 NativeSettings.MessageApi.MessageDisplayLast();
@@ -82,8 +82,8 @@ namespace App
             param.PosY = (float)this.topBox.Value;
             param.Scale = (float)this.widthBox.Value;
             param.Rotation = (float)this.heightBox.Value;
-            NativeSettings.DispObjApi.DispObjSet(this.handle, ref param);
-            NativeSettings.DispObjApi.DispObjGroupChangePosSize(this.handle);
+            NativeSettings.DispObjApi.DispObjSet(this.dispObjId, ref param);
+            NativeSettings.DispObjApi.DispObjGroupChangePosSize(this.dispObjId);
             this.host.RefreshPreview();
         }
     }
