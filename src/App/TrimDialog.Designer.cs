@@ -90,7 +90,7 @@ namespace App
 			this.butChooseSquare.Text = "-0.1";
 			this.toolTip.SetToolTip(this.butChooseSquare, "Start 0.1 s earlier");
 			this.butChooseSquare.UseVisualStyleBackColor = true;
-			this.butChooseSquare.Click += new System.EventHandler(this.butChooseSquare_Click);
+			this.butChooseSquare.Click += new System.EventHandler(this.StartMinusTenth_Click);
 			// 
 			// imageList
 			// 
@@ -115,7 +115,7 @@ namespace App
 			this.butSquareWidthUp.Text = "+10";
 			this.toolTip.SetToolTip(this.butSquareWidthUp, "Start 10 s later");
 			this.butSquareWidthUp.UseVisualStyleBackColor = true;
-			this.butSquareWidthUp.Click += new System.EventHandler(this.butSquareWidthUp_Click);
+			this.butSquareWidthUp.Click += new System.EventHandler(this.StartPlusTen_Click);
 			// 
 			// lblSquareSize
 			// 
@@ -152,7 +152,7 @@ namespace App
 			this.btnTopLeftZero.Text = "-10";
 			this.toolTip.SetToolTip(this.btnTopLeftZero, "Start 10 s earlier");
 			this.btnTopLeftZero.UseVisualStyleBackColor = true;
-			this.btnTopLeftZero.Click += new System.EventHandler(this.btnTopLeftZero_Click);
+			this.btnTopLeftZero.Click += new System.EventHandler(this.StartMinusTen_Click);
 			// 
 			// btnSquareWidthDown
 			// 
@@ -166,7 +166,7 @@ namespace App
 			this.btnSquareWidthDown.Text = "-1";
 			this.toolTip.SetToolTip(this.btnSquareWidthDown, "Start 1 s earlier");
 			this.btnSquareWidthDown.UseVisualStyleBackColor = true;
-			this.btnSquareWidthDown.Click += new System.EventHandler(this.btnSquareWidthDown_Click);
+			this.btnSquareWidthDown.Click += new System.EventHandler(this.StartMinusOne_Click);
 			// 
 			// btnDown
 			// 
@@ -180,7 +180,7 @@ namespace App
 			this.btnDown.Text = "+1";
 			this.toolTip.SetToolTip(this.btnDown, "Start 1 s later");
 			this.btnDown.UseVisualStyleBackColor = true;
-			this.btnDown.Click += new System.EventHandler(this.btnDown_Click);
+			this.btnDown.Click += new System.EventHandler(this.StartPlusOne_Click);
 			// 
 			// btnUp
 			// 
@@ -194,7 +194,7 @@ namespace App
 			this.btnUp.Text = "+0.1";
 			this.toolTip.SetToolTip(this.btnUp, "Start 0.1 s later");
 			this.btnUp.UseVisualStyleBackColor = true;
-			this.btnUp.Click += new System.EventHandler(this.btnUp_Click);
+			this.btnUp.Click += new System.EventHandler(this.StartPlusTenth_Click);
 			// 
 			// trkSquareSize
 			// 
@@ -242,7 +242,7 @@ namespace App
 			this.butEditor.Text = "-0.1";
 			this.toolTip.SetToolTip(this.butEditor, "End 0.1 s earlier");
 			this.butEditor.UseVisualStyleBackColor = true;
-			this.butEditor.Click += new System.EventHandler(this.butEditor_Click);
+			this.butEditor.Click += new System.EventHandler(this.EndMinusTenth_Click);
 			// 
 			// butWidthUp
 			// 
@@ -256,7 +256,7 @@ namespace App
 			this.butWidthUp.Text = "+10";
 			this.toolTip.SetToolTip(this.butWidthUp, "End 10 s later");
 			this.butWidthUp.UseVisualStyleBackColor = true;
-			this.butWidthUp.Click += new System.EventHandler(this.butWidthUp_Click);
+			this.butWidthUp.Click += new System.EventHandler(this.EndPlusTen_Click);
 			// 
 			// lblWidth
 			// 
@@ -293,7 +293,7 @@ namespace App
 			this.btnBackWidthDown.Text = "-10";
 			this.toolTip.SetToolTip(this.btnBackWidthDown, "End 10 s earlier");
 			this.btnBackWidthDown.UseVisualStyleBackColor = true;
-			this.btnBackWidthDown.Click += new System.EventHandler(this.btnBackWidthDown_Click);
+			this.btnBackWidthDown.Click += new System.EventHandler(this.EndMinusTen_Click);
 			// 
 			// btnDroplet
 			// 
@@ -307,7 +307,7 @@ namespace App
 			this.btnDroplet.Text = "-1";
 			this.toolTip.SetToolTip(this.btnDroplet, "End 1 s earlier");
 			this.btnDroplet.UseVisualStyleBackColor = true;
-			this.btnDroplet.Click += new System.EventHandler(this.btnDroplet_Click);
+			this.btnDroplet.Click += new System.EventHandler(this.EndMinusOne_Click);
 			// 
 			// btnLinkSeps
 			// 
@@ -321,7 +321,7 @@ namespace App
 			this.btnLinkSeps.Text = "+1";
 			this.toolTip.SetToolTip(this.btnLinkSeps, "End 1 s later");
 			this.btnLinkSeps.UseVisualStyleBackColor = true;
-			this.btnLinkSeps.Click += new System.EventHandler(this.btnLinkSeps_Click);
+			this.btnLinkSeps.Click += new System.EventHandler(this.EndPlusOne_Click);
 			// 
 			// btnBackWidthUp
 			// 
@@ -335,7 +335,7 @@ namespace App
 			this.btnBackWidthUp.Text = "+0.1";
 			this.toolTip.SetToolTip(this.btnBackWidthUp, "End 0.1 s later");
 			this.btnBackWidthUp.UseVisualStyleBackColor = true;
-			this.btnBackWidthUp.Click += new System.EventHandler(this.btnBackWidthUp_Click);
+			this.btnBackWidthUp.Click += new System.EventHandler(this.EndPlusTenth_Click);
 			// 
 			// trkBackWidth
 			// 

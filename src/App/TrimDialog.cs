@@ -323,73 +323,73 @@ namespace App
 			RedrawPreviews();
 		}
 
-		private void btnUp_Click(object sender, System.EventArgs e)
+		private void StartPlusTenth_Click(object sender, System.EventArgs e)
 		{
 			inputInfo.StartTime += ConstantTable.GetFloat(23940);
 			UpdateStart();
 		}
 
-		private void btnDown_Click(object sender, System.EventArgs e)
+		private void StartPlusOne_Click(object sender, System.EventArgs e)
 		{
 			inputInfo.StartTime += ConstantTable.GetFloat(23944);
 			UpdateStart();
 		}
 
-		private void butSquareWidthUp_Click(object sender, EventArgs e)
+		private void StartPlusTen_Click(object sender, EventArgs e)
 		{
 			inputInfo.StartTime += ConstantTable.GetFloat(23948);
 			UpdateStart();
 		}
 
-		private void btnSquareWidthDown_Click(object sender, EventArgs e)
+		private void StartMinusOne_Click(object sender, EventArgs e)
 		{
 			inputInfo.StartTime -= ConstantTable.GetFloat(23952);
 			UpdateStart();
 		}
 
-		private void btnTopLeftZero_Click(object sender, EventArgs e)
+		private void StartMinusTen_Click(object sender, EventArgs e)
 		{
 			inputInfo.StartTime -= ConstantTable.GetFloat(23956);
 			UpdateStart();
 		}
 
-		private void butChooseSquare_Click(object sender, EventArgs e)
+		private void StartMinusTenth_Click(object sender, EventArgs e)
 		{
 			inputInfo.StartTime -= ConstantTable.GetFloat(23960);
 			UpdateStart();
 		}
 
-		private void btnBackWidthUp_Click(object sender, EventArgs e)
+		private void EndPlusTenth_Click(object sender, EventArgs e)
 		{
 			inputInfo.Duration += ConstantTable.GetFloat(23964);
 			UpdateEnd();
 		}
 
-		private void btnLinkSeps_Click(object sender, EventArgs e)
+		private void EndPlusOne_Click(object sender, EventArgs e)
 		{
 			inputInfo.Duration += ConstantTable.GetFloat(23968);
 			UpdateEnd();
 		}
 
-		private void butWidthUp_Click(object sender, EventArgs e)
+		private void EndPlusTen_Click(object sender, EventArgs e)
 		{
 			inputInfo.Duration += ConstantTable.GetFloat(23972);
 			UpdateEnd();
 		}
 
-		private void btnDroplet_Click(object sender, EventArgs e)
+		private void EndMinusOne_Click(object sender, EventArgs e)
 		{
 			inputInfo.Duration -= ConstantTable.GetFloat(23976);
 			UpdateEnd();
 		}
 
-		private void btnBackWidthDown_Click(object sender, EventArgs e)
+		private void EndMinusTen_Click(object sender, EventArgs e)
 		{
 			inputInfo.Duration -= ConstantTable.GetFloat(23980);
 			UpdateEnd();
 		}
 
-		private void butEditor_Click(object sender, EventArgs e)
+		private void EndMinusTenth_Click(object sender, EventArgs e)
 		{
 			inputInfo.Duration -= ConstantTable.GetFloat(23984);
 			UpdateEnd();
