@@ -27,7 +27,7 @@ namespace App
 			this.butEditor = new System.Windows.Forms.Button();
 			this.butWidthUp = new System.Windows.Forms.Button();
 			this.lblWidth = new System.Windows.Forms.Label();
-			this.txtWidth = new System.Windows.Forms.TextBox();
+			this.txtEnd = new System.Windows.Forms.TextBox();
 			this.btnBackWidthDown = new System.Windows.Forms.Button();
 			this.btnDroplet = new System.Windows.Forms.Button();
 			this.btnLinkSeps = new System.Windows.Forms.Button();
@@ -215,7 +215,7 @@ namespace App
 			this.grpBackColour.Controls.Add(this.butEditor);
 			this.grpBackColour.Controls.Add(this.butWidthUp);
 			this.grpBackColour.Controls.Add(this.lblWidth);
-			this.grpBackColour.Controls.Add(this.txtWidth);
+			this.grpBackColour.Controls.Add(this.txtEnd);
 			this.grpBackColour.Controls.Add(this.btnBackWidthDown);
 			this.grpBackColour.Controls.Add(this.btnDroplet);
 			this.grpBackColour.Controls.Add(this.btnLinkSeps);
@@ -268,18 +268,18 @@ namespace App
 			this.lblWidth.Text = "Corner:";
 			this.lblWidth.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
 			// 
-			// txtWidth
+			// txtEnd
 			// 
-			this.txtWidth.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-			this.txtWidth.Location = new System.Drawing.Point(88, 194);
-			this.txtWidth.MaxLength = 12;
-			this.txtWidth.Name = "txtWidth";
-			this.txtWidth.Size = new System.Drawing.Size(110, 22);
-			this.txtWidth.TabIndex = 21;
-			this.txtWidth.Text = "0";
-			this.toolTip.SetToolTip(this.txtWidth, "Enter the end time");
-			this.txtWidth.Leave += new System.EventHandler(this.txtWidth_Leave);
-			this.txtWidth.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtWidth_KeyDown);
+			this.txtEnd.Font = new System.Drawing.Font("Microsoft Sans Serif", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+			this.txtEnd.Location = new System.Drawing.Point(88, 194);
+			this.txtEnd.MaxLength = 12;
+			this.txtEnd.Name = "txtEnd";
+			this.txtEnd.Size = new System.Drawing.Size(110, 22);
+			this.txtEnd.TabIndex = 21;
+			this.txtEnd.Text = "0";
+			this.toolTip.SetToolTip(this.txtEnd, "Enter the end time");
+			this.txtEnd.Leave += new System.EventHandler(this.txtEnd_Leave);
+			this.txtEnd.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtEnd_KeyDown);
 			// 
 			// btnBackWidthDown
 			// 
@@ -452,7 +452,7 @@ namespace App
 		private System.Windows.Forms.Button butEditor;
 		private System.Windows.Forms.Button butWidthUp;
 		private System.Windows.Forms.Label lblWidth;
-		private System.Windows.Forms.TextBox txtWidth;
+		private System.Windows.Forms.TextBox txtEnd;
 		private System.Windows.Forms.Button btnBackWidthDown;
 		private System.Windows.Forms.Button btnDroplet;
 		private System.Windows.Forms.Button btnLinkSeps;

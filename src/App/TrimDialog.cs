@@ -190,7 +190,7 @@ namespace App
 				skipSliderUpdate = ConstantTable.GetInt(23868) != 0;
 			}
 
-			txtWidth.Text = NativeSettings.TimeConvertApi.TimeSecondsToString(inputInfo.Duration);
+			txtEnd.Text = NativeSettings.TimeConvertApi.TimeSecondsToString(inputInfo.Duration);
 
 			if (!skipSliderUpdate)
 			{
@@ -414,22 +414,22 @@ namespace App
 			}
 		}
 
-		private void txtWidth_Leave(object sender, EventArgs e)
+		private void txtEnd_Leave(object sender, EventArgs e)
 		{
 			if (updateDepth > ConstantTable.GetInt(24008))
 				return;
 
-			inputInfo.Duration = NativeSettings.TimeConvertApi.TimeStringToSeconds(txtWidth.Text);
+			inputInfo.Duration = NativeSettings.TimeConvertApi.TimeStringToSeconds(txtEnd.Text);
 			UpdateEnd();
 		}
 
-		private void txtWidth_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void txtEnd_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			//Enter / Tab
 			if (e.KeyCode == Keys.Enter || e.KeyCode == Keys.Tab || e.KeyCode == Keys.Return)
 			{
 				e.SuppressKeyPress = ConstantTable.GetInt(24024) != 0;
-				txtWidth_Leave(null, EventArgs.Empty);
+				txtEnd_Leave(null, EventArgs.Empty);
 			}
 		}
 

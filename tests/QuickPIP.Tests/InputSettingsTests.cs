@@ -145,7 +145,7 @@ namespace App.Tests
                     Get<Button>(trim, "btnDown").PerformClick();
                     Get<Button>(trim, "btnDown").PerformClick();
                     Assert.Equal("00:00:02.000", Get<TextBox>(trim, "txtSquareSize").Text);
-                    TextBox end = Get<TextBox>(trim, "txtWidth");
+                    TextBox end = Get<TextBox>(trim, "txtEnd");
                     end.Text = "10";
                     Raise(end, "OnKeyDown", new KeyEventArgs(Keys.Enter));
                     Assert.Equal("00:00:10.000", end.Text);
