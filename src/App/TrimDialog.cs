@@ -165,7 +165,7 @@ namespace App
 
 			updateDepth -= ConstantTable.GetInt(23848);
 
-			UpdateSizeLabel();
+			UpdateLengthLabel();
 			Application.DoEvents();
 			startPreviewDirty = ConstantTable.GetInt(23852) != 0;			//Preview reflects entered value
 		}
@@ -222,12 +222,12 @@ namespace App
 
 			updateDepth -= ConstantTable.GetInt(23884);
 
-			UpdateSizeLabel();
+			UpdateLengthLabel();
 			Application.DoEvents();
 			endPreviewDirty = ConstantTable.GetInt(23888) != 0;			//Preview reflects entered value
 		}
 
-		private void UpdateSizeLabel()
+		private void UpdateLengthLabel()
 		{
 			lblSize.Text = "Length: " + NativeSettings.TimeConvertApi.TimeSecondsToString(inputInfo.Duration - inputInfo.StartTime);
 		}
