@@ -17,7 +17,7 @@ namespace App
 		private bool startPreviewDirty;				//Primary position updated?
 		private bool endPreviewDirty;				//Secondary position updated?
 		private bool skipSliderUpdate;				//Indicates positions have changed, don't update slider
-		private uint previewFlags;
+		private uint isTouchDown;
 		private bool slidersLocked;				//Sliders disabled until mouse move event
 		private uint previewMode;
 
@@ -46,7 +46,7 @@ namespace App
 			inputId = (uint) ConstantTable.GetInt(25092);
 			startPreview = (uint) ConstantTable.GetInt(25096);
 			endPreview = (uint) ConstantTable.GetInt(25100);
-			previewFlags = (uint) ConstantTable.GetInt(25104);
+			isTouchDown = (uint) ConstantTable.GetInt(25104);
 			slidersLocked = ConstantTable.GetInt(25108) != 0;
 			this.InitializeComponent();
 
@@ -244,7 +244,7 @@ namespace App
 
 						if ((int) startPreview != ConstantTable.GetInt(23896))
 						{
-							int res = NativeSettings.SimplePreviewApi.SimplePreviewDraw(startPreview, inputInfo.StartTime, (uint) ConstantTable.GetInt(23900), previewFlags);
+							int res = NativeSettings.SimplePreviewApi.SimplePreviewDraw(startPreview, inputInfo.StartTime, (uint) ConstantTable.GetInt(23900), isTouchDown);
 						}
 					}
 				}
@@ -260,7 +260,7 @@ namespace App
 
 						if ((int) endPreview != ConstantTable.GetInt(23908))
 						{
-							int res = NativeSettings.SimplePreviewApi.SimplePreviewDraw(endPreview, inputInfo.Duration, (uint) ConstantTable.GetInt(23912), previewFlags);
+							int res = NativeSettings.SimplePreviewApi.SimplePreviewDraw(endPreview, inputInfo.Duration, (uint) ConstantTable.GetInt(23912), isTouchDown);
 						}
 					}
 				}
