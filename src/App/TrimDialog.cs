@@ -244,7 +244,7 @@ namespace App
 
 						if ((int) startPreview != ConstantTable.GetInt(23896))
 						{
-							int res = NativeSettings.SimplePreviewApi.SimplePreviewDraw(startPreview, inputInfo.StartTime, (uint) ConstantTable.GetInt(23900), isTouchDown);
+							NativeSettings.SimplePreviewApi.SimplePreviewDraw(startPreview, inputInfo.StartTime, (uint) ConstantTable.GetInt(23900), isTouchDown);
 						}
 					}
 				}
@@ -260,7 +260,7 @@ namespace App
 
 						if ((int) endPreview != ConstantTable.GetInt(23908))
 						{
-							int res = NativeSettings.SimplePreviewApi.SimplePreviewDraw(endPreview, inputInfo.Duration, (uint) ConstantTable.GetInt(23912), isTouchDown);
+							NativeSettings.SimplePreviewApi.SimplePreviewDraw(endPreview, inputInfo.Duration, (uint) ConstantTable.GetInt(23912), isTouchDown);
 						}
 					}
 				}
