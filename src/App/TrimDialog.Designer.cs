@@ -400,7 +400,7 @@ namespace App
 			this.timerSlow.Interval = 2000;
 			this.timerSlow.Tick += new System.EventHandler(this.timerSlow_Tick);
 			// 
-			// frmSquareEditor
+			// TrimDialog
 			// 
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -414,7 +414,7 @@ namespace App
 			this.HelpButton = true;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
-			this.Name = "frmSquareEditor";
+			this.Name = "TrimDialog";
 			this.ShowInTaskbar = false;
 			this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 			this.Text = "Config Quick PIP";
