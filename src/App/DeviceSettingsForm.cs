@@ -29,7 +29,7 @@ namespace App
             this.InitializeComponent();
         }
 
-        public void RefreshFromHandle(uint id)
+        public void LoadObject(uint id)
         {
             this.objectId = id;
             if (this.objectId != 0)

@@ -45,7 +45,7 @@ namespace App
 				this.colorModeCombo.Items.Add(rate + StringTable.GetString(22859));
 			}
 			this.formatIndex = (uint)AppStartup.ReadIntSetting(StringTable.Get(20560), 0);
-			this.compressionLevel = (NativeSettings.ProjectFlag)(uint)AppStartup.ReadIntSetting(StringTable.Get(20583), (int)owner.Level);
+			this.compressionLevel = (NativeSettings.ProjectFlag)(uint)AppStartup.ReadIntSetting(StringTable.Get(20583), (int)owner.PreviewQuality);
 			this.marginBottom = (uint)AppStartup.ReadIntSetting(StringTable.Get(20608), ConstantTable.GetInt32(10200));
 			this.firstValue = (uint)AppStartup.ReadIntSetting(StringTable.Get(20631), ConstantTable.GetInt32(10196));
 			this.frameRateX100 = (uint)AppStartup.ReadIntSetting(StringTable.Get(20650), ConstantTable.GetInt32(10204));

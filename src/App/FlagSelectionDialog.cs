@@ -7,8 +7,8 @@ namespace App
 {
     public class FlagSelectionDialog : Form
     {
-        public bool AllowOverwrite;
-        public bool AllowAdjustment;
+        public bool ChangePointsOverwritten;
+        public bool TimeChanged;
         private bool isInitializing;
         private float previousTime;
         private float nextTime;
@@ -53,8 +53,8 @@ namespace App
 
         public void Configure(uint objectId, uint changeIndex)
         {
-            AllowOverwrite = ConstantTable.GetInt(2200) != 0;
-            AllowAdjustment = ConstantTable.GetInt(2204) != 0;
+            ChangePointsOverwritten = ConstantTable.GetInt(2200) != 0;
+            TimeChanged = ConstantTable.GetInt(2204) != 0;
             this.objectId = objectId;
             this.changeIndex = changeIndex;
             isInitializing = ConstantTable.GetInt(2208) != 0;
@@ -210,12 +210,12 @@ namespace App
             {
                 time = ConstantTable.GetFloat(2520);
             }
-            AllowAdjustment = ConstantTable.GetInt(2524) != 0;
-            AllowOverwrite = ConstantTable.GetInt(2528) != 0;
+            TimeChanged = ConstantTable.GetInt(2524) != 0;
+            ChangePointsOverwritten = ConstantTable.GetInt(2528) != 0;
 
             if (time != NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(objectId, changeIndex))
             {
-                AllowAdjustment = ConstantTable.GetInt(2532) != 0;
+                TimeChanged = ConstantTable.GetInt(2532) != 0;
                 DialogResult answer;
                 if ((int)nextIndex != ConstantTable.GetInt(2536) && time >= nextTime)
                 {
@@ -229,7 +229,7 @@ namespace App
                     {
                         return;
                     }
-                    AllowOverwrite = ConstantTable.GetInt(2564) != 0;
+                    ChangePointsOverwritten = ConstantTable.GetInt(2564) != 0;
                 }
                 else if ((int)changeIndex != ConstantTable.GetInt(2568) && time <= previousTime)
                 {
@@ -243,7 +243,7 @@ namespace App
                     {
                         return;
                     }
-                    AllowOverwrite = ConstantTable.GetInt(2596) != 0;
+                    ChangePointsOverwritten = ConstantTable.GetInt(2596) != 0;
                 }
 
                 if (NativeSettings.TimelineDispObjApi.TimelineDispObjSetStart(objectId, changeIndex, time) != 0)

@@ -73,7 +73,7 @@ namespace App
                 (uint)timelinePictureBox.Width,
                 (uint)timelinePictureBox.Height);
             UpdateSelection();
-            timePosition = host.UiScale;
+            timePosition = host.PlayheadTime;
             firstRow = (uint)ConstantTable.GetInt(3556);
             zoom = ConstantTable.GetFloat(3560);
             int maximumScrollValue =
@@ -338,7 +338,7 @@ namespace App
                     { clickTime = zmax; }
 
                     NativeSettings.MainPreviewApi.MainPreviewStop();
-                    host.UiScale = clickTime;
+                    host.PlayheadTime = clickTime;
                     host.RefreshPreview();
                 }
                 if ((int)selectedObject != ConstantTable.GetInt(3732))
@@ -519,7 +519,7 @@ namespace App
                     StringTable.GetString(10589),
                     StringTable.GetString(10630),
                     NativeSettings.TimeConvertApi.
-                    TimeSecondsToString(host.UiScale),
+                    TimeSecondsToString(host.PlayheadTime),
                     (InputDialog.InputKind)ConstantTable.GetInt(3892), ref cancelled);
                 if (cancelled) { return; }
                 float requestedTime = NativeSettings.TimeConvertApi.TimeStringToSeconds(enterValueString);
@@ -544,7 +544,7 @@ namespace App
                 selectedItem = newItem;
                 NativeSettings.TimelineViewApi.
                     TimelineViewSetSelection(selectedObject, selectedItem);
-                host.UiScale =
+                host.PlayheadTime =
                     NativeSettings.TimelineDispObjApi.
                     TimelineDispObjGetStart(selectedObject, selectedItem);
                 host.RefreshPreview();
@@ -582,9 +582,9 @@ namespace App
                 DialogResult result = dlg.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    if (dlg.AllowAdjustment)
+                    if (dlg.TimeChanged)
                     {
-                        if (dlg.AllowOverwrite)
+                        if (dlg.ChangePointsOverwritten)
                         {
                             selectedObject = (uint)ConstantTable.GetInt(3940);
                             selectedItem = (uint)ConstantTable.GetInt(3944);
@@ -596,7 +596,7 @@ namespace App
                         {
                             NativeSettings.TimelineViewApi.
                                 TimelineViewRefresh((uint)ConstantTable.GetInt(3948));
-                            host.UiScale =
+                            host.PlayheadTime =
                                 NativeSettings.TimelineDispObjApi.
                                 TimelineDispObjGetStart(selectedObject,
                                 selectedItem);
@@ -668,7 +668,7 @@ namespace App
                     TimelineDispObjShift(selectedObject,
                     selectedItem, shiftSeconds) != 0)
                 { NativeSettings.MessageApi.MessageDisplayLast(); }
-                host.UiScale =
+                host.PlayheadTime =
                     NativeSettings.TimelineDispObjApi.
                     TimelineDispObjGetStart(selectedObject, selectedItem);
                 host.RefreshPreview();
@@ -711,7 +711,7 @@ namespace App
                     if (NativeSettings.DispObjApi.DispObjRemove(
                         selectedObject, (uint)ConstantTable.GetInt(4048)) != 0)
                     { NativeSettings.MessageApi.MessageDisplayLast(); }
-                    host.RefreshSourceList(
+                    host.RefreshObjectList(
                         (uint)ConstantTable.GetInt(4052));
                     selectedObject = (uint)ConstantTable.GetInt(4056);
                     selectedItem = (uint)ConstantTable.GetInt(4060);

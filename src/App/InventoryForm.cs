@@ -50,7 +50,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			InitializeComponent();
 		}
 		
-		public void ShowRecord(uint id) {
+		public void ShowObject(uint id) {
 			bool sameObject=ConstantTable.GetInt(20928)!=0;
 			if(id==objectId) {
 				sameObject=ConstantTable.GetInt(20932)!=0;
@@ -230,11 +230,11 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			} else {
 				RefreshStyles(ConstantTable.GetInt(21200)!=0);
 			}
-			RefreshChoices(ConstantTable.GetInt(21204)!=0);
+			RefreshChangePoints(ConstantTable.GetInt(21204)!=0);
 			updating = ConstantTable.GetInt(21208)!=0;
 		}
 			
-		public void RefreshChoices(bool keepItems) {
+		public void RefreshChangePoints(bool keepItems) {
 			bool wasUpdating = updating;
 			
 			updating = ConstantTable.GetInt(21212)!=0;
@@ -272,7 +272,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 					durationComboBox.Items.Add(entry);
 				}
 				
-				if((start <= host.UiScale) || (index < ConstantTable.GetInt(21248))) {
+				if((start <= host.PlayheadTime) || (index < ConstantTable.GetInt(21248))) {
 					selectedText=entry;
 					
 					if(index < ConstantTable.GetInt(21252)) {
@@ -287,7 +287,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				updating = wasUpdating;
 				
 				if(durationIndex!=selectedIndex) {
-					parentView.ApplyWindowState(objectId);
+					parentView.ShowDisplayObject(objectId);
 				}
 			} else {
 				durationIndex=selectedIndex;
@@ -325,7 +325,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				if(NativeSettings.DispObjApi.DispObjRename(objectId,nameTextBox.Text)!=0) {
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}
-				host.RefreshSourceList(objectId);
+				host.RefreshObjectList(objectId);
 				handle=NativeSettings.DispObjApi.DispObjGet(objectId);
 				param=(DispObjParam)Marshal.PtrToStructure(handle, typeof(DispObjParam));
 			}
@@ -446,7 +446,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			
 			CommitChanges();
-			host.RefreshSourceList((uint)ConstantTable.GetInt(21372)); 
+			host.RefreshObjectList((uint)ConstantTable.GetInt(21372)); 
 		}
 		
 		void styleComboBox_SelectedIndexChanged(object sender, EventArgs e) {
@@ -493,7 +493,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 
 			ApplyChanges();
-			parentView.RefreshChildStates();
+			parentView.RefreshObjectPanels();
 		}
 
 		void saveStyleButton_Click(object sender, EventArgs e) {
@@ -529,7 +529,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			
 			CommitChanges();
-			parentView.RefreshChildStates();
+			parentView.RefreshObjectPanels();
 		}
 		
 		void inputSettingsButton_Click(object sender, EventArgs e) {
@@ -542,18 +542,18 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			DispObjParam param=(DispObjParam)Marshal.PtrToStructure(handle, typeof(DispObjParam));
 			host.ShowInputSettings(param.Selected);
-			parentView.RefreshChildStates();
+			parentView.RefreshObjectPanels();
 		}
 		
 		void addDurationButton_Click(object sender, EventArgs e) {
 			NativeSettings.MainPreviewApi.MainPreviewStop();
-			host.CommitPending();
+			host.TakePlayheadFromPreview();
 			
 			bool canceled = ConstantTable.GetInt(21424)!=0;
 			string enteredText = host.ShowInputDialog(StringTable.Get(10435),
 									StringTable.Get(36677),
 									StringTable.Get(10630),
-									NativeSettings.TimeConvertApi.TimeSecondsToString(host.UiScale),
+									NativeSettings.TimeConvertApi.TimeSecondsToString(host.PlayheadTime),
 									(InputDialog.InputKind)ConstantTable.GetInt(21428),
 									ref canceled);
 		
@@ -584,11 +584,11 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			
 			durationIndex=newIndex;
-			host.UiScale = NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(objectId,durationIndex);
+			host.PlayheadTime = NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(objectId,durationIndex);
 			
 			ApplyChanges();
 			
-			ShowRecord(objectId);
+			ShowObject(objectId);
 		}
 		
 		void removeDurationButton_Click(object sender, EventArgs e) {
@@ -601,7 +601,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 			
 			NativeSettings.MainPreviewApi.MainPreviewStop();
-			host.CommitPending();
+			host.TakePlayheadFromPreview();
 			
 			DialogResult answer = 
 				MessageBox.Show(StringTable.Get(36856), 
@@ -621,14 +621,14 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			}
 
 			ApplyChanges();
-			parentView.ApplyWindowState(objectId);
+			parentView.ShowDisplayObject(objectId);
 		}
 		
 		void durationComboBox_SelectedIndexChanged(object sender, EventArgs e) {
 			if(updating) {
 				return;
 			}
-			host.CommitPending();
+			host.TakePlayheadFromPreview();
 			
 			string selectedText="";
 			if(durationComboBox.SelectedItem!=null) {
@@ -653,10 +653,10 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			durationIndex=newIndex;
 
 			NativeSettings.MainPreviewApi.MainPreviewStop();
-			host.UiScale = NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(objectId,durationIndex);
+			host.PlayheadTime = NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(objectId,durationIndex);
 
 			ApplyChanges();
-			parentView.ApplyWindowState(objectId);
+			parentView.ShowDisplayObject(objectId);
 		}
 
 		void flagsLabel_Click(object sender, EventArgs e) {
@@ -676,11 +676,11 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			DialogResult result=dialog.ShowDialog();
 			
 			if((int)result==ConstantTable.GetInt(21508)) {
-				if(dialog.AllowAdjustment) {
-					if(dialog.AllowOverwrite) {
-						host.CommitPending();
+				if(dialog.TimeChanged) {
+					if(dialog.ChangePointsOverwritten) {
+						host.TakePlayheadFromPreview();
 					} else {
-						host.UiScale = NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(originalObjectId,originalDurationIndex);
+						host.PlayheadTime = NativeSettings.TimelineDispObjApi.TimelineDispObjGetStart(originalObjectId,originalDurationIndex);
 					}
 				}
 				
@@ -688,7 +688,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 				
 				uint previousObjectId=objectId;
 				objectId=(uint)ConstantTable.GetInt(21512);
-				ShowRecord(previousObjectId);
+				ShowObject(previousObjectId);
 			}
 			dialog.Dispose();
 		}
@@ -699,7 +699,7 @@ using InputInfo = App.NativeSettings.InputApi.InputInfo;
 			
 			NativeSettings.ProjectApi.ProjectSetUndoPoint();
 			MainForm4 bitmapEditor=new MainForm4();
-			bitmapEditor.SetDocument(objectId);
+			bitmapEditor.SetObject(objectId);
 			bitmapEditor.ShowDialog();
 			bitmapEditor.Dispose();
 			

@@ -164,7 +164,7 @@ namespace App
                 NativeSettings.MessageApi.MessageDisplayLast();
                 return;
             }
-            RefreshSourceList(objectId);
+            RefreshObjectList(objectId);
             IsDirty = true;
             UpdateTitle();
             ObjectList.SelectedItems.Clear();
@@ -214,7 +214,7 @@ namespace App
                 NativeSettings.MessageApi.MessageDisplayLast();
                 return;
             }
-            RefreshSourceList(objectId);
+            RefreshObjectList(objectId);
             IsDirty = true;
             UpdateTitle();
             ObjectList.SelectedItems.Clear();

@@ -41,22 +41,22 @@ namespace App
 
          uint showInfo = (uint)AppStartup.ReadIntSetting(StringTable.GetString(27283), ConstantTable.GetInt(31672));
          uint viewMode = (uint)AppStartup.ReadIntSetting(StringTable.GetString(51552), ConstantTable.GetInt(31676));
-         Level = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31069), ConstantTable.GetInt(31680));
-         Scale = AppStartup.ReadIntSetting(StringTable.GetString(31098), ConstantTable.GetInt(31684)) / ConstantTable.GetFloat(31688);
+         PreviewQuality = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31069), ConstantTable.GetInt(31680));
+         PreviewFrameRate = AppStartup.ReadIntSetting(StringTable.GetString(31098), ConstantTable.GetInt(31684)) / ConstantTable.GetFloat(31688);
 
          uint previewWidth = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31131), defaultPreviewWidth);
          uint previewHeight = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31148), defaultPreviewHeight);
 
-         Priority = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31198), ConstantTable.GetInt(31692));
-         State = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31165), ConstantTable.GetInt(31696));
+         PreviewAudioMode = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31198), ConstantTable.GetInt(31692));
+         PreviewAudioRate = (uint)AppStartup.ReadIntSetting(StringTable.GetString(31165), ConstantTable.GetInt(31696));
 
          uint storedBuild = (uint)AppStartup.ReadIntSetting(StringTable.GetString(51579), ConstantTable.GetInt(31700));
          if (storedBuild < (uint)ConstantTable.GetInt(31704))
          {
-            if ((int)Level != ConstantTable.GetInt(31708) && Level > (uint)ConstantTable.GetInt(31712))
+            if ((int)PreviewQuality != ConstantTable.GetInt(31708) && PreviewQuality > (uint)ConstantTable.GetInt(31712))
             {
-               Level = (uint)ConstantTable.GetInt(31716);
-               AppStartup.WriteIntSetting(StringTable.GetString(31069), (int)Level);
+               PreviewQuality = (uint)ConstantTable.GetInt(31716);
+               AppStartup.WriteIntSetting(StringTable.GetString(31069), (int)PreviewQuality);
             }
             uint storedLevel = (uint)AppStartup.ReadIntSetting(StringTable.GetString(20583), ConstantTable.GetInt(31720));
             if ((int)storedLevel != ConstantTable.GetInt(31724) && storedLevel > (uint)ConstantTable.GetInt(31728))
@@ -138,25 +138,25 @@ namespace App
          {
             viewMode = (uint)ConstantTable.GetInt(31948);
          }
-         if ((Level < (uint)ConstantTable.GetInt(31952) || Level >= (uint)ConstantTable.GetInt(31956)))
+         if ((PreviewQuality < (uint)ConstantTable.GetInt(31952) || PreviewQuality >= (uint)ConstantTable.GetInt(31956)))
          {
-            Level = (uint)ConstantTable.GetInt(31960);
+            PreviewQuality = (uint)ConstantTable.GetInt(31960);
          }
-         if ((Scale < ConstantTable.GetFloat(31964)) || (Scale > ConstantTable.GetFloat(31968)))
+         if ((PreviewFrameRate < ConstantTable.GetFloat(31964)) || (PreviewFrameRate > ConstantTable.GetFloat(31968)))
          {
-            Scale = ConstantTable.GetFloat(31972);
+            PreviewFrameRate = ConstantTable.GetFloat(31972);
          }
          if ((previewWidth < (uint)ConstantTable.GetInt(31976)) || (previewHeight < (uint)ConstantTable.GetInt(31980)) || (previewWidth > DisplayWidth) || (previewHeight > DisplayHeight))
          {
             previewWidth = (uint)ConstantTable.GetInt(31984);
             previewHeight = (uint)ConstantTable.GetInt(31988);
          }
-         if ((Priority < (uint)ConstantTable.GetInt(31992) || Priority >= (uint)ConstantTable.GetInt(31996)))
+         if ((PreviewAudioMode < (uint)ConstantTable.GetInt(31992) || PreviewAudioMode >= (uint)ConstantTable.GetInt(31996)))
          {
-            Priority = (uint)ConstantTable.GetInt(32000);
+            PreviewAudioMode = (uint)ConstantTable.GetInt(32000);
          }
 
-         uint currentState = State;
+         uint currentState = PreviewAudioRate;
          bool knownState;
          if (currentState <= (uint)ConstantTable.GetInt(32004))
          {
@@ -168,11 +168,11 @@ namespace App
          }
          if (!knownState)
          {
-            State = (uint)ConstantTable.GetInt(32028);
+            PreviewAudioRate = (uint)ConstantTable.GetInt(32028);
          }
 
          ApplyViewMode(viewMode);
-         SetWindowPosition(ConstantTable.GetInt(32032) != 0, previewWidth, previewHeight);
+         SetPreviewSize(ConstantTable.GetInt(32032) != 0, previewWidth, previewHeight);
          RefreshCounter -= ConstantTable.GetInt(32036);
          CenterToScreen();
 
@@ -202,7 +202,7 @@ namespace App
                OptionsForm2 optionsForm = new OptionsForm2();
                AddOwnedForm(optionsForm);
                DialogResult result = optionsForm.ShowDialog();
-               uint level = optionsForm.Level;
+               uint level = optionsForm.ReportLevel;
                RemoveOwnedForm(optionsForm);
                optionsForm.Dispose();
                Cursor.Current = Cursors.WaitCursor;

@@ -9,15 +9,15 @@ namespace App
 		public string AppTitle;
 		public bool IsDirty;
 		public bool IsVerbose;
-		public float UiScale;
-		public new float Scale;
-		public uint Level;
-		public uint State;
-		public uint Priority;
+		public float PlayheadTime;
+		public float PreviewFrameRate;
+		public uint PreviewQuality;
+		public uint PreviewAudioRate;
+		public uint PreviewAudioMode;
 		public bool ShowTooltips;
 		public bool AutoSave;
-		public uint PageWidth;
-		public uint PageHeight;
+		public uint PreviewWidth;
+		public uint PreviewHeight;
 		internal bool EnableLogging;
 		internal uint optionFlags;
 		internal int RefreshCounter;
@@ -143,7 +143,7 @@ namespace App
 
 			ScaleListColumns();
 			IsDirty = false;
-			UiScale = .6F;
+			PlayheadTime = .6F;
 			SplitListsInHalf(sender, e);
 			ApplyStartupSettings();
 			autoSaveEnabled = false;
@@ -224,10 +224,10 @@ namespace App
 			TopMost = menuItemTopMost.Checked;
 		}
 
-		internal void SetWindowPosition(bool reinitialize, uint width, uint height)
+		internal void SetPreviewSize(bool reinitialize, uint width, uint height)
 		{
-			PageWidth = width;
-			PageHeight = height;
+			PreviewWidth = width;
+			PreviewHeight = height;
 			if (preview != null && !preview.IsDisposed)
 			{
 				preview.ClientSize = new System.Drawing.Size((int)width, (int)height);
@@ -237,7 +237,7 @@ namespace App
 
 		void InitializePreview()
 		{
-			if (NativeSettings.MainPreviewApi.MainPreviewInit(preview.Handle, PageWidth, PageHeight, 0, 0, NativeSettings.ProjectApi.ProjectGetLength(0), 0, 0) != 0)
+			if (NativeSettings.MainPreviewApi.MainPreviewInit(preview.Handle, PreviewWidth, PreviewHeight, 0, 0, NativeSettings.ProjectApi.ProjectGetLength(0), 0, 0) != 0)
 			{
 				NativeSettings.MessageApi.MessageDisplayLast();
 			}
@@ -248,9 +248,9 @@ namespace App
 			if (preview == null || preview.IsDisposed)
 			{
 				preview = new SplashForm(this);
-				preview.FormClosed += (s, args) => { NativeSettings.MainPreviewApi.MainPreviewStop(); CommitPending(); };
+				preview.FormClosed += (s, args) => { NativeSettings.MainPreviewApi.MainPreviewStop(); TakePlayheadFromPreview(); };
 			}
-			preview.ClientSize = new System.Drawing.Size((int)PageWidth, (int)PageHeight);
+			preview.ClientSize = new System.Drawing.Size((int)PreviewWidth, (int)PreviewHeight);
 			preview.Show();
 			InitializePreview();
 			playheadTimer.Enabled = true;
@@ -258,13 +258,13 @@ namespace App
 
 		void playheadTimer_Tick(object sender, EventArgs e)
 		{
-			UiScale = NativeSettings.MainPreviewApi.MainPreviewGetTime();
+			PlayheadTime = NativeSettings.MainPreviewApi.MainPreviewGetTime();
 			UpdateTitle();
 		}
 
-		public void CommitPending()
+		public void TakePlayheadFromPreview()
 		{
-			UiScale = NativeSettings.MainPreviewApi.MainPreviewGetTime();
+			PlayheadTime = NativeSettings.MainPreviewApi.MainPreviewGetTime();
 			playheadTimer.Enabled = false;
 			UpdateTitle();
 		}
@@ -299,7 +299,7 @@ namespace App
 		void RefreshLists()
 		{
 			RefreshInputList(0);
-			RefreshSourceList(0);
+			RefreshObjectList(0);
 		}
 
 		void LoadProject(string fileName, bool changed = false)
@@ -323,7 +323,7 @@ namespace App
 		void UpdateTitle()
 		{
 			Text = AppTitle + " - " + BaseFileName + (IsDirty ? " *" : "");
-			statusLabel.Text = InputList.Items.Count + " inputs, " + ObjectList.Items.Count + " display objects, playhead at " + UiScale.ToString("0.0") + " s";
+			statusLabel.Text = InputList.Items.Count + " inputs, " + ObjectList.Items.Count + " display objects, playhead at " + PlayheadTime.ToString("0.0") + " s";
 		}
 
 		void DeleteSelectedObjects(object sender, EventArgs e)
@@ -341,7 +341,7 @@ namespace App
 					NativeSettings.MessageApi.MessageDisplayLast();
 				}
 			}
-			RefreshSourceList(0);
+			RefreshObjectList(0);
 			IsDirty = true;
 			UpdateTitle();
 		}
@@ -412,7 +412,7 @@ namespace App
 			{
 				dialog.ShowDialog();
 			}
-			if (NativeSettings.ShowHelpOnOpen)
+			if (NativeSettings.CloseAfterExport)
 			{
 				Close();
 			}
@@ -472,7 +472,7 @@ namespace App
 			}
 			NativeSettings.TemplateApi.TemplateImportEnd();
 			RefreshInputList(0);
-			RefreshSourceList(0);
+			RefreshObjectList(0);
 			IsDirty = true;
 			UpdateTitle();
 		}
@@ -482,7 +482,7 @@ namespace App
 			NativeSettings.ProjectApi.ProjectUndo();
 			NativeSettings.MessageApi.MessageDisplayLast();
 			RefreshInputList(0);
-			RefreshSourceList(0);
+			RefreshObjectList(0);
 			UpdateTimelineSelection();
 			IsDirty = true;
 			UpdateTitle();
@@ -503,11 +503,11 @@ namespace App
 				inputSettingsForm = new ColorEditorForm(this);
 				AddOwnedForm(inputSettingsForm);
 			}
-			inputSettingsForm.ApplyNativeParameters(inputId, UiScale);
+			inputSettingsForm.ApplyNativeParameters(inputId, PlayheadTime);
 			if (inputSettingsForm.ShowDialog() == DialogResult.OK)
 			{
 				RefreshInputList(1);
-				RefreshSourceList(0);
+				RefreshObjectList(0);
 				IsDirty = true;
 				UpdateTitle();
 			}
@@ -530,10 +530,10 @@ namespace App
 		{
 			using (OptionsForm wizard = new OptionsForm())
 			{
-				wizard.ApplyFlags(SelectedInputId(1));
+				wizard.LoadOptions(SelectedInputId(1));
 				if (wizard.ShowDialog() == DialogResult.OK)
 				{
-					RefreshSourceList(0);
+					RefreshObjectList(0);
 					RefreshPreview();
 					IsDirty = true;
 					UpdateTitle();
@@ -546,11 +546,11 @@ namespace App
 			NativeSettings.ProjectApi.ProjectSetUndoPoint();
 			using (ProcessPickerForm picker = new ProcessPickerForm(this))
 			{
-				picker.LoadProcesses((byte)SelectedInputId(NativeSettings.DispObjApi.SpecialInput));
+				picker.LoadInputs((byte)SelectedInputId(NativeSettings.DispObjApi.SpecialInput));
 				picker.ShowDialog();
-				if (picker.selectedProcessId != 0)
+				if (picker.newObjectId != 0)
 				{
-					RefreshSourceList(picker.selectedProcessId);
+					RefreshObjectList(picker.newObjectId);
 					IsDirty = true;
 					UpdateTitle();
 				}
@@ -594,7 +594,7 @@ namespace App
 				dispObjForm = new MainForm3(this);
 				AddOwnedForm(dispObjForm);
 			}
-			dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(ObjectList.SelectedItems[0].Text));
+			dispObjForm.ShowDisplayObject(NativeSettings.DispObjApi.DispObjFind(ObjectList.SelectedItems[0].Text));
 			dispObjForm.Left = Math.Max(0, Math.Min(Right, Screen.FromControl(this).WorkingArea.Right - dispObjForm.Width));
 			dispObjForm.Top = Top;
 			dispObjForm.Show();
@@ -613,7 +613,7 @@ namespace App
 			}
 			if (dispObjForm != null && !dispObjForm.IsDisposed && dispObjForm.Visible)
 			{
-				dispObjForm.ApplyWindowState(id);
+				dispObjForm.ShowDisplayObject(id);
 			}
 		}
 
@@ -621,7 +621,7 @@ namespace App
 		{
 			if (ObjectList.SelectedItems.Count > 0 && dispObjForm != null && !dispObjForm.IsDisposed && dispObjForm.Visible)
 			{
-				dispObjForm.ApplyWindowState(NativeSettings.DispObjApi.DispObjFind(ObjectList.SelectedItems[0].Text));
+				dispObjForm.ShowDisplayObject(NativeSettings.DispObjApi.DispObjFind(ObjectList.SelectedItems[0].Text));
 			}
 		}
 
@@ -659,7 +659,7 @@ namespace App
 			InputList.EndUpdate();
 		}
 
-		internal void RefreshSourceList(uint selectId)
+		internal void RefreshObjectList(uint selectId)
 		{
 			ObjectList.BeginUpdate();
 			ObjectList.Items.Clear();

@@ -31,11 +31,11 @@ namespace App
 			InitializeComponent();
 		}
 
-        public void ApplyWindowState(UInt32 handle)
+        public void ShowDisplayObject(UInt32 handle)
         {
             if (handle == this.currentHandle)
             {
-                RefreshChildStates();
+                RefreshObjectPanels();
                 return;
             }
             this.currentHandle = handle;
@@ -60,27 +60,27 @@ namespace App
             ShowObjectPanels();
         }
 
-        public void RefreshChildStates()
+        public void RefreshObjectPanels()
         {
             if ((null != this.inventoryForm) && (!this.inventoryForm.IsDisposed) && this.inventoryForm.Visible)
             {
-                this.inventoryForm.ShowRecord(this.currentHandle);
+                this.inventoryForm.ShowObject(this.currentHandle);
             }
             if ((null != this.valueEditorForm) && (!this.valueEditorForm.IsDisposed) && this.valueEditorForm.Visible)
             {
-                this.valueEditorForm.SelectDevice(this.currentHandle);
+                this.valueEditorForm.SelectDisplayObject(this.currentHandle);
             }
             if ((null != this.deviceSettingsForm) && (!this.deviceSettingsForm.IsDisposed) && this.deviceSettingsForm.Visible)
             {
-                this.deviceSettingsForm.RefreshFromHandle(this.currentHandle);
+                this.deviceSettingsForm.LoadObject(this.currentHandle);
             }
             if ((null != this.optionsForm) && (!this.optionsForm.IsDisposed) && this.optionsForm.Visible)
             {
-                this.optionsForm.LoadDeviceState(this.currentHandle);
+                this.optionsForm.LoadPipOptions(this.currentHandle);
             }
             if ((null != this.settingsForm) && (!this.settingsForm.IsDisposed) && this.settingsForm.Visible)
             {
-                this.settingsForm.LoadFromHandle(this.currentHandle);
+                this.settingsForm.LoadTextStyle(this.currentHandle);
             }
         }
 
@@ -122,7 +122,7 @@ namespace App
             inventoryForm.MdiParent = this;
             inventoryForm.Left = ConstantTable.GetInt32(30896);
             inventoryForm.Top = currentHeightElem;
-            inventoryForm.ShowRecord(currentHandle);
+            inventoryForm.ShowObject(currentHandle);
             inventoryForm.Show();
             if (inventoryForm.FormHeight < ConstantTable.GetInt32(30900))
             {
@@ -141,7 +141,7 @@ namespace App
                 optionsForm.MdiParent = this;
                 optionsForm.Left = ConstantTable.GetInt32(30908);
                 optionsForm.Top = currentHeightElem;
-                optionsForm.LoadDeviceState(currentHandle);
+                optionsForm.LoadPipOptions(currentHandle);
                 optionsForm.Show();
                 currentHeightElem += optionsForm.Height;
             }
@@ -165,13 +165,13 @@ namespace App
                 settingsForm.MdiParent = this;
                 settingsForm.Left = ConstantTable.GetInt32(30932);
                 settingsForm.Top = currentHeightElem;
-                settingsForm.LoadFromHandle(currentHandle);
+                settingsForm.LoadTextStyle(currentHandle);
                 settingsForm.Show();
-                if (settingsForm.Revision < ConstantTable.GetInt32(30936))
+                if (settingsForm.FormHeight < ConstantTable.GetInt32(30936))
                 {
-                    settingsForm.Revision = settingsForm.Height;
+                    settingsForm.FormHeight = settingsForm.Height;
                 }
-                currentHeightElem += settingsForm.Revision;
+                currentHeightElem += settingsForm.FormHeight;
             }
             else if ((null != this.settingsForm) && (!this.settingsForm.IsDisposed))
             {
@@ -189,7 +189,7 @@ namespace App
                 valueEditorForm.MdiParent = this;
                 valueEditorForm.Left = ConstantTable.GetInt32(30944);
                 valueEditorForm.Top = currentHeightElem;
-                valueEditorForm.SelectDevice(currentHandle);
+                valueEditorForm.SelectDisplayObject(currentHandle);
                 valueEditorForm.Show();
                 currentHeightElem += valueEditorForm.Height;
             }
@@ -210,7 +210,7 @@ namespace App
                 deviceSettingsForm.MdiParent = this;
                 deviceSettingsForm.Left = ConstantTable.GetInt32(30956);
                 deviceSettingsForm.Top = currentHeightElem;
-                deviceSettingsForm.RefreshFromHandle(currentHandle);
+                deviceSettingsForm.LoadObject(currentHandle);
                 deviceSettingsForm.Show();
                 currentHeightElem += deviceSettingsForm.Height;
             }
@@ -247,7 +247,7 @@ namespace App
                {
                   if (inventoryForm.Visible)
                   {
-                     inventoryForm.RefreshChoices(ConstantTable.GetInt32(30980) != 0);
+                     inventoryForm.RefreshChangePoints(ConstantTable.GetInt32(30980) != 0);
                   }
                }
             }

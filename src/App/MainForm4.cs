@@ -59,7 +59,7 @@ namespace App
 
 		#region Public Methods
 
-		public void SetDocument(uint qipBmp)
+		public void SetObject(uint qipBmp)
 		{
 			//Initialize the bitmap pointer.
 			qip = qipBmp;

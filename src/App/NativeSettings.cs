@@ -51,7 +51,7 @@ namespace App
 
         // options
         public static bool UseSystemPalette = ConstantTable.Get(240) != 0;
-        public static bool ShowHelpOnOpen = ConstantTable.Get(244) != 0;
+        public static bool CloseAfterExport = ConstantTable.Get(244) != 0;
 
         // retrieve local data
         private static void ApplyOptions()

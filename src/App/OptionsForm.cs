@@ -18,7 +18,7 @@ namespace App
 
         ////////////////////////////////////////////////////////////////////////////////////////////
         // Load the wizard options for the given input into the dialog
-        public unsafe void ApplyFlags(uint input)
+        public unsafe void LoadOptions(uint input)
         {
             inputId = input;
             uint flags = (uint)ConstantTable.GetInt(39300);

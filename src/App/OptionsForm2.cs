@@ -7,7 +7,7 @@ namespace App
 {
     public class OptionsForm2 : Form
     {
-        public uint Level;
+        public uint ReportLevel;
         private bool updating;
         private IContainer components;
         private Label infoLabel;
@@ -26,14 +26,14 @@ namespace App
             updating = ConstantTable.GetInt(2004) != 0;
             if (NativeSettings.OemCode != 0 && NativeSettings.OemCode != ConstantTable.GetInt(2008))
             {
-                Level = (uint)ConstantTable.GetInt(2012);
+                ReportLevel = (uint)ConstantTable.GetInt(2012);
                 optionCheckBox.Checked = ConstantTable.GetInt(2016) != 0;
                 optionCheckBox.Visible = ConstantTable.GetInt(2020) != 0;
             }
             else
             {
-                Level = (uint)ConstantTable.GetInt(2024);
-                if (Level != 0)
+                ReportLevel = (uint)ConstantTable.GetInt(2024);
+                if (ReportLevel != 0)
                 {
                     optionCheckBox.Checked = ConstantTable.GetInt(2028) != 0;
                 }
@@ -51,11 +51,11 @@ namespace App
             if (updating) return;
             if (optionCheckBox.Checked)
             {
-                Level = (uint)ConstantTable.GetInt(2044);
+                ReportLevel = (uint)ConstantTable.GetInt(2044);
             }
             else
             {
-                Level = (uint)ConstantTable.GetInt(2048);
+                ReportLevel = (uint)ConstantTable.GetInt(2048);
             }
         }
 

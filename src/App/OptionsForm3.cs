@@ -15,7 +15,7 @@ namespace App
 			this.InitializeComponent();
 		}
 
-		public void LoadDeviceState(uint id)
+		public void LoadPipOptions(uint id)
 		{
 			this.objectId = id;
 			if (this.objectId == 0U)
@@ -119,7 +119,7 @@ namespace App
 				NativeSettings.DispObjApi.DispObjSetParam(this.objectId, mem);
 				Marshal.FreeHGlobal(mem);
 				this.host.RefreshPreview();
-				this.ownerForm.RefreshChildStates();
+				this.ownerForm.RefreshObjectPanels();
 			}
 		}
 

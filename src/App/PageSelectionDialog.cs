@@ -283,16 +283,16 @@ namespace App {
         {
             if
                 (
-                this.host.Level
+                this.host.PreviewQuality
                 <
                 (uint)ConstantTable.GetInt(15224)
                 ||
-                this.host.Level
+                this.host.PreviewQuality
                 >=
                 (uint)ConstantTable.GetInt(15228)
                 )
             {
-                this.host.Level
+                this.host.PreviewQuality
                 =
                     (uint)ConstantTable.GetInt(15232);
             }
@@ -302,7 +302,7 @@ namespace App {
                 (
                     int
                 )
-                this.host.Level
+                this.host.PreviewQuality
                 ==
                 ConstantTable.GetInt(15236)
                 )
@@ -318,14 +318,14 @@ namespace App {
                     (
                     int
                     )
-                    this.host.Level
+                    this.host.PreviewQuality
                     +
                     ConstantTable.GetInt(15244);
             }
 
             if
                 (
-                this.host.Scale
+                this.host.PreviewFrameRate
                 <=
                 ConstantTable.GetFloat(15248)
                 )
@@ -338,7 +338,7 @@ namespace App {
             }
             else if
                 (
-                this.host.Scale
+                this.host.PreviewFrameRate
                 <=
                 ConstantTable.GetFloat(15256)
                 )
@@ -351,7 +351,7 @@ namespace App {
             }
             else if
                 (
-                this.host.Scale
+                this.host.PreviewFrameRate
                 <=
                 ConstantTable.GetFloat(15264)
                 )
@@ -364,7 +364,7 @@ namespace App {
             }
             else if
                 (
-                this.host.Scale
+                this.host.PreviewFrameRate
                 <=
                 ConstantTable.GetFloat(15272)
                 )
@@ -377,7 +377,7 @@ namespace App {
             }
             else if
                 (
-                this.host.Scale
+                this.host.PreviewFrameRate
                 <=
                 ConstantTable.GetFloat(15280)
                 )
@@ -399,11 +399,11 @@ namespace App {
 
             if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15292)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15296)
                 )
@@ -416,11 +416,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15304)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15308)
                 )
@@ -433,11 +433,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15316)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15320)
                 )
@@ -450,11 +450,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15328)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15332)
                 )
@@ -467,11 +467,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15340)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15344)
                 )
@@ -484,11 +484,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15352)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15356)
                 )
@@ -501,11 +501,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15364)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15368)
                 )
@@ -518,11 +518,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15376)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15380)
                 )
@@ -535,11 +535,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15388)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15392)
                 )
@@ -552,11 +552,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15400)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15404)
                 )
@@ -569,11 +569,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15412)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15416)
                 )
@@ -586,11 +586,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15424)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15428)
                 )
@@ -603,11 +603,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15436)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15440)
                 )
@@ -620,11 +620,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15448)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15452)
                 )
@@ -637,11 +637,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15460)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15464)
                 )
@@ -654,11 +654,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15472)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15476)
                 )
@@ -671,11 +671,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15484)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15488)
                 )
@@ -688,11 +688,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15496)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15500)
                 )
@@ -705,11 +705,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15508)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15512)
                 )
@@ -722,11 +722,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15520)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15524)
                 )
@@ -739,11 +739,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15532)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15536)
                 )
@@ -756,11 +756,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15544)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15548)
                 )
@@ -773,11 +773,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15556)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15560)
                 )
@@ -790,11 +790,11 @@ namespace App {
             }
             else if
                 (
-                (int)this.host.PageWidth
+                (int)this.host.PreviewWidth
                 ==
                 ConstantTable.GetInt(15568)
                 &&
-                (int)this.host.PageHeight
+                (int)this.host.PreviewHeight
                 ==
                 ConstantTable.GetInt(15572)
                 )
@@ -817,7 +817,7 @@ namespace App {
             uint
             currentState
             =
-                this.host.State;
+                this.host.PreviewAudioRate;
 
             if
                 (
@@ -915,7 +915,7 @@ namespace App {
             switch
                 (
                 (NativeSettings.OutputState)
-                this.host.Priority
+                this.host.PreviewAudioMode
                 )
             {
                 case
@@ -1581,19 +1581,19 @@ namespace App {
 
 
 
-            this.host.Scale
+            this.host.PreviewFrameRate
             =
                 frameRate;
 
-            this.host.Level
+            this.host.PreviewQuality
             =
                 level;
 
-            this.host.State
+            this.host.PreviewAudioRate
             =
                 audioRate;
 
-            this.host.Priority
+            this.host.PreviewAudioMode
             =
                 (uint)
                 audioMode;
@@ -1614,7 +1614,7 @@ namespace App {
                     Cursors.WaitCursor;
 
 
-            this.host.SetWindowPosition
+            this.host.SetPreviewSize
             (
             ConstantTable.GetInt(15940)
                 !=

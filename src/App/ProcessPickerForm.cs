@@ -11,7 +11,7 @@ namespace App
 		private MainForm host;
 		private bool loading;
 		private System.ComponentModel.IContainer components;
-		public uint selectedProcessId = 0;
+		public uint newObjectId = 0;
 		public byte inputIndex = 0;
 		private System.Windows.Forms.ImageList imageList;
 		private System.Windows.Forms.GroupBox groupBox;
@@ -30,10 +30,10 @@ namespace App
 			InitializeComponent();
 		}
 
-		public void LoadProcesses(byte preselectedInput)
+		public void LoadInputs(byte preselectedInput)
 		{
 			loading = true;
-			selectedProcessId = 0;
+			newObjectId = 0;
 			inputIndex = preselectedInput;
 			inputComboBox.Items.Clear();
 			inputComboBox.Items.Add ("None");
@@ -112,7 +112,7 @@ namespace App
 
 		private void VideoButton_Click(System.Object sender, System.EventArgs e)
 		{
-			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.SecondaryObject,inputIndex);
+			newObjectId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.SecondaryObject,inputIndex);
 			
 			NativeSettings.MessageApi.MessageDisplayLast();
 
@@ -121,7 +121,7 @@ namespace App
 
 		private void AudioButton_Click(System.Object sender, System.EventArgs e)
 		{			
-			selectedProcessId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.PrimaryObject,inputIndex);
+			newObjectId = NativeSettings.DispObjApi.DispObjAdd (NativeSettings.ObjectType.PrimaryObject,inputIndex);
 			
 			NativeSettings.MessageApi.MessageDisplayLast();
 

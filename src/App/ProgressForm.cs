@@ -94,7 +94,7 @@ namespace App
 		{
 			timer.Enabled = false;
 			closeAtTheEndCheckBox.Checked = false;
-			NativeSettings.ShowHelpOnOpen = false;
+			NativeSettings.CloseAfterExport = false;
 			Cursor = Cursors.WaitCursor;
 			NativeSettings.OutputHandlerApi.OutputHandlerStop();
 			Cursor = Cursors.Default;
@@ -149,7 +149,7 @@ namespace App
 				if ((elapsed > 0f) || (rangeLength < 0.1f))
 				{
 					timer.Enabled = false;
-					NativeSettings.ShowHelpOnOpen = closeAtTheEndCheckBox.Checked;
+					NativeSettings.CloseAfterExport = closeAtTheEndCheckBox.Checked;
 					if (showDoneMessage)
 					{
 						if (!closeAtTheEndCheckBox.Checked)

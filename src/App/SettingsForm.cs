@@ -19,7 +19,7 @@ namespace App {
         
         private uint objectId = ((uint)(ConstantTable.GetInt(14524)));
         
-        public int Revision;
+        public int FormHeight;
         
         private System.ComponentModel.IContainer components = null;
         
@@ -67,7 +67,7 @@ namespace App {
             this.InitializeComponent();
         }
         
-        public void LoadFromHandle(uint id) {
+        public void LoadTextStyle(uint id) {
             this.objectId = id;
             if ((((int)(this.objectId)) == ConstantTable.GetInt(13620))) {
                 return;
@@ -201,7 +201,7 @@ namespace App {
             int result = NativeSettings.DispObjApi.DispObjSetParam(this.objectId, pointer);
             System.Runtime.InteropServices.Marshal.FreeHGlobal(pointer);
             this.host.RefreshPreview();
-            this.owner.RefreshChildStates();
+            this.owner.RefreshObjectPanels();
         }
         
         private void SettingsForm_Load(object sender, System.EventArgs e) {

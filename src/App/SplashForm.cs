@@ -35,7 +35,7 @@ namespace App
 					NativeSettings.MainPreviewApi.MainPreviewStop();
 					return;
 				}
-				NativeSettings.MainPreviewApi.MainPreviewRun(host.UiScale, host.Scale, host.Level);
+				NativeSettings.MainPreviewApi.MainPreviewRun(host.PlayheadTime, host.PreviewFrameRate, host.PreviewQuality);
 			}
 			else {
 				Close();

@@ -41,7 +41,7 @@ namespace App
             return box;
         }
 
-        public void SelectDevice(uint dispObjId)
+        public void SelectDisplayObject(uint dispObjId)
         {
             this.dispObjId = dispObjId;
             if (this.dispObjId == 0)

@@ -103,8 +103,8 @@ namespace App.Tests
             AppStartup.WriteIntSetting("Options", 1 | 128);
             using (MainForm window = Program.ShowMainWindow(""))
             {
-                Assert.Equal(4u, window.Level);
-                Assert.Equal(44100u, window.State);
+                Assert.Equal(4u, window.PreviewQuality);
+                Assert.Equal(44100u, window.PreviewAudioRate);
                 Assert.Equal(View.SmallIcon, window.InputList.View);
                 Assert.True(window.menuItemSmallIcons.Checked);
                 Assert.True(window.menuItemTopMost.Checked);
@@ -117,11 +117,11 @@ namespace App.Tests
             AppStartup.WriteIntSetting("PreviewW", 20);
             using (MainForm window = Program.ShowMainWindow(""))
             {
-                Assert.Equal(2u, window.Level);
-                Assert.Equal(22050u, window.State);
-                Assert.Equal(30f, window.Scale);
-                Assert.Equal(640u, window.PageWidth);
-                Assert.Equal(360u, window.PageHeight);
+                Assert.Equal(2u, window.PreviewQuality);
+                Assert.Equal(22050u, window.PreviewAudioRate);
+                Assert.Equal(30f, window.PreviewFrameRate);
+                Assert.Equal(640u, window.PreviewWidth);
+                Assert.Equal(360u, window.PreviewHeight);
             }
         }
     }

@@ -153,7 +153,7 @@ namespace App.Tests
             Get<NumericUpDown>(level, "numericValue").Value = 1000;
             Assert.Equal(new[] { 9, 1000 }, new int[] { Object(4).Readonly, Object(4).Layer });
             TestSetAppEdition(1);
-            level.RefreshFromHandle(4);
+            level.LoadObject(4);
             Assert.False(Get<GroupBox>(level, "groupBoxAdjust").Enabled);
         }
 

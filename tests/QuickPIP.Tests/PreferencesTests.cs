@@ -59,12 +59,12 @@ namespace App.Tests
             {
                 window.preferencesMenuItem.PerformClick();
             }
-            Assert.Equal(480u, window.PageWidth);
-            Assert.Equal(360u, window.PageHeight);
-            Assert.Equal(15f, window.Scale);
-            Assert.Equal(44100u, window.State);
-            Assert.Equal(2u, window.Priority);
-            Assert.Equal(4u, window.Level);
+            Assert.Equal(480u, window.PreviewWidth);
+            Assert.Equal(360u, window.PreviewHeight);
+            Assert.Equal(15f, window.PreviewFrameRate);
+            Assert.Equal(44100u, window.PreviewAudioRate);
+            Assert.Equal(2u, window.PreviewAudioMode);
+            Assert.Equal(4u, window.PreviewQuality);
             Assert.True(window.AutoSave);
             Assert.Equal(15000, AppStartup.ReadIntSetting("PreviewFrameRate", 0));
 
@@ -73,9 +73,9 @@ namespace App.Tests
             using (MainForm next = Program.ShowMainWindow(""))
             using (PageSelectionDialog dialog = Open(next))
             {
-                Assert.Equal(480u, next.PageWidth);
-                Assert.Equal(4u, next.Level);
-                Assert.Equal(15f, next.Scale);
+                Assert.Equal(480u, next.PreviewWidth);
+                Assert.Equal(4u, next.PreviewQuality);
+                Assert.Equal(15f, next.PreviewFrameRate);
                 Assert.True(Find<RadioButton>(dialog, "480 x 360").Checked);
                 Assert.True(Find<RadioButton>(dialog, "15 fps").Checked);
                 Assert.True(Find<RadioButton>(dialog, "44 kHz").Checked);
@@ -93,8 +93,8 @@ namespace App.Tests
                 Find<Button>(dialog, "Cancel").PerformClick();
                 Assert.Equal(DialogResult.Cancel, dialog.DialogResult);
             }
-            Assert.Equal(640u, window.PageWidth);
-            Assert.Equal(30f, window.Scale);
+            Assert.Equal(640u, window.PreviewWidth);
+            Assert.Equal(30f, window.PreviewFrameRate);
             Assert.Equal(0, AppStartup.ReadIntSetting("PreviewW", 0));
         }
 
@@ -110,25 +110,25 @@ namespace App.Tests
             foreach (string size in sizes)
             {
                 string[] parts = size.Split('x');
-                window.PageWidth = uint.Parse(parts[0]);
-                window.PageHeight = uint.Parse(parts[1]);
+                window.PreviewWidth = uint.Parse(parts[0]);
+                window.PreviewHeight = uint.Parse(parts[1]);
                 using (PageSelectionDialog dialog = Open(window))
                 {
                     Assert.True(Find<RadioButton>(dialog, size).Checked, size);
-                    window.PageWidth = window.PageHeight = 0;
+                    window.PreviewWidth = window.PreviewHeight = 0;
                     Find<Button>(dialog, "OK").PerformClick();
                 }
-                Assert.Equal(size, window.PageWidth + " x " + window.PageHeight);
+                Assert.Equal(size, window.PreviewWidth + " x " + window.PreviewHeight);
             }
             foreach (float fps in new[] { 5f, 10f, 15f, 20f, 25f, 30f })
             {
-                window.Scale = fps;
+                window.PreviewFrameRate = fps;
                 using (PageSelectionDialog dialog = Open(window))
                 {
                     Assert.True(Find<RadioButton>(dialog, fps + " fps").Checked);
                     Find<Button>(dialog, "OK").PerformClick();
                 }
-                Assert.Equal(fps, window.Scale);
+                Assert.Equal(fps, window.PreviewFrameRate);
                 Assert.Equal((int)(fps * 1000), AppStartup.ReadIntSetting("PreviewFrameRate", 0));
             }
         }
@@ -138,15 +138,15 @@ namespace App.Tests
         {
             foreach (uint level in new uint[] { 5, 0, 4 })
             {
-                window.Level = level;
+                window.PreviewQuality = level;
                 using (PageSelectionDialog dialog = Open(window))
                 {
                     TrackBar slider = dialog.Controls.OfType<TrackBar>().Single();
                     Assert.Equal(level == 5 ? 0 : (int)level + 1, slider.Value);
-                    window.Level = 99;
+                    window.PreviewQuality = 99;
                     Find<Button>(dialog, "OK").PerformClick();
                 }
-                Assert.Equal(level, window.Level);
+                Assert.Equal(level, window.PreviewQuality);
             }
         }
 
@@ -161,7 +161,7 @@ namespace App.Tests
             keyPress.Invoke(preview, new object[] { new KeyPressEventArgs(' ') });
             Assert.Equal(1u, NativeSettings.MainPreviewApi.MainPreviewIsRunning());
             for (int i = 0; i < 5; i++) { Thread.Sleep(100); Application.DoEvents(); }
-            Assert.True(window.UiScale > 0.3f);
+            Assert.True(window.PlayheadTime > 0.3f);
 
             keyPress.Invoke(preview, new object[] { new KeyPressEventArgs(' ') });
             Assert.Equal(0u, NativeSettings.MainPreviewApi.MainPreviewIsRunning());
@@ -170,7 +170,7 @@ namespace App.Tests
             keyPress.Invoke(preview, new object[] { new KeyPressEventArgs((char)27) });
             Application.DoEvents();
             Assert.True(preview.IsDisposed);
-            Assert.Equal(stopped, window.UiScale);
+            Assert.Equal(stopped, window.PlayheadTime);
             Assert.False(window.playheadTimer.Enabled);
         }
     }

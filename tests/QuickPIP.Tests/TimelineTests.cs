@@ -50,7 +50,7 @@ namespace App.Tests
             Click(2, 6);
             Assert.Equal(new[] { 2u, 1u }, new[] { Get<uint>(timeline, "selectedObject"), Get<uint>(timeline, "selectedItem") });
             Assert.True(window.ObjectList.Items[1].Selected);
-            Assert.InRange(window.UiScale, 5.9f, 6.1f);
+            Assert.InRange(window.PlayheadTime, 5.9f, 6.1f);
             Click(9, 6);
             Assert.Equal(0u, Get<uint>(timeline, "selectedObject"));
         }
@@ -116,7 +116,7 @@ namespace App.Tests
             Get<Button>(timeline, "zoomInButton").PerformClick();
             Assert.Equal(whole * 2, Get<float>(timeline, "zoom"));
             Click(1, 2.5f);
-            Assert.InRange(window.UiScale, 1.15f, 1.35f);
+            Assert.InRange(window.PlayheadTime, 1.15f, 1.35f);
             Get<Button>(timeline, "zoomOutButton").PerformClick();
             Get<Button>(timeline, "zoomOutButton").PerformClick();
             Assert.Equal(whole / 2, Get<float>(timeline, "zoom"));
