@@ -8,10 +8,10 @@ namespace App {
                 if (this.Visible && isDirty) {
                     isDrawingEnabled = ConstantTable.GetInt(27020) != 0;
                     if ((int)lastSample != ConstantTable.GetInt(27024)) {
-                        if (isGridVisible) {
+                        if (isDragging) {
                             NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27028), (uint)ConstantTable.GetInt(27032));
                         } else {
-                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27036), fillColor);
+                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27036), touchUpState);
                         }
                     }
                 }
@@ -39,7 +39,7 @@ namespace App {
         private void ApplyCurrentSample (object sender, System.EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
             if ((int)lastSample != ConstantTable.GetInt(27072)) {
-                NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27076), fillColor);
+                NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27076), touchUpState);
             }
             this.Cursor = Cursors.Default;
         }
@@ -76,16 +76,16 @@ namespace App {
                 Cursor.Current = Cursors.SizeAll;
                 dragStartX = e.X;
                 dragStartY = e.Y;
-                minPrice = hueUpDown.Value;
-                maxPrice = maxYInput.Value;
-                feeRate = channelRange.PosX - (marginLeftUpDown.Value + hueUpDown.Value);
-                discountRate = channelRange.PosY - (minYInput.Value + maxYInput.Value);
+                dragStartCropRight = hueUpDown.Value;
+                dragStartCropBottom = maxYInput.Value;
+                dragVisibleWidth = channelRange.PosX - (marginLeftUpDown.Value + hueUpDown.Value);
+                dragVisibleHeight = channelRange.PosY - (minYInput.Value + maxYInput.Value);
             }
         }
         private void OnPreviewMouseUp (object sender, System.Windows.Forms.MouseEventArgs e) {
             if (e.Button == (MouseButtons)ConstantTable.GetInt(27104)) {
                 Cursor.Current = Cursors.Default;
-                isGridVisible = ConstantTable.GetInt(27108) != 0;
+                isDragging = ConstantTable.GetInt(27108) != 0;
                 OnPollTick();
             }
         }
@@ -97,24 +97,24 @@ namespace App {
                 int dx = dragStartX - e.X;
                 int dy = dragStartY - e.Y;
                 updateDepth += ConstantTable.GetInt(27116);
-                decimal xs = minPrice + dx;
-                decimal ys = maxPrice + dy;
+                decimal xs = dragStartCropRight + dx;
+                decimal ys = dragStartCropBottom + dy;
                 if (xs < ConstantTable.GetInt(27120)) {
                     xs = ConstantTable.GetInt(27124);
-                } else if (xs + feeRate >= channelRange.PosX) {
-                    xs = channelRange.PosX - feeRate;
+                } else if (xs + dragVisibleWidth >= channelRange.PosX) {
+                    xs = channelRange.PosX - dragVisibleWidth;
                 }
                 if (ys < ConstantTable.GetInt(27128)) {
                     ys = ConstantTable.GetInt(27132);
-                } else if (ys + discountRate >= channelRange.PosY) {
-                    ys = channelRange.PosY - discountRate;
+                } else if (ys + dragVisibleHeight >= channelRange.PosY) {
+                    ys = channelRange.PosY - dragVisibleHeight;
                 }
                 NativeSettings.ClampNumericValue(hueUpDown, xs);
-                NativeSettings.ClampNumericValue(marginLeftUpDown, channelRange.PosX - (feeRate + xs));
+                NativeSettings.ClampNumericValue(marginLeftUpDown, channelRange.PosX - (dragVisibleWidth + xs));
                 NativeSettings.ClampNumericValue(maxYInput, ys);
-                NativeSettings.ClampNumericValue(minYInput, channelRange.PosY - (discountRate + ys));
+                NativeSettings.ClampNumericValue(minYInput, channelRange.PosY - (dragVisibleHeight + ys));
                 updateDepth -= ConstantTable.GetInt(27136);
-                isGridVisible = ConstantTable.GetInt(27140) != 0;
+                isDragging = ConstantTable.GetInt(27140) != 0;
                 OnPollTick();
                 if (!autoRefreshCheckBox.Checked) {
                     updateDepth += ConstantTable.GetInt(27144);

@@ -23,14 +23,14 @@ namespace App
 		private float opacity;
 		private uint lastSample;
 		private bool isDrawingEnabled;
-		private bool isGridVisible;
-		private uint fillColor;
+		private bool isDragging;
+		private uint touchUpState;
 		private int dragStartX;
 		private int dragStartY;
-		private decimal minPrice;
-		private decimal maxPrice;
-		private decimal feeRate;
-		private decimal discountRate;
+		private decimal dragStartCropRight;
+		private decimal dragStartCropBottom;
+		private decimal dragVisibleWidth;
+		private decimal dragVisibleHeight;
 		private bool isAutoSaveOn;
 		private bool isAdvancedMode;
 		private System.ComponentModel.IContainer components;
@@ -125,7 +125,7 @@ namespace App
 		{
 			minWidth = (uint)ConstantTable.Get(30300);
 			lastSample = (uint)ConstantTable.Get(30304);
-			fillColor = (uint)ConstantTable.Get(30308);
+			touchUpState = (uint)ConstantTable.Get(30308);
 			isAdvancedMode = ConstantTable.Get(30312) != 0;
 			context = mainForm;
 			InitializeComponent();
