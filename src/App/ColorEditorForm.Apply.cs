@@ -4,7 +4,7 @@ namespace App
 	{
 		private void SaveControlValues()
 		{
-			if (isProfileLoaded)
+			if (hasAudio)
 			{
 				imageHeader.Brightness = DecimalToByte.Convert(minimumUpDown.Value);
 				imageHeader.Contrast = (byte)hueScrollBar.Value;
@@ -29,7 +29,7 @@ namespace App
 					imageHeader.Saturation = (byte)ConstantTable.GetInt(26612);
 				}
 			}
-			if (isDirty)
+			if (hasVideo)
 			{
 				imageHeader.ChannelGreen = (byte)redScrollBar.Value;
 				imageHeader.ChannelBlue = (byte)blueScrollBar.Value;

@@ -15,7 +15,7 @@ namespace App {
             if((int) inputId != ConstantTable.GetInt(26276)) {
                 this.minWidth = inputId;
                 this.opacity = opacityValue;
-                this.isProfileLoaded = this.isDirty = (this.useDefaults = ConstantTable.GetInt(26280) != 0);
+                this.hasAudio = this.hasVideo = (this.hasTimeRange = ConstantTable.GetInt(26280) != 0);
                 ptr = NativeSettings.InputApi.InputGetMain(this.minWidth);
                 if(ptr == (IntPtr)ConstantTable.GetInt(26284)) {
                     NativeSettings.MessageApi.MessageDisplayLast();
@@ -51,29 +51,29 @@ namespace App {
             }
             switch(this.channelRange.Flags) {
                 case (byte) 1:
-                    this.isProfileLoaded = (ConstantTable.GetInt(26340) != 0);
-                    this.isDirty = (ConstantTable.GetInt(26344) != 0);
-                    this.useDefaults = (ConstantTable.GetInt(26348) != 0);
+                    this.hasAudio = (ConstantTable.GetInt(26340) != 0);
+                    this.hasVideo = (ConstantTable.GetInt(26344) != 0);
+                    this.hasTimeRange = (ConstantTable.GetInt(26348) != 0);
                     break;
                 case (byte) 2:
-                    this.isProfileLoaded = (ConstantTable.GetInt(26352) != 0);
-                    this.isDirty = (ConstantTable.GetInt(26356) != 0);
-                    this.useDefaults = (ConstantTable.GetInt(26360) != 0);
+                    this.hasAudio = (ConstantTable.GetInt(26352) != 0);
+                    this.hasVideo = (ConstantTable.GetInt(26356) != 0);
+                    this.hasTimeRange = (ConstantTable.GetInt(26360) != 0);
                     break;
                 case (byte) 3:
-                    this.isProfileLoaded = (ConstantTable.GetInt(26364) != 0);
-                    this.isDirty = (ConstantTable.GetInt(26368) != 0);
-                    this.useDefaults = (ConstantTable.GetInt(26372) != 0);
+                    this.hasAudio = (ConstantTable.GetInt(26364) != 0);
+                    this.hasVideo = (ConstantTable.GetInt(26368) != 0);
+                    this.hasTimeRange = (ConstantTable.GetInt(26372) != 0);
                     break;
                 default:
-                    this.isProfileLoaded = (ConstantTable.GetInt(26376) != 0);
-                    this.isDirty = (ConstantTable.GetInt(26380) != 0);
-                    this.useDefaults = (ConstantTable.GetInt(26384) != 0);
+                    this.hasAudio = (ConstantTable.GetInt(26376) != 0);
+                    this.hasVideo = (ConstantTable.GetInt(26380) != 0);
+                    this.hasTimeRange = (ConstantTable.GetInt(26384) != 0);
                     break;
             }
             this.versionLabel.Text = string.Concat(StringTable.Get(7736),NativeSettings.InputApi.InputKindNames[(int) this.channelRange.Flags],StringTable.Get(7733));
             this.authorLabel.Text = "";
-            if(this.useDefaults) {
+            if(this.hasTimeRange) {
                 this.versionLabel.Text = string.Concat(this.versionLabel.Text,StringTable.Get(10224),NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.Width),StringTable.Get(7733));
                 this.authorLabel.Text = string.Concat(this.authorLabel.Text,StringTable.Get(42478),NativeSettings.TimeConvertApi.TimeSecondsToString(this.channelRange.StartTime),StringTable.Get(7733));
                 num = this.channelRange.Duration;
@@ -86,7 +86,7 @@ namespace App {
             else {
                 this.testButton.Visible = (ConstantTable.GetInt(26392) != 0);
             }
-            if(this.isDirty) {
+            if(this.hasVideo) {
                 Label obj;
                 object[] parts;
                 obj = this.versionLabel;
@@ -98,7 +98,7 @@ namespace App {
                 parts[ConstantTable.GetInt(26416)] = this.channelRange.PosY;
                 obj.Text = string.Concat(parts);
             }
-            if(this.useDefaults || this.channelRange.Height > ConstantTable.GetFloat(26420)) {
+            if(this.hasTimeRange || this.channelRange.Height > ConstantTable.GetFloat(26420)) {
                 if(this.channelRange.Level != ConstantTable.GetInt(26424)) {
                     this.authorLabel.Text = string.Concat(this.authorLabel.Text,StringTable.Get(42536));
                 }
@@ -113,7 +113,7 @@ namespace App {
                 //
                 num2 = this.layoutGroupBox.Top + this.layoutGroupBox.Height;
                 num3 = this.okButton.Left + this.okButton.Width;
-                if(this.isProfileLoaded) {
+                if(this.hasAudio) {
                     this.colorGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26432));
                     this.colorGroupBox.Visible = (ConstantTable.GetInt(26436) != 0);
                     num2 = this.colorGroupBox.Top + this.colorGroupBox.Height;
@@ -121,7 +121,7 @@ namespace App {
                 else {
                     this.colorGroupBox.Visible = (ConstantTable.GetInt(26440) != 0);
                 }
-                if(this.isDirty) {
+                if(this.hasVideo) {
                     this.fontGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26444));
                     this.fontGroupBox.Visible = (ConstantTable.GetInt(26448) != 0);
                     num2 = this.fontGroupBox.Top + this.fontGroupBox.Height;

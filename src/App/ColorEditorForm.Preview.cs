@@ -5,7 +5,7 @@ namespace App {
     public partial class ColorEditorForm : Form {
         private void OnTimerTick (object sender, System.EventArgs e) {
             if (isDrawingEnabled) {
-                if (this.Visible && isDirty) {
+                if (this.Visible && hasVideo) {
                     isDrawingEnabled = ConstantTable.GetInt(27020) != 0;
                     if ((int)lastSample != ConstantTable.GetInt(27024)) {
                         if (isDragging) {

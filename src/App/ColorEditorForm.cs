@@ -13,9 +13,9 @@ namespace App
 		private uint minWidth;
 		private NativeSettings.InputApi.InputInfo channelRange;
 		private NativeSettings.InputApi.InputAdjust imageHeader;
-		private bool isProfileLoaded;
-		private bool isDirty;
-		private bool useDefaults;
+		private bool hasAudio;
+		private bool hasVideo;
+		private bool hasTimeRange;
 		private double scaleX;
 		private double scaleY;
 		private TrimDialog exportForm;
