@@ -122,9 +122,9 @@ namespace App
 		private void RefreshSettings()
 		{
 			SaveControlValues();
-			int mainResult = NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
-			int adjustResult = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
-			ApplyNativeParameters(minWidth, opacity);
+			int mainResult = NativeSettings.InputApi.InputSetMain(inputId, ref channelRange);
+			int adjustResult = NativeSettings.InputApi.InputSetAdjust(inputId, ref imageHeader);
+			ApplyNativeParameters(inputId, atSeconds);
 		}
 		
 		private void OnPollTick()
@@ -135,8 +135,8 @@ namespace App
 			}
 			updateDepth += ConstantTable.GetInt(26700);
 			SaveControlValues();
-			int mainResult = NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
-			int adjustResult = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
+			int mainResult = NativeSettings.InputApi.InputSetMain(inputId, ref channelRange);
+			int adjustResult = NativeSettings.InputApi.InputSetAdjust(inputId, ref imageHeader);
 			if (autoRefreshCheckBox.Checked)
 			{
 				isDrawingEnabled = ConstantTable.GetInt(26704) != 0;
@@ -228,7 +228,7 @@ namespace App
 		{
 			if (titleTextBox.Text != NativeSettings.ReadNullTerminated(channelRange.Name))
 			{
-				int renameResult = NativeSettings.InputApi.InputRename(minWidth, titleTextBox.Text);
+				int renameResult = NativeSettings.InputApi.InputRename(inputId, titleTextBox.Text);
 				if (renameResult != 0)
 				{
 					bool focused = titleTextBox.Focus();
@@ -237,7 +237,7 @@ namespace App
 					return;
 				}
 				NativeSettings.InputApi.InputInfo inputInfo;
-				nint infoPointer = NativeSettings.InputApi.InputGetMain(minWidth);
+				nint infoPointer = NativeSettings.InputApi.InputGetMain(inputId);
 				if (infoPointer == (System.IntPtr)ConstantTable.GetInt(26804))
 				{
 					NativeSettings.MessageApi.MessageDisplayLast();
@@ -250,8 +250,8 @@ namespace App
 				updateDepth -= ConstantTable.GetInt(26812);
 			}
 			SaveControlValues();
-			int mainResult = NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
-			int adjustResult = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
+			int mainResult = NativeSettings.InputApi.InputSetMain(inputId, ref channelRange);
+			int adjustResult = NativeSettings.InputApi.InputSetAdjust(inputId, ref imageHeader);
 			FreeHandle();
 			DialogResult = (System.Windows.Forms.DialogResult)ConstantTable.GetInt(26816);
 			this.Hide();

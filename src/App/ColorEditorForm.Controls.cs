@@ -37,10 +37,10 @@ namespace App
             if(previewForm==null||previewForm.IsDisposed){
                 previewForm=new RegionSelectorForm();AddOwnedForm(previewForm);
             }
-            SaveControlValues();NativeSettings.InputApi.InputSetAdjust(minWidth,ref imageHeader);
-            previewForm.Initialize(minWidth,opacity);DialogResult di=previewForm.ShowDialog();
+            SaveControlValues();NativeSettings.InputApi.InputSetAdjust(inputId,ref imageHeader);
+            previewForm.Initialize(inputId,atSeconds);DialogResult di=previewForm.ShowDialog();
             if((int)di==ConstantTable.GetInt(26972)){
-                IntPtr B=NativeSettings.InputApi.InputGetAdjust(minWidth);if(B != (IntPtr)ConstantTable.GetInt(26976)){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}ApplyNativeParameters((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
+                IntPtr B=NativeSettings.InputApi.InputGetAdjust(inputId);if(B != (IntPtr)ConstantTable.GetInt(26976)){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}ApplyNativeParameters((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
             }
         }
         private void OnOpenImageClicked(object sender, EventArgs e)
@@ -52,16 +52,16 @@ namespace App
                 return;
             AppStartup.SaveSetting(StringTable.Get(1341), Path.GetDirectoryName(openFileDialog.FileName));
             SaveControlValues();
-            NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
-            int iArrayLen = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
+            NativeSettings.InputApi.InputSetMain(inputId, ref channelRange);
+            int iArrayLen = NativeSettings.InputApi.InputSetAdjust(inputId, ref imageHeader);
             Cursor.Current = Cursors.WaitCursor;
-            int status = NativeSettings.InputApi.InputChange(minWidth, openFileDialog.FileName);
+            int status = NativeSettings.InputApi.InputChange(inputId, openFileDialog.FileName);
             Cursor.Current = Cursors.Default;
             if (status != 0)
             {
                 NativeSettings.MessageApi.MessageDisplayLast();
             }
-            ApplyNativeParameters(minWidth, opacity);
+            ApplyNativeParameters(inputId, atSeconds);
         }
         private void OnShowExportClicked(object sender, EventArgs e)
         {
@@ -71,13 +71,13 @@ namespace App
                 AddOwnedForm(exportForm);
             }
             SaveControlValues();
-            NativeSettings.InputApi.InputSetMain(minWidth, ref channelRange);
-            int iArrayLen = NativeSettings.InputApi.InputSetAdjust(minWidth, ref imageHeader);
-            exportForm.LoadState(minWidth);
+            NativeSettings.InputApi.InputSetMain(inputId, ref channelRange);
+            int iArrayLen = NativeSettings.InputApi.InputSetAdjust(inputId, ref imageHeader);
+            exportForm.LoadState(inputId);
             DialogResult di = exportForm.ShowDialog();
             if ((int)di == ConstantTable.GetInt(27004))
             {
-                IntPtr B = NativeSettings.InputApi.InputGetMain(minWidth);
+                IntPtr B = NativeSettings.InputApi.InputGetMain(inputId);
                 if (B != (IntPtr)ConstantTable.GetInt(27008))
                 {
                     channelRange = (NativeSettings.InputApi.InputInfo)System.Runtime.InteropServices.Marshal.PtrToStructure(B, typeof(NativeSettings.InputApi.InputInfo));

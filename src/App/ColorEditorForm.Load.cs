@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.IO;
 namespace App {
     public partial class ColorEditorForm:Form {
-        public void ApplyNativeParameters(uint inputId,float opacityValue) {
+        public void ApplyNativeParameters(uint inputId,float atSeconds) {
             IntPtr ptr;
             IntPtr ptr2;
             float num;
@@ -13,16 +13,16 @@ namespace App {
             int num3;
             Rectangle workingArea;
             if((int) inputId != ConstantTable.GetInt(26276)) {
-                this.minWidth = inputId;
-                this.opacity = opacityValue;
+                this.inputId = inputId;
+                this.atSeconds = atSeconds;
                 this.hasAudio = this.hasVideo = (this.hasTimeRange = ConstantTable.GetInt(26280) != 0);
-                ptr = NativeSettings.InputApi.InputGetMain(this.minWidth);
+                ptr = NativeSettings.InputApi.InputGetMain(this.inputId);
                 if(ptr == (IntPtr)ConstantTable.GetInt(26284)) {
                     NativeSettings.MessageApi.MessageDisplayLast();
                     Close();
                     return;
                 }
-                ptr2 = NativeSettings.InputApi.InputGetAdjust(this.minWidth);
+                ptr2 = NativeSettings.InputApi.InputGetAdjust(this.inputId);
                 if(ptr2 == (IntPtr)ConstantTable.GetInt(26288)) {
                     NativeSettings.MessageApi.MessageDisplayLast();
                     Close();
@@ -33,7 +33,7 @@ namespace App {
                 this.Text = string.Concat(StringTable.Get(42381),NativeSettings.ReadNullTerminated(this.channelRange.Name));
                 this.FreeHandle();
                 if(this.channelRange.Flags == ConstantTable.GetInt(26292) || this.channelRange.Flags == ConstantTable.GetInt(26296) || this.channelRange.Flags == ConstantTable.GetInt(26300)) {
-                    this.lastSample = NativeSettings.SimplePreviewApi.SimplePreviewCreateForInput(this.minWidth,this.previewPictureBox.Handle,(uint) this.previewPictureBox.Width,(uint) this.previewPictureBox.Height,(uint) ConstantTable.GetInt(26304),(uint) ConstantTable.GetInt(26308));
+                    this.lastSample = NativeSettings.SimplePreviewApi.SimplePreviewCreateForInput(this.inputId,this.previewPictureBox.Handle,(uint) this.previewPictureBox.Width,(uint) this.previewPictureBox.Height,(uint) ConstantTable.GetInt(26304),(uint) ConstantTable.GetInt(26308));
                 }
                 this.isDrawingEnabled = (ConstantTable.GetInt(26312) != 0);
                 this.isAdvancedMode = (ConstantTable.GetInt(26316) != 0);

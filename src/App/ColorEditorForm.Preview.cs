@@ -9,9 +9,9 @@ namespace App {
                     isDrawingEnabled = ConstantTable.GetInt(27020) != 0;
                     if ((int)lastSample != ConstantTable.GetInt(27024)) {
                         if (isDragging) {
-                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27028), (uint)ConstantTable.GetInt(27032));
+                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, atSeconds, (uint)ConstantTable.GetInt(27028), (uint)ConstantTable.GetInt(27032));
                         } else {
-                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27036), touchUpState);
+                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, atSeconds, (uint)ConstantTable.GetInt(27036), touchUpState);
                         }
                     }
                 }
@@ -39,7 +39,7 @@ namespace App {
         private void ApplyCurrentSample (object sender, System.EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
             if ((int)lastSample != ConstantTable.GetInt(27072)) {
-                NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, opacity, (uint)ConstantTable.GetInt(27076), touchUpState);
+                NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, atSeconds, (uint)ConstantTable.GetInt(27076), touchUpState);
             }
             this.Cursor = Cursors.Default;
         }

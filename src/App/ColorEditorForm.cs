@@ -10,7 +10,7 @@ namespace App
 	{
 		private MainForm context;
 		private int updateDepth;
-		private uint minWidth;
+		private uint inputId;
 		private NativeSettings.InputApi.InputInfo channelRange;
 		private NativeSettings.InputApi.InputAdjust imageHeader;
 		private bool hasAudio;
@@ -20,7 +20,7 @@ namespace App
 		private double scaleY;
 		private TrimDialog exportForm;
 		private RegionSelectorForm previewForm;
-		private float opacity;
+		private float atSeconds;
 		private uint lastSample;
 		private bool isDrawingEnabled;
 		private bool isDragging;
@@ -123,7 +123,7 @@ namespace App
 		
 		public ColorEditorForm(MainForm mainForm)
 		{
-			minWidth = (uint)ConstantTable.Get(30300);
+			inputId = (uint)ConstantTable.Get(30300);
 			lastSample = (uint)ConstantTable.Get(30304);
 			touchUpState = (uint)ConstantTable.Get(30308);
 			isAdvancedMode = ConstantTable.Get(30312) != 0;
