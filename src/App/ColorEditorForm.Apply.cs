@@ -146,18 +146,18 @@ namespace App
 		
 		private void DisposeHandleIfSet()
 		{
-			if (lastSample != ConstantTable.GetInt(26712))
+			if (previewHandle != ConstantTable.GetInt(26712))
 			{
-				NativeSettings.SimplePreviewApi.SimplePreviewRedraw(lastSample);
+				NativeSettings.SimplePreviewApi.SimplePreviewRedraw(previewHandle);
 			}
 		}
 		
 		private void FreeHandle()
 		{
-			if (lastSample != ConstantTable.GetInt(26716))
+			if (previewHandle != ConstantTable.GetInt(26716))
 			{
-				NativeSettings.SimplePreviewApi.SimplePreviewClose(lastSample);
-				lastSample = (uint)ConstantTable.GetInt(26720);
+				NativeSettings.SimplePreviewApi.SimplePreviewClose(previewHandle);
+				previewHandle = (uint)ConstantTable.GetInt(26720);
 			}
 		}
 		
@@ -204,7 +204,7 @@ namespace App
 			greenScrollBar.Maximum = greenScrollBar.LargeChange - ConstantTable.GetInt(26772) + ConstantTable.GetInt(26776);
 			blueScrollBar2.Maximum = blueScrollBar2.LargeChange - ConstantTable.GetInt(26780) + ConstantTable.GetInt(26784);
 			alphaScrollBar.Maximum = alphaScrollBar.LargeChange - ConstantTable.GetInt(26788) + ConstantTable.GetInt(26792);
-			isAutoSaveOn = ConstantTable.GetInt(26796) != 0;
+			isPickingColor = ConstantTable.GetInt(26796) != 0;
 			updateDepth = ConstantTable.GetInt(26800);
 		}
 		

@@ -34,11 +34,11 @@ namespace App
         private void ScaleRanges(object sender,EventArgs e){int V=channelRange.PosX*ConstantTable.GetInt(26948)/ConstantTable.GetInt(26952);int W=channelRange.PosY*ConstantTable.GetInt(26956)/ConstantTable.GetInt(26960);updateDepth+=ConstantTable.GetInt(26964);NativeSettings.ClampNumericValue(hueUpDown,hueUpDown.Value - V);NativeSettings.ClampNumericValue(marginLeftUpDown,marginLeftUpDown.Value - V);NativeSettings.ClampNumericValue(maxYInput,maxYInput.Value - W);NativeSettings.ClampNumericValue(minYInput,minYInput.Value - W);updateDepth-=ConstantTable.GetInt(26968);OnPollTick();}
         private void OnShowPreviewClicked(object sender,EventArgs e)
         {
-            if(previewForm==null||previewForm.IsDisposed){
-                previewForm=new RegionSelectorForm();AddOwnedForm(previewForm);
+            if(regionSelector==null||regionSelector.IsDisposed){
+                regionSelector=new RegionSelectorForm();AddOwnedForm(regionSelector);
             }
             SaveControlValues();NativeSettings.InputApi.InputSetAdjust(inputId,ref imageHeader);
-            previewForm.Initialize(inputId,atSeconds);DialogResult di=previewForm.ShowDialog();
+            regionSelector.Initialize(inputId,atSeconds);DialogResult di=regionSelector.ShowDialog();
             if((int)di==ConstantTable.GetInt(26972)){
                 IntPtr B=NativeSettings.InputApi.InputGetAdjust(inputId);if(B != (IntPtr)ConstantTable.GetInt(26976)){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}ApplyNativeParameters((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
             }
@@ -65,16 +65,16 @@ namespace App
         }
         private void OnShowExportClicked(object sender, EventArgs e)
         {
-            if (exportForm == null || exportForm.IsDisposed)
+            if (trimDialog == null || trimDialog.IsDisposed)
             {
-                exportForm = new TrimDialog();
-                AddOwnedForm(exportForm);
+                trimDialog = new TrimDialog();
+                AddOwnedForm(trimDialog);
             }
             SaveControlValues();
             NativeSettings.InputApi.InputSetMain(inputId, ref channelRange);
             int iArrayLen = NativeSettings.InputApi.InputSetAdjust(inputId, ref imageHeader);
-            exportForm.LoadState(inputId);
-            DialogResult di = exportForm.ShowDialog();
+            trimDialog.LoadState(inputId);
+            DialogResult di = trimDialog.ShowDialog();
             if ((int)di == ConstantTable.GetInt(27004))
             {
                 IntPtr B = NativeSettings.InputApi.InputGetMain(inputId);

@@ -33,7 +33,7 @@ namespace App {
                 this.Text = string.Concat(StringTable.Get(42381),NativeSettings.ReadNullTerminated(this.channelRange.Name));
                 this.FreeHandle();
                 if(this.channelRange.Flags == ConstantTable.GetInt(26292) || this.channelRange.Flags == ConstantTable.GetInt(26296) || this.channelRange.Flags == ConstantTable.GetInt(26300)) {
-                    this.lastSample = NativeSettings.SimplePreviewApi.SimplePreviewCreateForInput(this.inputId,this.previewPictureBox.Handle,(uint) this.previewPictureBox.Width,(uint) this.previewPictureBox.Height,(uint) ConstantTable.GetInt(26304),(uint) ConstantTable.GetInt(26308));
+                    this.previewHandle = NativeSettings.SimplePreviewApi.SimplePreviewCreateForInput(this.inputId,this.previewPictureBox.Handle,(uint) this.previewPictureBox.Width,(uint) this.previewPictureBox.Height,(uint) ConstantTable.GetInt(26304),(uint) ConstantTable.GetInt(26308));
                 }
                 this.isDrawingEnabled = (ConstantTable.GetInt(26312) != 0);
                 this.isAdvancedMode = (ConstantTable.GetInt(26316) != 0);

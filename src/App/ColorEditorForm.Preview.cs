@@ -7,23 +7,23 @@ namespace App {
             if (isDrawingEnabled) {
                 if (this.Visible && hasVideo) {
                     isDrawingEnabled = ConstantTable.GetInt(27020) != 0;
-                    if ((int)lastSample != ConstantTable.GetInt(27024)) {
+                    if ((int)previewHandle != ConstantTable.GetInt(27024)) {
                         if (isDragging) {
-                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, atSeconds, (uint)ConstantTable.GetInt(27028), (uint)ConstantTable.GetInt(27032));
+                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(previewHandle, atSeconds, (uint)ConstantTable.GetInt(27028), (uint)ConstantTable.GetInt(27032));
                         } else {
-                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, atSeconds, (uint)ConstantTable.GetInt(27036), touchUpState);
+                            NativeSettings.SimplePreviewApi.SimplePreviewDraw(previewHandle, atSeconds, (uint)ConstantTable.GetInt(27036), touchUpState);
                         }
                     }
                 }
             }
-            if (isAutoSaveOn) {
+            if (isPickingColor) {
                 int a = NativeSettings.EyedropperGet();
                 if (a == ConstantTable.GetInt(27040)) {
                     this.Cursor = Cursors.Cross;
                     return;
                 }
                 this.Cursor = Cursors.Default;
-                isAutoSaveOn = ConstantTable.GetInt(27044) != 0;
+                isPickingColor = ConstantTable.GetInt(27044) != 0;
                 if (a < ConstantTable.GetInt(27048)) {
                     NativeSettings.MessageApi.MessageDisplayLast();
                     return;
@@ -38,8 +38,8 @@ namespace App {
         }
         private void ApplyCurrentSample (object sender, System.EventArgs e) {
             this.Cursor = Cursors.WaitCursor;
-            if ((int)lastSample != ConstantTable.GetInt(27072)) {
-                NativeSettings.SimplePreviewApi.SimplePreviewDraw(lastSample, atSeconds, (uint)ConstantTable.GetInt(27076), touchUpState);
+            if ((int)previewHandle != ConstantTable.GetInt(27072)) {
+                NativeSettings.SimplePreviewApi.SimplePreviewDraw(previewHandle, atSeconds, (uint)ConstantTable.GetInt(27076), touchUpState);
             }
             this.Cursor = Cursors.Default;
         }
@@ -57,12 +57,12 @@ namespace App {
                 return;
             }
             this.Cursor = Cursors.Cross;
-            isAutoSaveOn = ConstantTable.GetInt(27088) != 0;
+            isPickingColor = ConstantTable.GetInt(27088) != 0;
         }
         private void EndColorPick (object sender, System.Windows.Forms.KeyEventArgs e) {
             if (e.KeyCode == (Keys)ConstantTable.GetInt(27092)) {
-                if (isAutoSaveOn) {
-                    isAutoSaveOn = ConstantTable.GetInt(27096) != 0;
+                if (isPickingColor) {
+                    isPickingColor = ConstantTable.GetInt(27096) != 0;
                     this.Cursor = Cursors.Default;
                     NativeSettings.EyedropperCancel();
                 }

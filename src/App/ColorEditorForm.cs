@@ -18,10 +18,10 @@ namespace App
 		private bool hasTimeRange;
 		private double scaleX;
 		private double scaleY;
-		private TrimDialog exportForm;
-		private RegionSelectorForm previewForm;
+		private TrimDialog trimDialog;
+		private RegionSelectorForm regionSelector;
 		private float atSeconds;
-		private uint lastSample;
+		private uint previewHandle;
 		private bool isDrawingEnabled;
 		private bool isDragging;
 		private uint touchUpState;
@@ -31,7 +31,7 @@ namespace App
 		private decimal dragStartCropBottom;
 		private decimal dragVisibleWidth;
 		private decimal dragVisibleHeight;
-		private bool isAutoSaveOn;
+		private bool isPickingColor;
 		private bool isAdvancedMode;
 		private System.ComponentModel.IContainer components;
 		
@@ -124,7 +124,7 @@ namespace App
 		public ColorEditorForm(MainForm mainForm)
 		{
 			inputId = (uint)ConstantTable.Get(30300);
-			lastSample = (uint)ConstantTable.Get(30304);
+			previewHandle = (uint)ConstantTable.Get(30304);
 			touchUpState = (uint)ConstantTable.Get(30308);
 			isAdvancedMode = ConstantTable.Get(30312) != 0;
 			context = mainForm;
