@@ -222,7 +222,7 @@ namespace App
             this.opacityLabel.TabIndex = 6;
             this.opacityLabel.Text = "▲";
             this.hintToolTip.SetToolTip(this.opacityLabel, "クリックする毎に1MBアップします。");
-            this.opacityLabel.Click += new System.EventHandler(this.ResetHueScrollBar);
+            this.opacityLabel.Click += new System.EventHandler(this.ResetBalance);
             // 
             // hueScrollBar
             // 
@@ -244,7 +244,7 @@ namespace App
             this.sizeLabel.Size = new System.Drawing.Size(80, 16);
             this.sizeLabel.TabIndex = 4;
             this.sizeLabel.Text = "Balance:";
-            this.sizeLabel.Click += new System.EventHandler(this.ResetHueScrollBar);
+            this.sizeLabel.Click += new System.EventHandler(this.ResetBalance);
             // 
             // titleLabel
             // 
@@ -366,7 +366,7 @@ namespace App
             this.depthValueLabel.TabIndex = 3;
             this.depthValueLabel.Text = "R";
             this.hintToolTip.SetToolTip(this.depthValueLabel, "ｸﾘｯｸすると、より分かり易い位置にﾌﾚｰﾑを戻します。");
-            this.depthValueLabel.Click += new System.EventHandler(this.ResetBlueScrollBar);
+            this.depthValueLabel.Click += new System.EventHandler(this.ResetHueShift);
             // 
             // blueScrollBar2
             // 
@@ -388,7 +388,7 @@ namespace App
             this.offsetValueLabel.Size = new System.Drawing.Size(90, 16);
             this.offsetValueLabel.TabIndex = 0;
             this.offsetValueLabel.Text = "Hue shift";
-            this.offsetValueLabel.Click += new System.EventHandler(this.ResetBlueScrollBar);
+            this.offsetValueLabel.Click += new System.EventHandler(this.ResetHueShift);
             // 
             // footerPanel
             // 
@@ -846,7 +846,7 @@ namespace App
             this.alphaValueLabel.TabIndex = 8;
             this.alphaValueLabel.Text = "▼";
             this.hintToolTip.SetToolTip(this.alphaValueLabel, "クリック毎に32MBダウンします。");
-            this.alphaValueLabel.Click += new System.EventHandler(this.ResetGreenScrollBar);
+            this.alphaValueLabel.Click += new System.EventHandler(this.ResetOpacity);
             // 
             // alphaScrollBar
             // 
@@ -868,7 +868,7 @@ namespace App
             this.borderValueLabel.Size = new System.Drawing.Size(90, 16);
             this.borderValueLabel.TabIndex = 9;
             this.borderValueLabel.Text = "Opacity";
-            this.borderValueLabel.Click += new System.EventHandler(this.ResetGreenScrollBar);
+            this.borderValueLabel.Click += new System.EventHandler(this.ResetOpacity);
             // 
             // greenValueLabel
             // 
@@ -880,7 +880,7 @@ namespace App
             this.greenValueLabel.TabIndex = 10;
             this.greenValueLabel.Text = "▼";
             this.hintToolTip.SetToolTip(this.greenValueLabel, "");
-            this.greenValueLabel.Click += new System.EventHandler(this.ResetRedScrollBar);
+            this.greenValueLabel.Click += new System.EventHandler(this.ResetSaturation);
             // 
             // greenScrollBar
             // 
@@ -902,7 +902,7 @@ namespace App
             this.paddingValueLabel.Size = new System.Drawing.Size(90, 16);
             this.paddingValueLabel.TabIndex = 11;
             this.paddingValueLabel.Text = "Saturation";
-            this.paddingValueLabel.Click += new System.EventHandler(this.ResetRedScrollBar);
+            this.paddingValueLabel.Click += new System.EventHandler(this.ResetSaturation);
             // 
             // blueValueLabel
             // 
@@ -914,7 +914,7 @@ namespace App
             this.blueValueLabel.TabIndex = 12;
             this.blueValueLabel.Text = "▼";
             this.hintToolTip.SetToolTip(this.blueValueLabel, "");
-            this.blueValueLabel.Click += new System.EventHandler(this.ResetBrightnessScrollBar);
+            this.blueValueLabel.Click += new System.EventHandler(this.ResetContrast);
             // 
             // blueScrollBar
             // 
@@ -936,7 +936,7 @@ namespace App
             this.shadowValueLabel.Size = new System.Drawing.Size(90, 16);
             this.shadowValueLabel.TabIndex = 13;
             this.shadowValueLabel.Text = "Contrast";
-            this.shadowValueLabel.Click += new System.EventHandler(this.ResetBrightnessScrollBar);
+            this.shadowValueLabel.Click += new System.EventHandler(this.ResetContrast);
             // 
             // redValueLabel
             // 
@@ -948,7 +948,7 @@ namespace App
             this.redValueLabel.TabIndex = 14;
             this.redValueLabel.Text = "▼";
             this.hintToolTip.SetToolTip(this.redValueLabel, "");
-            this.redValueLabel.Click += new System.EventHandler(this.ResetSaturationScrollBar);
+            this.redValueLabel.Click += new System.EventHandler(this.ResetBrightness);
             // 
             // redScrollBar
             // 
@@ -970,7 +970,7 @@ namespace App
             this.thicknessLabel.Size = new System.Drawing.Size(90, 16);
             this.thicknessLabel.TabIndex = 19;
             this.thicknessLabel.Text = "Brightness";
-            this.thicknessLabel.Click += new System.EventHandler(this.ResetSaturationScrollBar);
+            this.thicknessLabel.Click += new System.EventHandler(this.ResetBrightness);
             // 
             // fontPreviewLabel
             // 

@@ -137,22 +137,22 @@ namespace App {
         private void ResetMinimumUpDown (object sender, System.EventArgs e) {
             NativeSettings.ClampNumericValue(minimumUpDown, (decimal)ConstantTable.GetInt(27160));
         }
-        private void ResetHueScrollBar (object sender, System.EventArgs e) {
+        private void ResetBalance (object sender, System.EventArgs e) {
             hueScrollBar.Value = ConstantTable.GetInt(27164);
         }
-        private void ResetSaturationScrollBar (object sender, System.EventArgs e) {
+        private void ResetBrightness (object sender, System.EventArgs e) {
             redScrollBar.Value = ConstantTable.GetInt(27168);
         }
-        private void ResetBrightnessScrollBar (object sender, System.EventArgs e) {
+        private void ResetContrast (object sender, System.EventArgs e) {
             blueScrollBar.Value = ConstantTable.GetInt(27172);
         }
-        private void ResetRedScrollBar (object sender, System.EventArgs e) {
+        private void ResetSaturation (object sender, System.EventArgs e) {
             greenScrollBar.Value = ConstantTable.GetInt(27176);
         }
-        private void ResetBlueScrollBar (object sender, System.EventArgs e) {
+        private void ResetHueShift (object sender, System.EventArgs e) {
             blueScrollBar2.Value = ConstantTable.GetInt(27180);
         }
-        private void ResetGreenScrollBar (object sender, System.EventArgs e) {
+        private void ResetOpacity (object sender, System.EventArgs e) {
             alphaScrollBar.Value = ConstantTable.GetInt(27184);
         }
         private void ResetGreenUpDown (object sender, System.EventArgs e) {
