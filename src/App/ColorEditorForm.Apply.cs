@@ -272,7 +272,7 @@ namespace App
 			}
 		}
 		
-		private void OnScrollValueChanged(object sender, System.EventArgs e)
+		private void OnMuteChanged(object sender, System.EventArgs e)
 		{
 			if (updateDepth > ConstantTable.GetInt(26828))
 			{
@@ -288,7 +288,7 @@ namespace App
 			}
 		}
 		
-		private void UpdateCheckBoxState(object sender, System.EventArgs e)
+		private void OnVolumeChanged(object sender, System.EventArgs e)
 		{
 			updateDepth += ConstantTable.GetInt(26840);
 			if (minimumUpDown.Value == new decimal(ConstantTable.GetInt(26844)))

@@ -233,7 +233,7 @@ namespace App
             this.hueScrollBar.TabIndex = 5;
             this.hintToolTip.SetToolTip(this.hueScrollBar, "スクロールﾊﾞｰでﾐﾗｰﾘﾝｸﾞする容量を指定できます。");
             this.hueScrollBar.Value = 5;
-            this.hueScrollBar.ValueChanged += new System.EventHandler(this.OnValueScrollChanged);
+            this.hueScrollBar.ValueChanged += new System.EventHandler(this.OnBalanceChanged);
             // 
             // sizeLabel
             // 
@@ -267,7 +267,7 @@ namespace App
             this.enableCheckBox.Text = "Mute";
             this.hintToolTip.SetToolTip(this.enableCheckBox, "ﾊｲﾌﾞﾘｯﾄﾞﾊｰﾄﾞを含む形でのﾐﾗｰﾘﾝｸﾞに適しています。\r\n\"Final Fantasy Ⅴ\"や\"WARP\"は、ｼﾘﾝﾀﾞを１にしてください。");
             this.enableCheckBox.UseVisualStyleBackColor = true;
-            this.enableCheckBox.CheckedChanged += new System.EventHandler(this.OnScrollValueChanged);
+            this.enableCheckBox.CheckedChanged += new System.EventHandler(this.OnMuteChanged);
             // 
             // minimumUpDown
             // 
@@ -293,7 +293,7 @@ namespace App
             0,
             0,
             0});
-            this.minimumUpDown.ValueChanged += new System.EventHandler(this.UpdateCheckBoxState);
+            this.minimumUpDown.ValueChanged += new System.EventHandler(this.OnVolumeChanged);
             // 
             // fontGroupBox
             // 
@@ -463,7 +463,7 @@ namespace App
             this.applyButton.Text = "Zoom out";
             this.hintToolTip.SetToolTip(this.applyButton, "PC/AT互換機のﾌﾛｰﾋﾟｰｿﾌﾄで、HDを目的のDOS容量にしてください。");
             this.applyButton.UseVisualStyleBackColor = true;
-            this.applyButton.Click += new System.EventHandler(this.ScaleRanges);
+            this.applyButton.Click += new System.EventHandler(this.ZoomOut);
             // 
             // resetButton
             // 
@@ -475,7 +475,7 @@ namespace App
             this.resetButton.Text = "Zoom in";
             this.hintToolTip.SetToolTip(this.resetButton, "PC/AT互換機のﾌﾛｰﾋﾟｰｿﾌﾄでHDを目的のDOS容量にして、\r\nMS-DOS等のｺﾏﾝﾄﾞから[VDISK /MAKE:C:\\PCB31BP.IMG /LOAD] \r\n実行します。[VDISK /UMAKE:C:\\PCB31BP.IMG], [VDISK /UNLOAD] の       \r\n２行よりﾄﾞﾗｲﾌﾞを解除してﾌｧｲﾙを日本語名に変更(ｺﾋﾟｰ&削除して下さい)。");
             this.resetButton.UseVisualStyleBackColor = true;
-            this.resetButton.Click += new System.EventHandler(this.ShiftRanges);
+            this.resetButton.Click += new System.EventHandler(this.ZoomIn);
             // 
             // widthLabel
             // 
