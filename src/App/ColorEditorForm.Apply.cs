@@ -144,7 +144,7 @@ namespace App
 			updateDepth -= ConstantTable.GetInt(26708);
 		}
 		
-		private void DisposeHandleIfSet()
+		private void RedrawPreviewIfOpen()
 		{
 			if (previewHandle != ConstantTable.GetInt(26712))
 			{
@@ -210,15 +210,15 @@ namespace App
 		
 		private void OnPaintRefresh(object sender, System.Windows.Forms.PaintEventArgs e)
 		{
-			DisposeHandleIfSet();
+			RedrawPreviewIfOpen();
 		}
 		
-		private void OnIdleRelease(object sender, System.EventArgs e)
+		private void OnFormActivated(object sender, System.EventArgs e)
 		{
-			DisposeHandleIfSet();
+			RedrawPreviewIfOpen();
 		}
 		
-		private void OnQueryClose(object sender, System.ComponentModel.CancelEventArgs e)
+		private void OnHelpClicked(object sender, System.ComponentModel.CancelEventArgs e)
 		{
 			AppStartup.OpenFile(StringTable.GetString(42624));
 			e.Cancel = true;

@@ -32,7 +32,7 @@ namespace App
         private void OnMarginLeftChanged(object sender,EventArgs e){if(updateDepth>ConstantTable.GetInt(26920))return;OnPollTick();}
         private void ZoomIn(object sender,EventArgs e){int CX=channelRange.PosX-(int)(hueUpDown.Value + marginLeftUpDown.Value);int CY=channelRange.PosY-(int)(maxYInput.Value + minYInput.Value);int NX=CX*ConstantTable.GetInt(26924)/ConstantTable.GetInt(26928);int NY=CY*ConstantTable.GetInt(26932)/ConstantTable.GetInt(26936);updateDepth+=ConstantTable.GetInt(26940);NativeSettings.ClampNumericValue(hueUpDown,hueUpDown.Value + NX);NativeSettings.ClampNumericValue(marginLeftUpDown,marginLeftUpDown.Value + NX);NativeSettings.ClampNumericValue(maxYInput,maxYInput.Value + NY);NativeSettings.ClampNumericValue(minYInput,minYInput.Value + NY);updateDepth-=ConstantTable.GetInt(26944);OnPollTick();}
         private void ZoomOut(object sender,EventArgs e){int V=channelRange.PosX*ConstantTable.GetInt(26948)/ConstantTable.GetInt(26952);int W=channelRange.PosY*ConstantTable.GetInt(26956)/ConstantTable.GetInt(26960);updateDepth+=ConstantTable.GetInt(26964);NativeSettings.ClampNumericValue(hueUpDown,hueUpDown.Value - V);NativeSettings.ClampNumericValue(marginLeftUpDown,marginLeftUpDown.Value - V);NativeSettings.ClampNumericValue(maxYInput,maxYInput.Value - W);NativeSettings.ClampNumericValue(minYInput,minYInput.Value - W);updateDepth-=ConstantTable.GetInt(26968);OnPollTick();}
-        private void OnShowPreviewClicked(object sender,EventArgs e)
+        private void OnSelectRegionClicked(object sender,EventArgs e)
         {
             if(regionSelector==null||regionSelector.IsDisposed){
                 regionSelector=new RegionSelectorForm();AddOwnedForm(regionSelector);
@@ -63,7 +63,7 @@ namespace App
             }
             ApplyNativeParameters(inputId, atSeconds);
         }
-        private void OnShowExportClicked(object sender, EventArgs e)
+        private void OnTrimClicked(object sender, EventArgs e)
         {
             if (trimDialog == null || trimDialog.IsDisposed)
             {

@@ -451,7 +451,7 @@ namespace App
             this.browseButton.Text = "Select region...";
             this.hintToolTip.SetToolTip(this.browseButton, "イメージはディスクイメージ、ディレクトリはディレクトリ名を指定してください。尚、ﾏｽﾀｰﾌﾞｰﾄ形式はｴﾐｭﾚｰｼｮﾝ固定になります。");
             this.browseButton.UseVisualStyleBackColor = true;
-            this.browseButton.Click += new System.EventHandler(this.OnShowPreviewClicked);
+            this.browseButton.Click += new System.EventHandler(this.OnSelectRegionClicked);
             // 
             // applyButton
             // 
@@ -716,7 +716,7 @@ namespace App
             this.hintToolTip.SetToolTip(this.importButton, "クリック又は、Ctrl+Cキーを押し続けると、\r\nﾃﾞｨｽｸｲﾒｰｼﾞ化を実行し、処理完了後出力ﾌｧｲﾙ名を展\r\n開ﾊﾟｽのﾌﾙﾊﾟｽに設定します。\r\n※HD作成処理終了後の方がお得。");
             this.importButton.UseVisualStyleBackColor = false;
             this.importButton.Click += new System.EventHandler(this.BeginPickingColor);
-            this.importButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnKeyUp);
+            this.importButton.KeyDown += new System.Windows.Forms.KeyEventHandler(this.OnEyedropperKeyDown);
             // 
             // iconImageList
             // 
@@ -988,7 +988,7 @@ namespace App
             this.previewPictureBox.Size = new System.Drawing.Size(272, 153);
             this.previewPictureBox.TabIndex = 21;
             this.previewPictureBox.TabStop = false;
-            this.previewPictureBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnPreviewMouseEnter);
+            this.previewPictureBox.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.OnPreviewDoubleClick);
             this.previewPictureBox.MouseDown += new System.Windows.Forms.MouseEventHandler(this.OnPreviewMouseDown);
             this.previewPictureBox.MouseMove += new System.Windows.Forms.MouseEventHandler(this.OnPreviewMouseMove);
             this.previewPictureBox.MouseUp += new System.Windows.Forms.MouseEventHandler(this.OnPreviewMouseUp);
@@ -1060,7 +1060,7 @@ namespace App
             this.testButton.Text = "Trim...";
             this.hintToolTip.SetToolTip(this.testButton, "");
             this.testButton.UseVisualStyleBackColor = true;
-            this.testButton.Click += new System.EventHandler(this.OnShowExportClicked);
+            this.testButton.Click += new System.EventHandler(this.OnTrimClicked);
             // 
             // titleTextBox
             // 
@@ -1145,8 +1145,8 @@ namespace App
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "";
-            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.OnQueryClose);
-            this.Activated += new System.EventHandler(this.OnIdleRelease);
+            this.HelpButtonClicked += new System.ComponentModel.CancelEventHandler(this.OnHelpClicked);
+            this.Activated += new System.EventHandler(this.OnFormActivated);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.OnClosedByCancel);
             this.Load += new System.EventHandler(this.OnLoadSetup);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaintRefresh);

@@ -68,7 +68,7 @@ namespace App {
                 }
             }
         }
-        private void OnKeyUp (object sender, System.Windows.Forms.KeyEventArgs e) {
+        private void OnEyedropperKeyDown (object sender, System.Windows.Forms.KeyEventArgs e) {
             EndColorPick(sender, e);
         }
         private void OnPreviewMouseDown (object sender, System.Windows.Forms.MouseEventArgs e) {
@@ -123,8 +123,8 @@ namespace App {
                 }
             }
         }
-        private void OnPreviewMouseEnter (object sender, System.Windows.Forms.MouseEventArgs e) {
-            OnShowPreviewClicked(sender, EventArgs.Empty);
+        private void OnPreviewDoubleClick (object sender, System.Windows.Forms.MouseEventArgs e) {
+            OnSelectRegionClicked(sender, EventArgs.Empty);
         }
         private void ReleaseDrag (object sender, System.Windows.Forms.MouseEventArgs e) {
             if (isAdvancedMode) {
