@@ -1151,7 +1151,7 @@ namespace App
             this.Load += new System.EventHandler(this.OnLoadSetup);
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaintRefresh);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EndColorPick);
-            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.ReleaseDrag);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PushOnFirstMouseMove);
             this.colorGroupBox.ResumeLayout(false);
             this.headerPanel.ResumeLayout(false);
             this.headerPanel.PerformLayout();

@@ -36,7 +36,7 @@ namespace App {
                     this.previewHandle = NativeSettings.SimplePreviewApi.SimplePreviewCreateForInput(this.inputId,this.previewPictureBox.Handle,(uint) this.previewPictureBox.Width,(uint) this.previewPictureBox.Height,(uint) ConstantTable.GetInt(26304),(uint) ConstantTable.GetInt(26308));
                 }
                 this.isDrawingEnabled = (ConstantTable.GetInt(26312) != 0);
-                this.isAdvancedMode = (ConstantTable.GetInt(26316) != 0);
+                this.awaitingMouseMove = (ConstantTable.GetInt(26316) != 0);
             }
             this.updateDepth = ConstantTable.GetInt(26320);
             UpdateControlStates();

@@ -90,8 +90,8 @@ namespace App {
             }
         }
         private void OnPreviewMouseMove (object sender, System.Windows.Forms.MouseEventArgs e) {
-            if (isAdvancedMode) {
-                ReleaseDrag(sender, e);
+            if (awaitingMouseMove) {
+                PushOnFirstMouseMove(sender, e);
             }
             if (e.Button == (MouseButtons)ConstantTable.GetInt(27112)) {
                 int dx = dragStartX - e.X;
@@ -126,10 +126,10 @@ namespace App {
         private void OnPreviewDoubleClick (object sender, System.Windows.Forms.MouseEventArgs e) {
             OnSelectRegionClicked(sender, EventArgs.Empty);
         }
-        private void ReleaseDrag (object sender, System.Windows.Forms.MouseEventArgs e) {
-            if (isAdvancedMode) {
+        private void PushOnFirstMouseMove (object sender, System.Windows.Forms.MouseEventArgs e) {
+            if (awaitingMouseMove) {
                 if (this.Visible) {
-                    isAdvancedMode = ConstantTable.GetInt(27156) != 0;
+                    awaitingMouseMove = ConstantTable.GetInt(27156) != 0;
                     OnPollTick();
                 }
             }

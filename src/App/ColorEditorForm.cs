@@ -32,7 +32,7 @@ namespace App
 		private decimal dragVisibleWidth;
 		private decimal dragVisibleHeight;
 		private bool isPickingColor;
-		private bool isAdvancedMode;
+		private bool awaitingMouseMove;
 		private System.ComponentModel.IContainer components;
 		
 		private System.Windows.Forms.GroupBox colorGroupBox;
@@ -126,7 +126,7 @@ namespace App
 			inputId = (uint)ConstantTable.Get(30300);
 			previewHandle = (uint)ConstantTable.Get(30304);
 			touchUpState = (uint)ConstantTable.Get(30308);
-			isAdvancedMode = ConstantTable.Get(30312) != 0;
+			awaitingMouseMove = ConstantTable.Get(30312) != 0;
 			context = mainForm;
 			InitializeComponent();
 			this.SetStyle((ControlStyles)ConstantTable.Get(30316), ConstantTable.Get(30320) != 0);
