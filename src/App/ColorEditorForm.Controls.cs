@@ -43,7 +43,7 @@ namespace App
                 IntPtr B=NativeSettings.InputApi.InputGetAdjust(inputId);if(B != (IntPtr)ConstantTable.GetInt(26976)){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}ApplyNativeParameters((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
             }
         }
-        private void OnOpenImageClicked(object sender, EventArgs e)
+        private void OnReplaceFileClicked(object sender, EventArgs e)
         {
             openFileDialog.Title = StringTable.Get(42674);openFileDialog.Filter = NativeSettings.BuildCommandLine(ConstantTable.GetInt(26988) != 0);openFileDialog.FilterIndex = ConstantTable.GetInt(26992);
             openFileDialog.Multiselect = ConstantTable.GetInt(26996) != 0;

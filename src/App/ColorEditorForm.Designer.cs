@@ -354,7 +354,7 @@ namespace App
             this.autoRefreshCheckBox.Text = "Auto refresh";
             this.hintToolTip.SetToolTip(this.autoRefreshCheckBox, "1GBを超えるﾊｰﾄﾞをﾌｧｲﾙ選択した場合、\"Primary C:\\ & Secondary C:\\\"を自動選択します。");
             this.autoRefreshCheckBox.UseVisualStyleBackColor = true;
-            this.autoRefreshCheckBox.CheckedChanged += new System.EventHandler(this.OnAutoUpdateTick);
+            this.autoRefreshCheckBox.CheckedChanged += new System.EventHandler(this.OnAutoRefreshChanged);
             // 
             // depthValueLabel
             // 
@@ -1038,7 +1038,7 @@ namespace App
             this.clearButton.Text = "Replace file...";
             this.hintToolTip.SetToolTip(this.clearButton, "");
             this.clearButton.UseVisualStyleBackColor = true;
-            this.clearButton.Click += new System.EventHandler(this.OnOpenImageClicked);
+            this.clearButton.Click += new System.EventHandler(this.OnReplaceFileClicked);
             // 
             // nameLabel
             // 

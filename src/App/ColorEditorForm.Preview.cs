@@ -43,7 +43,7 @@ namespace App {
             }
             this.Cursor = Cursors.Default;
         }
-        private void OnAutoUpdateTick (object sender, System.EventArgs e) {
+        private void OnAutoRefreshChanged (object sender, System.EventArgs e) {
             if (updateDepth > ConstantTable.GetInt(27080)) {
                 return;
             }
