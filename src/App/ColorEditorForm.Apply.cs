@@ -124,7 +124,7 @@ namespace App
 			SaveControlValues();
 			int mainResult = NativeSettings.InputApi.InputSetMain(inputId, ref channelRange);
 			int adjustResult = NativeSettings.InputApi.InputSetAdjust(inputId, ref imageHeader);
-			ApplyNativeParameters(inputId, atSeconds);
+			LoadInput(inputId, atSeconds);
 		}
 		
 		private void OnPollTick()

@@ -40,12 +40,12 @@ namespace App
             SaveControlValues();NativeSettings.InputApi.InputSetAdjust(inputId,ref imageHeader);
             regionSelector.Initialize(inputId,atSeconds);DialogResult di=regionSelector.ShowDialog();
             if((int)di==ConstantTable.GetInt(26972)){
-                IntPtr B=NativeSettings.InputApi.InputGetAdjust(inputId);if(B != (IntPtr)ConstantTable.GetInt(26976)){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}ApplyNativeParameters((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
+                IntPtr B=NativeSettings.InputApi.InputGetAdjust(inputId);if(B != (IntPtr)ConstantTable.GetInt(26976)){imageHeader=(NativeSettings.InputApi.InputAdjust)System.Runtime.InteropServices.Marshal.PtrToStructure(B,typeof(NativeSettings.InputApi.InputAdjust));}else{NativeSettings.MessageApi.MessageDisplayLast();}LoadInput((uint)ConstantTable.GetInt(26980),ConstantTable.GetFloat(26984));
             }
         }
         private void OnReplaceFileClicked(object sender, EventArgs e)
         {
-            openFileDialog.Title = StringTable.Get(42674);openFileDialog.Filter = NativeSettings.BuildCommandLine(ConstantTable.GetInt(26988) != 0);openFileDialog.FilterIndex = ConstantTable.GetInt(26992);
+            openFileDialog.Title = StringTable.Get(42674);openFileDialog.Filter = NativeSettings.BuildMediaFileFilter(ConstantTable.GetInt(26988) != 0);openFileDialog.FilterIndex = ConstantTable.GetInt(26992);
             openFileDialog.Multiselect = ConstantTable.GetInt(26996) != 0;
             openFileDialog.InitialDirectory = AppStartup.FindExistingFolder(StringTable.Get(1341));openFileDialog.FileName = NativeSettings.ReadNullTerminated(channelRange.Text);
             if ((int)openFileDialog.ShowDialog() == ConstantTable.GetInt(27000) || openFileDialog.FileName == "")
@@ -61,7 +61,7 @@ namespace App
             {
                 NativeSettings.MessageApi.MessageDisplayLast();
             }
-            ApplyNativeParameters(inputId, atSeconds);
+            LoadInput(inputId, atSeconds);
         }
         private void OnTrimClicked(object sender, EventArgs e)
         {
@@ -86,7 +86,7 @@ namespace App
                 {
                     NativeSettings.MessageApi.MessageDisplayLast();
                 }
-                ApplyNativeParameters((uint)ConstantTable.GetInt(27012), ConstantTable.GetFloat(27016));
+                LoadInput((uint)ConstantTable.GetInt(27012), ConstantTable.GetFloat(27016));
             }
         }
     }

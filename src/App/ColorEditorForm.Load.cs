@@ -5,7 +5,7 @@ using System.Runtime.InteropServices;
 using System.IO;
 namespace App {
     public partial class ColorEditorForm:Form {
-        public void ApplyNativeParameters(uint inputId,float atSeconds) {
+        public void LoadInput(uint inputId,float atSeconds) {
             IntPtr ptr;
             IntPtr ptr2;
             float num;

@@ -183,7 +183,7 @@ namespace App
         void AddImagesFromFiles(object sender, EventArgs e)
         {
             OpenDialog.Title = StringTable.Get(58985);
-            OpenDialog.Filter = NativeSettings.BuildCommandLine(true);
+            OpenDialog.Filter = NativeSettings.BuildMediaFileFilter(true);
             OpenDialog.FilterIndex = 1;
             OpenDialog.Multiselect = true;
             OpenDialog.InitialDirectory = AppStartup.FindExistingFolder(StringTable.Get(1341));

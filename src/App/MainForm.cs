@@ -503,7 +503,7 @@ namespace App
 				inputSettingsForm = new ColorEditorForm(this);
 				AddOwnedForm(inputSettingsForm);
 			}
-			inputSettingsForm.ApplyNativeParameters(inputId, PlayheadTime);
+			inputSettingsForm.LoadInput(inputId, PlayheadTime);
 			if (inputSettingsForm.ShowDialog() == DialogResult.OK)
 			{
 				RefreshInputList(1);

@@ -250,7 +250,7 @@ namespace App
 		private void CmdImport_Click(object sender, System.EventArgs e)
 		{						
 			openFileDialog1.Title = "Import PIP File";
-			openFileDialog1.Filter = NativeSettings.BuildCommandLine(true);
+			openFileDialog1.Filter = NativeSettings.BuildMediaFileFilter(true);
 			openFileDialog1.FilterIndex = 1;
 			openFileDialog1.Multiselect = false;
 			openFileDialog1.InitialDirectory = AppStartup.FindExistingFolder("LastPIPFolder");

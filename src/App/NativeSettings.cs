@@ -175,7 +175,7 @@ namespace App
         }
 
         // build text line
-        public static string BuildCommandLine(bool withOther)
+        public static string BuildMediaFileFilter(bool withOther)
         {
             string videoTypes = StringTable.Get(28);
             string imageTypes = StringTable.Get(212);
@@ -193,16 +193,16 @@ namespace App
             parts[ConstantTable.Get(188)] = audioTypes;
             text = string.Concat(parts);
 
-            // alt?
+            // other files too
             if (withOther) text = string.Concat(text, StringTable.Get(515), otherTypes, StringTable.Get(518));
             else text = string.Concat(text, StringTable.Get(518));
 
-            // application name, version, build
+            // one filter for each kind
             text = string.Concat(text, StringTable.Get(521), videoTypes, StringTable.Get(518));
             text = string.Concat(text, StringTable.Get(546), imageTypes, StringTable.Get(518));
             text = string.Concat(text, StringTable.Get(571), audioTypes, StringTable.Get(518));
 
-            // update?
+            // other files
             if (withOther) text = string.Concat(text, StringTable.Get(596), otherTypes, StringTable.Get(518));
             return string.Concat(text, StringTable.Get(631));
         }

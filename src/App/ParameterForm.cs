@@ -232,7 +232,7 @@ namespace App
 		UInt32 AddInputFromFile(UInt32 Axis)
 		{
 			openFileDialog1.Title = "Add a media file as a project input";
-			openFileDialog1.Filter = NativeSettings.BuildCommandLine(ConstantTable.GetInt32(6540) != 0);
+			openFileDialog1.Filter = NativeSettings.BuildMediaFileFilter(ConstantTable.GetInt32(6540) != 0);
 			openFileDialog1.FilterIndex = ConstantTable.GetInt32(6544);
 			openFileDialog1.FileName = "";
 			openFileDialog1.Multiselect = ConstantTable.GetInt32(6548) != 0;

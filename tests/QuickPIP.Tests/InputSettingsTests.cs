@@ -48,7 +48,7 @@ namespace App.Tests
         private ColorEditorForm Open(uint id)
         {
             var form = new ColorEditorForm(window);
-            form.ApplyNativeParameters(id, 0f);
+            form.LoadInput(id, 0f);
             form.Show();
             Application.DoEvents();
             return form;
