@@ -10,7 +10,7 @@ namespace App
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ColorEditorForm));
-            this.colorGroupBox = new System.Windows.Forms.GroupBox();
+            this.audioGroupBox = new System.Windows.Forms.GroupBox();
             this.headerPanel = new System.Windows.Forms.Panel();
             this.smallFontRadio = new System.Windows.Forms.RadioButton();
             this.mediumFontRadio = new System.Windows.Forms.RadioButton();
@@ -24,7 +24,7 @@ namespace App
             this.titleLabel = new System.Windows.Forms.Label();
             this.enableCheckBox = new System.Windows.Forms.CheckBox();
             this.minimumUpDown = new System.Windows.Forms.NumericUpDown();
-            this.fontGroupBox = new System.Windows.Forms.GroupBox();
+            this.videoGroupBox = new System.Windows.Forms.GroupBox();
             this.exportButton = new System.Windows.Forms.Button();
             this.autoRefreshCheckBox = new System.Windows.Forms.CheckBox();
             this.depthValueLabel = new System.Windows.Forms.Label();
@@ -95,10 +95,10 @@ namespace App
             this.authorLabel = new System.Windows.Forms.Label();
             this.titleLabelCaption = new System.Windows.Forms.Label();
             this.layoutGroupBox = new System.Windows.Forms.GroupBox();
-            this.colorGroupBox.SuspendLayout();
+            this.audioGroupBox.SuspendLayout();
             this.headerPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.minimumUpDown)).BeginInit();
-            this.fontGroupBox.SuspendLayout();
+            this.videoGroupBox.SuspendLayout();
             this.footerPanel.SuspendLayout();
             this.spacingPanel.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.marginLeftUpDown)).BeginInit();
@@ -115,22 +115,22 @@ namespace App
             this.layoutGroupBox.SuspendLayout();
             this.SuspendLayout();
             // 
-            // colorGroupBox
+            // audioGroupBox
             // 
-            this.colorGroupBox.Controls.Add(this.headerPanel);
-            this.colorGroupBox.Controls.Add(this.opacityLabel);
-            this.colorGroupBox.Controls.Add(this.hueScrollBar);
-            this.colorGroupBox.Controls.Add(this.sizeLabel);
-            this.colorGroupBox.Controls.Add(this.titleLabel);
-            this.colorGroupBox.Controls.Add(this.enableCheckBox);
-            this.colorGroupBox.Controls.Add(this.minimumUpDown);
-            this.colorGroupBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.colorGroupBox.Location = new System.Drawing.Point(8, 156);
-            this.colorGroupBox.Name = "colorGroupBox";
-            this.colorGroupBox.Size = new System.Drawing.Size(568, 110);
-            this.colorGroupBox.TabIndex = 0;
-            this.colorGroupBox.TabStop = false;
-            this.colorGroupBox.Text = "Audio";
+            this.audioGroupBox.Controls.Add(this.headerPanel);
+            this.audioGroupBox.Controls.Add(this.opacityLabel);
+            this.audioGroupBox.Controls.Add(this.hueScrollBar);
+            this.audioGroupBox.Controls.Add(this.sizeLabel);
+            this.audioGroupBox.Controls.Add(this.titleLabel);
+            this.audioGroupBox.Controls.Add(this.enableCheckBox);
+            this.audioGroupBox.Controls.Add(this.minimumUpDown);
+            this.audioGroupBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.audioGroupBox.Location = new System.Drawing.Point(8, 156);
+            this.audioGroupBox.Name = "audioGroupBox";
+            this.audioGroupBox.Size = new System.Drawing.Size(568, 110);
+            this.audioGroupBox.TabIndex = 0;
+            this.audioGroupBox.TabStop = false;
+            this.audioGroupBox.Text = "Audio";
             // 
             // headerPanel
             // 
@@ -295,39 +295,39 @@ namespace App
             0});
             this.minimumUpDown.ValueChanged += new System.EventHandler(this.OnVolumeChanged);
             // 
-            // fontGroupBox
+            // videoGroupBox
             // 
-            this.fontGroupBox.Controls.Add(this.exportButton);
-            this.fontGroupBox.Controls.Add(this.autoRefreshCheckBox);
-            this.fontGroupBox.Controls.Add(this.depthValueLabel);
-            this.fontGroupBox.Controls.Add(this.blueScrollBar2);
-            this.fontGroupBox.Controls.Add(this.offsetValueLabel);
-            this.fontGroupBox.Controls.Add(this.footerPanel);
-            this.fontGroupBox.Controls.Add(this.spacingPanel);
-            this.fontGroupBox.Controls.Add(this.marginPanel);
-            this.fontGroupBox.Controls.Add(this.previewPanel);
-            this.fontGroupBox.Controls.Add(this.showGridCheckBox);
-            this.fontGroupBox.Controls.Add(this.alphaValueLabel);
-            this.fontGroupBox.Controls.Add(this.alphaScrollBar);
-            this.fontGroupBox.Controls.Add(this.borderValueLabel);
-            this.fontGroupBox.Controls.Add(this.greenValueLabel);
-            this.fontGroupBox.Controls.Add(this.greenScrollBar);
-            this.fontGroupBox.Controls.Add(this.paddingValueLabel);
-            this.fontGroupBox.Controls.Add(this.blueValueLabel);
-            this.fontGroupBox.Controls.Add(this.blueScrollBar);
-            this.fontGroupBox.Controls.Add(this.shadowValueLabel);
-            this.fontGroupBox.Controls.Add(this.redValueLabel);
-            this.fontGroupBox.Controls.Add(this.redScrollBar);
-            this.fontGroupBox.Controls.Add(this.thicknessLabel);
-            this.fontGroupBox.Controls.Add(this.fontPreviewLabel);
-            this.fontGroupBox.Controls.Add(this.previewPictureBox);
-            this.fontGroupBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.fontGroupBox.Location = new System.Drawing.Point(8, 274);
-            this.fontGroupBox.Name = "fontGroupBox";
-            this.fontGroupBox.Size = new System.Drawing.Size(568, 416);
-            this.fontGroupBox.TabIndex = 2;
-            this.fontGroupBox.TabStop = false;
-            this.fontGroupBox.Text = "Video";
+            this.videoGroupBox.Controls.Add(this.exportButton);
+            this.videoGroupBox.Controls.Add(this.autoRefreshCheckBox);
+            this.videoGroupBox.Controls.Add(this.depthValueLabel);
+            this.videoGroupBox.Controls.Add(this.blueScrollBar2);
+            this.videoGroupBox.Controls.Add(this.offsetValueLabel);
+            this.videoGroupBox.Controls.Add(this.footerPanel);
+            this.videoGroupBox.Controls.Add(this.spacingPanel);
+            this.videoGroupBox.Controls.Add(this.marginPanel);
+            this.videoGroupBox.Controls.Add(this.previewPanel);
+            this.videoGroupBox.Controls.Add(this.showGridCheckBox);
+            this.videoGroupBox.Controls.Add(this.alphaValueLabel);
+            this.videoGroupBox.Controls.Add(this.alphaScrollBar);
+            this.videoGroupBox.Controls.Add(this.borderValueLabel);
+            this.videoGroupBox.Controls.Add(this.greenValueLabel);
+            this.videoGroupBox.Controls.Add(this.greenScrollBar);
+            this.videoGroupBox.Controls.Add(this.paddingValueLabel);
+            this.videoGroupBox.Controls.Add(this.blueValueLabel);
+            this.videoGroupBox.Controls.Add(this.blueScrollBar);
+            this.videoGroupBox.Controls.Add(this.shadowValueLabel);
+            this.videoGroupBox.Controls.Add(this.redValueLabel);
+            this.videoGroupBox.Controls.Add(this.redScrollBar);
+            this.videoGroupBox.Controls.Add(this.thicknessLabel);
+            this.videoGroupBox.Controls.Add(this.fontPreviewLabel);
+            this.videoGroupBox.Controls.Add(this.previewPictureBox);
+            this.videoGroupBox.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.videoGroupBox.Location = new System.Drawing.Point(8, 274);
+            this.videoGroupBox.Name = "videoGroupBox";
+            this.videoGroupBox.Size = new System.Drawing.Size(568, 416);
+            this.videoGroupBox.TabIndex = 2;
+            this.videoGroupBox.TabStop = false;
+            this.videoGroupBox.Text = "Video";
             // 
             // exportButton
             // 
@@ -1134,8 +1134,8 @@ namespace App
             this.Controls.Add(this.cancelButton);
             this.Controls.Add(this.okButton);
             this.Controls.Add(this.layoutGroupBox);
-            this.Controls.Add(this.fontGroupBox);
-            this.Controls.Add(this.colorGroupBox);
+            this.Controls.Add(this.videoGroupBox);
+            this.Controls.Add(this.audioGroupBox);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.HelpButton = true;
             this.MaximizeBox = false;
@@ -1152,12 +1152,12 @@ namespace App
             this.Paint += new System.Windows.Forms.PaintEventHandler(this.OnPaintRefresh);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.EndColorPick);
             this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.PushOnFirstMouseMove);
-            this.colorGroupBox.ResumeLayout(false);
+            this.audioGroupBox.ResumeLayout(false);
             this.headerPanel.ResumeLayout(false);
             this.headerPanel.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.minimumUpDown)).EndInit();
-            this.fontGroupBox.ResumeLayout(false);
-            this.fontGroupBox.PerformLayout();
+            this.videoGroupBox.ResumeLayout(false);
+            this.videoGroupBox.PerformLayout();
             this.footerPanel.ResumeLayout(false);
             this.spacingPanel.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.marginLeftUpDown)).EndInit();

@@ -114,20 +114,20 @@ namespace App {
                 num2 = this.layoutGroupBox.Top + this.layoutGroupBox.Height;
                 num3 = this.okButton.Left + this.okButton.Width;
                 if(this.hasAudio) {
-                    this.colorGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26432));
-                    this.colorGroupBox.Visible = (ConstantTable.GetInt(26436) != 0);
-                    num2 = this.colorGroupBox.Top + this.colorGroupBox.Height;
+                    this.audioGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26432));
+                    this.audioGroupBox.Visible = (ConstantTable.GetInt(26436) != 0);
+                    num2 = this.audioGroupBox.Top + this.audioGroupBox.Height;
                 }
                 else {
-                    this.colorGroupBox.Visible = (ConstantTable.GetInt(26440) != 0);
+                    this.audioGroupBox.Visible = (ConstantTable.GetInt(26440) != 0);
                 }
                 if(this.hasVideo) {
-                    this.fontGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26444));
-                    this.fontGroupBox.Visible = (ConstantTable.GetInt(26448) != 0);
-                    num2 = this.fontGroupBox.Top + this.fontGroupBox.Height;
+                    this.videoGroupBox.Top = num2 + context.ScaleHeight(ConstantTable.GetInt(26444));
+                    this.videoGroupBox.Visible = (ConstantTable.GetInt(26448) != 0);
+                    num2 = this.videoGroupBox.Top + this.videoGroupBox.Height;
                 }
                 else {
-                    this.fontGroupBox.Visible = (ConstantTable.GetInt(26452) != 0);
+                    this.videoGroupBox.Visible = (ConstantTable.GetInt(26452) != 0);
                 }
                 num2+=context.ScaleHeight(ConstantTable.GetInt(26456));
                 num3+=context.ScaleWidth(ConstantTable.GetInt(26460));

@@ -35,8 +35,8 @@ namespace App
 		private bool awaitingMouseMove;
 		private System.ComponentModel.IContainer components;
 		
-		private System.Windows.Forms.GroupBox colorGroupBox;
-		private System.Windows.Forms.GroupBox fontGroupBox;
+		private System.Windows.Forms.GroupBox audioGroupBox;
+		private System.Windows.Forms.GroupBox videoGroupBox;
 		private System.Windows.Forms.PictureBox previewPictureBox;
 		private System.Windows.Forms.Label titleLabel;
 		private System.Windows.Forms.CheckBox enableCheckBox;

@@ -64,7 +64,7 @@ namespace App.Tests
                 var settings = form as ColorEditorForm;
                 if (settings == null) return false;
                 seen.Add(string.Join("|", settings.Text, Get<Label>(settings, "nameLabel").Text, Get<Label>(settings, "versionLabel").Text,
-                    Get<Label>(settings, "authorLabel").Text, Get<GroupBox>(settings, "colorGroupBox").Visible, Get<GroupBox>(settings, "fontGroupBox").Visible,
+                    Get<Label>(settings, "authorLabel").Text, Get<GroupBox>(settings, "audioGroupBox").Visible, Get<GroupBox>(settings, "videoGroupBox").Visible,
                     Get<Button>(settings, "testButton").Visible));
                 Get<Button>(settings, "cancelButton").PerformClick();
                 return true;
