@@ -56,20 +56,20 @@ namespace App {
 			AppStartup.WriteIntSetting( StringTable.Get( 20764), (int)fourthValue);
 			AppStartup.WriteIntSetting( StringTable.Get( 20783), (int)audioKbps);
 			AppStartup.WriteIntSetting( StringTable.Get( 20802), (int)runProgram);
-			float min_mrd = ConstantTable.GetFloat( 10628); float max_mrd = ConstantTable.GetFloat( 10632);
+			float startTime = ConstantTable.GetFloat( 10628); float endTime = ConstantTable.GetFloat( 10632);
 			if( currentPageRadio.Checked)
 			{
-				if( includeHeadersCheck.Checked) min_mrd = NativeSettings.TimeConvertApi.TimeStringToSeconds( headerText.Text);
-				if( bottomMarginCheck.Checked) max_mrd = NativeSettings.TimeConvertApi.TimeStringToSeconds( bottomMarginBox.Text);
-				if( min_mrd < ConstantTable.GetFloat( 10636)) min_mrd = ConstantTable.GetFloat( 10640);
-				if( max_mrd < ConstantTable.GetFloat( 10644)) max_mrd = ConstantTable.GetFloat( 10648);
-				if( min_mrd >= NativeSettings.ProjectApi.ProjectGetLength( ( uint) ConstantTable.GetInt( 10652)))
+				if( includeHeadersCheck.Checked) startTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( headerText.Text);
+				if( bottomMarginCheck.Checked) endTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( bottomMarginBox.Text);
+				if( startTime < ConstantTable.GetFloat( 10636)) startTime = ConstantTable.GetFloat( 10640);
+				if( endTime < ConstantTable.GetFloat( 10644)) endTime = ConstantTable.GetFloat( 10648);
+				if( startTime >= NativeSettings.ProjectApi.ProjectGetLength( ( uint) ConstantTable.GetInt( 10652)))
 				{
 					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 					System.Windows.Forms.MessageBox.Show( StringTable.Get( 22918), System.Windows.Forms.Application.ProductName, ( System.Windows.Forms.MessageBoxButtons) ConstantTable.GetInt( 10656), ( System.Windows.Forms.MessageBoxIcon) ConstantTable.GetInt( 10660));
 					return;
 				}
-				if( min_mrd >= max_mrd)
+				if( startTime >= endTime)
 				{
 					System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.Default;
 					System.Windows.Forms.DialogResult dres = System.Windows.Forms.MessageBox.Show( StringTable.Get( 23190),
@@ -78,7 +78,7 @@ namespace App {
 				}
 			}
 			if( NativeSettings.HeaderValueB != ( NativeSettings.HeaderValueA & ConstantTable.GetInt( 10672)))
-				if( max_mrd > ConstantTable.GetFloat( 10676)) max_mrd = ConstantTable.GetFloat( 10680);
+				if( endTime > ConstantTable.GetFloat( 10676)) endTime = ConstantTable.GetFloat( 10680);
 			saveDialog.Title = StringTable.Get( 23460);  saveDialog.FilterIndex = ConstantTable.GetInt( 10684);
 			string ext;
 			if( formatIndex == ConstantTable.GetInt( 10688)) {
@@ -98,19 +98,19 @@ namespace App {
 			if( saveDialog.ShowDialog() == ( System.Windows.Forms.DialogResult) ConstantTable.GetInt( 10696) || saveDialog.FileName.Length == 0) return;
 			AppStartup.SaveSetting( StringTable.Get( 3544), System.IO.Path.GetDirectoryName( saveDialog.FileName));
 			System.Windows.Forms.Cursor.Current = System.Windows.Forms.Cursors.WaitCursor; this.Enabled = ConstantTable.GetInt( 10700) != 0;
-			float drc_pres = ( float) frameRateX100 / ConstantTable.GetFloat( 10704);
-			if( frameRateX100 == ( uint) ConstantTable.GetInt( 10708)) drc_pres = ConstantTable.GetFloat( 10712); else
-				if( frameRateX100 == ( uint) ConstantTable.GetInt( 10716)) drc_pres = ConstantTable.GetFloat( 10720); else
-				if( frameRateX100 == ( uint) ConstantTable.GetInt( 10724)) drc_pres = ConstantTable.GetFloat( 10728);
+			float framesPerSecond = ( float) frameRateX100 / ConstantTable.GetFloat( 10704);
+			if( frameRateX100 == ( uint) ConstantTable.GetInt( 10708)) framesPerSecond = ConstantTable.GetFloat( 10712); else
+				if( frameRateX100 == ( uint) ConstantTable.GetInt( 10716)) framesPerSecond = ConstantTable.GetFloat( 10720); else
+				if( frameRateX100 == ( uint) ConstantTable.GetInt( 10724)) framesPerSecond = ConstantTable.GetFloat( 10728);
 			int ret = NativeSettings.OutputHandlerApi.OutputHandlerCreate( saveDialog.FileName,
 				formatIndex,
 				frameWidth,
 				firstValue,
-				drc_pres, ratio,
+				framesPerSecond, ratio,
 				( uint) audioChannels,
 				audioSampleRate, fourthValue * bitsPerKilobit,
 				audioKbps, (uint)compressionLevel,
-				min_mrd, max_mrd );
+				startTime, endTime );
 			this.Enabled = ConstantTable.GetInt( 10732) != 0; if( ret != 0) NativeSettings.MessageApi.MessageDisplayLast();
 			if( ret >= ConstantTable.GetInt( 10736)) {
 				string ecolog_preset0 = "";
@@ -135,7 +135,7 @@ namespace App {
 				}
 				ProgressForm foundDialog = new ProgressForm( document);
 				this.AddOwnedForm( foundDialog);
-					foundDialog.SetProgress( min_mrd, max_mrd);
+					foundDialog.SetProgress( startTime, endTime);
 					if( runProgram > ( uint) ConstantTable.GetInt( 10760)) foundDialog.SetShowDoneMessage( ConstantTable.GetInt( 10764) != 0); else
 						foundDialog.SetShowDoneMessage( ConstantTable.GetInt( 10768) != 0);
 					System.Windows.Forms.DialogResult progressResult = foundDialog.ShowDialog();
