@@ -27,8 +27,8 @@ namespace App
             titleLabel = new System.Windows.Forms.Label();
             wholeProjectRadio = new System.Windows.Forms.RadioButton();
             currentPageRadio = new System.Windows.Forms.RadioButton();
-            includeHeadersCheck = new System.Windows.Forms.CheckBox();
-            headerText = new System.Windows.Forms.TextBox();
+            startCheck = new System.Windows.Forms.CheckBox();
+            startTimeBox = new System.Windows.Forms.TextBox();
             bottomMarginBox = new System.Windows.Forms.TextBox();
             bottomMarginCheck = new System.Windows.Forms.CheckBox();
             grayscaleRadio = new System.Windows.Forms.RadioButton();
@@ -320,29 +320,29 @@ namespace App
             currentPageRadio.UseVisualStyleBackColor = ConstantTable.GetInt32(11480) != 0;
             currentPageRadio.CheckedChanged += OnProjectPartChanged;
             // 
-            // includeHeadersCheck
+            // startCheck
             // 
-            includeHeadersCheck.AutoSize = ConstantTable.GetInt32(11484) != 0;
-            includeHeadersCheck.Location = new System.Drawing.Point(ConstantTable.GetInt32(11488), ConstantTable.GetInt32(11492));
-            includeHeadersCheck.Name = StringTable.Get(25585);
-            includeHeadersCheck.Size = new System.Drawing.Size(ConstantTable.GetInt32(11496), ConstantTable.GetInt32(11500));
-            includeHeadersCheck.TabIndex = ConstantTable.GetInt32(11504);
-            includeHeadersCheck.Text = StringTable.Get(25614);
-            toolTip.SetToolTip(includeHeadersCheck, StringTable.Get(25627));
-            includeHeadersCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(11508) != 0;
-            includeHeadersCheck.CheckedChanged += OnStartChecked;
+            startCheck.AutoSize = ConstantTable.GetInt32(11484) != 0;
+            startCheck.Location = new System.Drawing.Point(ConstantTable.GetInt32(11488), ConstantTable.GetInt32(11492));
+            startCheck.Name = StringTable.Get(25585);
+            startCheck.Size = new System.Drawing.Size(ConstantTable.GetInt32(11496), ConstantTable.GetInt32(11500));
+            startCheck.TabIndex = ConstantTable.GetInt32(11504);
+            startCheck.Text = StringTable.Get(25614);
+            toolTip.SetToolTip(startCheck, StringTable.Get(25627));
+            startCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(11508) != 0;
+            startCheck.CheckedChanged += OnStartChecked;
             // 
-            // headerText
+            // startTimeBox
             // 
-            headerText.Location = new System.Drawing.Point(ConstantTable.GetInt32(11512), ConstantTable.GetInt32(11516));
-            headerText.MaxLength = ConstantTable.GetInt32(11520);
-            headerText.Name = StringTable.Get(25688);
-            headerText.Size = new System.Drawing.Size(ConstantTable.GetInt32(11524), ConstantTable.GetInt32(11528));
-            headerText.TabIndex = ConstantTable.GetInt32(11532);
-            headerText.Text = StringTable.Get(9022);
-            toolTip.SetToolTip(headerText, StringTable.Get(25627));
-            headerText.TextChanged += OnStartTextChanged;
-            headerText.Leave += OnStartTextLeave;
+            startTimeBox.Location = new System.Drawing.Point(ConstantTable.GetInt32(11512), ConstantTable.GetInt32(11516));
+            startTimeBox.MaxLength = ConstantTable.GetInt32(11520);
+            startTimeBox.Name = StringTable.Get(25688);
+            startTimeBox.Size = new System.Drawing.Size(ConstantTable.GetInt32(11524), ConstantTable.GetInt32(11528));
+            startTimeBox.TabIndex = ConstantTable.GetInt32(11532);
+            startTimeBox.Text = StringTable.Get(9022);
+            toolTip.SetToolTip(startTimeBox, StringTable.Get(25627));
+            startTimeBox.TextChanged += OnStartTextChanged;
+            startTimeBox.Leave += OnStartTextLeave;
             // 
             // bottomMarginBox
             // 
@@ -647,8 +647,8 @@ namespace App
             // 
             optionsGroup.Controls.Add(bottomMarginBox);
             optionsGroup.Controls.Add(bottomMarginCheck);
-            optionsGroup.Controls.Add(headerText);
-            optionsGroup.Controls.Add(includeHeadersCheck);
+            optionsGroup.Controls.Add(startTimeBox);
+            optionsGroup.Controls.Add(startCheck);
             optionsGroup.Controls.Add(currentPageRadio);
             optionsGroup.Controls.Add(wholeProjectRadio);
             optionsGroup.Location = new System.Drawing.Point(ConstantTable.GetInt32(12344), ConstantTable.GetInt32(12348));
@@ -713,14 +713,14 @@ namespace App
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button okButton, cancelButton;
-        private System.Windows.Forms.CheckBox bottomMarginCheck, runProgramCheck, includeHeadersCheck;
+        private System.Windows.Forms.CheckBox bottomMarginCheck, runProgramCheck, startCheck;
         private System.Windows.Forms.ComboBox categoryCombo, colorModeCombo, formatCombo, levelCombo, modeCombo, paperSizeCombo;
         private System.Windows.Forms.GroupBox marginsGroup, optionsGroup, qualityGroup, rangeGroup;
         private System.Windows.Forms.Label bottomMarginLabel, colorModeLabel, copiesLabel, dpiLabel, footerLabel, formatLabel, headerLabel, hintLabel, leftMarginLabel, marginsLabel, orientationLabel, paperSizeLabel, previewLabel, qualityHintLabel, qualityLabel, qualityValueLabel, rangeHintLabel, rangeLabel, rightMarginLabel, scaleLabel, scaleValueLabel, sourceHintLabel, sourceLabel, titleLabel, topMarginLabel;
         private System.Windows.Forms.NumericUpDown copiesUpDown, heightBox, rightMarginUpDown;
         private System.Windows.Forms.RadioButton allPagesRadio, currentPageRadio, wholeProjectRadio, grayscaleRadio, selectionRadio;
         private System.Windows.Forms.SaveFileDialog saveDialog;
-        private System.Windows.Forms.TextBox bottomMarginBox, headerText;
+        private System.Windows.Forms.TextBox bottomMarginBox, startTimeBox;
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.TrackBar qualityTrack;
     }

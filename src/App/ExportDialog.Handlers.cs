@@ -59,7 +59,7 @@ namespace App {
 			float startTime = ConstantTable.GetFloat( 10628); float endTime = ConstantTable.GetFloat( 10632);
 			if( currentPageRadio.Checked)
 			{
-				if( includeHeadersCheck.Checked) startTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( headerText.Text);
+				if( startCheck.Checked) startTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( startTimeBox.Text);
 				if( bottomMarginCheck.Checked) endTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( bottomMarginBox.Text);
 				if( startTime < ConstantTable.GetFloat( 10636)) startTime = ConstantTable.GetFloat( 10640);
 				if( endTime < ConstantTable.GetFloat( 10644)) endTime = ConstantTable.GetFloat( 10648);

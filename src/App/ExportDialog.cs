@@ -93,7 +93,7 @@ namespace App
 			this.qualityTrack.Value = (uint)this.compressionLevel == (uint)ConstantTable.GetInt(10796) ? 0 : (int)this.compressionLevel + ConstantTable.GetInt(10800);
 			this.runProgramCheck.Checked = this.runProgram > 0;
 			this.rangeLabel.Text = this.frameWidth + " x " + this.firstValue;
-			this.headerText.Enabled = this.includeHeadersCheck.Checked;
+			this.startTimeBox.Enabled = this.startCheck.Checked;
 			this.bottomMarginBox.Enabled = this.bottomMarginCheck.Checked;
 			this.isLoading = false;
 		}

@@ -94,8 +94,8 @@ namespace App.Tests
             Func<string, string, Action<ExportDialog>> range = (start, end) => dialog =>
             {
                 Get<RadioButton>(dialog, "currentPageRadio").Checked = true;
-                Get<CheckBox>(dialog, "includeHeadersCheck").Checked = true;
-                Get<TextBox>(dialog, "headerText").Text = start;
+                Get<CheckBox>(dialog, "startCheck").Checked = true;
+                Get<TextBox>(dialog, "startTimeBox").Text = start;
                 Get<CheckBox>(dialog, "bottomMarginCheck").Checked = true;
                 Get<TextBox>(dialog, "bottomMarginBox").Text = end;
             };
