@@ -29,8 +29,8 @@ namespace App
             currentPageRadio = new System.Windows.Forms.RadioButton();
             startCheck = new System.Windows.Forms.CheckBox();
             startTimeBox = new System.Windows.Forms.TextBox();
-            bottomMarginBox = new System.Windows.Forms.TextBox();
-            bottomMarginCheck = new System.Windows.Forms.CheckBox();
+            endTimeBox = new System.Windows.Forms.TextBox();
+            endCheck = new System.Windows.Forms.CheckBox();
             grayscaleRadio = new System.Windows.Forms.RadioButton();
             rangeGroup = new System.Windows.Forms.GroupBox();
             qualityGroup = new System.Windows.Forms.GroupBox();
@@ -344,29 +344,29 @@ namespace App
             startTimeBox.TextChanged += OnStartTextChanged;
             startTimeBox.Leave += OnStartTextLeave;
             // 
-            // bottomMarginBox
+            // endTimeBox
             // 
-            bottomMarginBox.Location = new System.Drawing.Point(ConstantTable.GetInt32(11536), ConstantTable.GetInt32(11540));
-            bottomMarginBox.MaxLength = ConstantTable.GetInt32(11544);
-            bottomMarginBox.Name = StringTable.Get(25717);
-            bottomMarginBox.Size = new System.Drawing.Size(ConstantTable.GetInt32(11548), ConstantTable.GetInt32(11552));
-            bottomMarginBox.TabIndex = ConstantTable.GetInt32(11556);
-            bottomMarginBox.Text = StringTable.Get(20537);
-            toolTip.SetToolTip(bottomMarginBox, StringTable.Get(25742));
-            bottomMarginBox.TextChanged += OnEndTextChanged;
-            bottomMarginBox.Leave += OnEndTextLeave;
+            endTimeBox.Location = new System.Drawing.Point(ConstantTable.GetInt32(11536), ConstantTable.GetInt32(11540));
+            endTimeBox.MaxLength = ConstantTable.GetInt32(11544);
+            endTimeBox.Name = StringTable.Get(25717);
+            endTimeBox.Size = new System.Drawing.Size(ConstantTable.GetInt32(11548), ConstantTable.GetInt32(11552));
+            endTimeBox.TabIndex = ConstantTable.GetInt32(11556);
+            endTimeBox.Text = StringTable.Get(20537);
+            toolTip.SetToolTip(endTimeBox, StringTable.Get(25742));
+            endTimeBox.TextChanged += OnEndTextChanged;
+            endTimeBox.Leave += OnEndTextLeave;
             // 
-            // bottomMarginCheck
+            // endCheck
             // 
-            bottomMarginCheck.AutoSize = ConstantTable.GetInt32(11560) != 0;
-            bottomMarginCheck.Location = new System.Drawing.Point(ConstantTable.GetInt32(11564), ConstantTable.GetInt32(11568));
-            bottomMarginCheck.Name = StringTable.Get(25795);
-            bottomMarginCheck.Size = new System.Drawing.Size(ConstantTable.GetInt32(11572), ConstantTable.GetInt32(11576));
-            bottomMarginCheck.TabIndex = ConstantTable.GetInt32(11580);
-            bottomMarginCheck.Text = StringTable.Get(25820);
-            toolTip.SetToolTip(bottomMarginCheck, StringTable.Get(25742));
-            bottomMarginCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(11584) != 0;
-            bottomMarginCheck.CheckedChanged += OnEndChecked;
+            endCheck.AutoSize = ConstantTable.GetInt32(11560) != 0;
+            endCheck.Location = new System.Drawing.Point(ConstantTable.GetInt32(11564), ConstantTable.GetInt32(11568));
+            endCheck.Name = StringTable.Get(25795);
+            endCheck.Size = new System.Drawing.Size(ConstantTable.GetInt32(11572), ConstantTable.GetInt32(11576));
+            endCheck.TabIndex = ConstantTable.GetInt32(11580);
+            endCheck.Text = StringTable.Get(25820);
+            toolTip.SetToolTip(endCheck, StringTable.Get(25742));
+            endCheck.UseVisualStyleBackColor = ConstantTable.GetInt32(11584) != 0;
+            endCheck.CheckedChanged += OnEndChecked;
             // 
             // grayscaleRadio
             // 
@@ -645,8 +645,8 @@ namespace App
             // 
             // optionsGroup
             // 
-            optionsGroup.Controls.Add(bottomMarginBox);
-            optionsGroup.Controls.Add(bottomMarginCheck);
+            optionsGroup.Controls.Add(endTimeBox);
+            optionsGroup.Controls.Add(endCheck);
             optionsGroup.Controls.Add(startTimeBox);
             optionsGroup.Controls.Add(startCheck);
             optionsGroup.Controls.Add(currentPageRadio);
@@ -713,14 +713,14 @@ namespace App
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Button okButton, cancelButton;
-        private System.Windows.Forms.CheckBox bottomMarginCheck, runProgramCheck, startCheck;
+        private System.Windows.Forms.CheckBox endCheck, runProgramCheck, startCheck;
         private System.Windows.Forms.ComboBox categoryCombo, colorModeCombo, formatCombo, levelCombo, modeCombo, paperSizeCombo;
         private System.Windows.Forms.GroupBox marginsGroup, optionsGroup, qualityGroup, rangeGroup;
         private System.Windows.Forms.Label bottomMarginLabel, colorModeLabel, copiesLabel, dpiLabel, footerLabel, formatLabel, headerLabel, hintLabel, leftMarginLabel, marginsLabel, orientationLabel, paperSizeLabel, previewLabel, qualityHintLabel, qualityLabel, qualityValueLabel, rangeHintLabel, rangeLabel, rightMarginLabel, scaleLabel, scaleValueLabel, sourceHintLabel, sourceLabel, titleLabel, topMarginLabel;
         private System.Windows.Forms.NumericUpDown copiesUpDown, heightBox, rightMarginUpDown;
         private System.Windows.Forms.RadioButton allPagesRadio, currentPageRadio, wholeProjectRadio, grayscaleRadio, selectionRadio;
         private System.Windows.Forms.SaveFileDialog saveDialog;
-        private System.Windows.Forms.TextBox bottomMarginBox, startTimeBox;
+        private System.Windows.Forms.TextBox endTimeBox, startTimeBox;
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.TrackBar qualityTrack;
     }

@@ -60,7 +60,7 @@ namespace App {
 			if( currentPageRadio.Checked)
 			{
 				if( startCheck.Checked) startTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( startTimeBox.Text);
-				if( bottomMarginCheck.Checked) endTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( bottomMarginBox.Text);
+				if( endCheck.Checked) endTime = NativeSettings.TimeConvertApi.TimeStringToSeconds( endTimeBox.Text);
 				if( startTime < ConstantTable.GetFloat( 10636)) startTime = ConstantTable.GetFloat( 10640);
 				if( endTime < ConstantTable.GetFloat( 10644)) endTime = ConstantTable.GetFloat( 10648);
 				if( startTime >= NativeSettings.ProjectApi.ProjectGetLength( ( uint) ConstantTable.GetInt( 10652)))

@@ -94,7 +94,7 @@ namespace App
 			this.runProgramCheck.Checked = this.runProgram > 0;
 			this.rangeLabel.Text = this.frameWidth + " x " + this.firstValue;
 			this.startTimeBox.Enabled = this.startCheck.Checked;
-			this.bottomMarginBox.Enabled = this.bottomMarginCheck.Checked;
+			this.endTimeBox.Enabled = this.endCheck.Checked;
 			this.isLoading = false;
 		}
 

@@ -96,8 +96,8 @@ namespace App.Tests
                 Get<RadioButton>(dialog, "currentPageRadio").Checked = true;
                 Get<CheckBox>(dialog, "startCheck").Checked = true;
                 Get<TextBox>(dialog, "startTimeBox").Text = start;
-                Get<CheckBox>(dialog, "bottomMarginCheck").Checked = true;
-                Get<TextBox>(dialog, "bottomMarginBox").Text = end;
+                Get<CheckBox>(dialog, "endCheck").Checked = true;
+                Get<TextBox>(dialog, "endTimeBox").Text = end;
             };
             Assert.Equal(new[] { StringTable.Get(23190) }, Export(range("00:00:03", "00:00:02"), file));
             Assert.Equal(new[] { StringTable.Get(22918) }, Export(range("00:00:06", "00:00:09"), file));
