@@ -195,7 +195,6 @@ namespace App
                     {
                         mySaveString = System.Convert.ToInt32(appKey.GetValue(settingName, defaultValue));
                     }
-                    appKey.Close();
                 }
             }
             catch (Exception)
@@ -252,7 +251,6 @@ namespace App
                     {
                         mySaveString = System.Convert.ToString(appKey.GetValue(settingName, defaultValue));
                     }
-                    appKey.Close();
                 }
             }
             catch (Exception)
